@@ -1,5 +1,4 @@
 using AutoMachineModel;
-using ControlLibrary.MachineArms;
 using HalconDotNet;
 using HOperatorSet_EX;
 using System;

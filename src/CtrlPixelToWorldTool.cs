@@ -1,7 +1,5 @@
 using AutoMachineModel;
 using HalconDotNet;
-using S7.Net.Types;
-using SuperControl;
 using System;
 using System.CodeDom;
 using System.CodeDom.Compiler;

@@ -1,13 +1,9 @@
 using HalconDotNet;
-using Model;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using Enum;
-using 工具箱;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
-using VisionProcess;
 namespace AutoMachineDAL
 {
     public partial class CtrlTweeterM150Center : UserControl

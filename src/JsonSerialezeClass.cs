@@ -60,7 +60,7 @@ namespace AutoMachineDAL
             String DirectoryPath = Path.GetDirectoryName(JsonPath);
 
             // Creates the per-machine folder, e.g. "config\M01", on the first save.
-            if (!Directory.Exists(DirectoryPath))
+            if (DirectoryPath != "" && !Directory.Exists(DirectoryPath))
             {
                 Directory.CreateDirectory(DirectoryPath);
             }

@@ -1,0 +1,12 @@
+using System;
+
+namespace AutoMachineModel
+{
+    /// <summary>
+    /// 数据保存方式
+    /// </summary>
+    [Serializable]
+    public class SaveModel
+    {
+    }
+}

@@ -1,0 +1,13 @@
+// Stand-in for the OPT industrial camera SDK (namespace ThridLibray): DeviceInfo, the stand-in's IDeviceInfo.
+namespace ThridLibray
+{
+    internal class DeviceInfo : IDeviceInfo
+    {
+        public DeviceInfo(string name)
+        {
+            Name = name;
+        }
+
+        public string Name { get; }
+    }
+}

@@ -1,0 +1,41 @@
+using AutoMachineDAL;
+using System;
+using System.IO;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace AutoMachineDAL.Tests
+{
+    /// <summary>
+    /// One machine ID for the whole run, set before any Config type is touched, and a fresh
+    /// working folder that holds the relative config\... files.
+    /// </summary>
+    public static class TestEnv
+    {
+        public const string MachineID = "T1";
+        public static readonly string WorkDir;
+
+        static TestEnv()
+        {
+            WorkDir = Path.Combine(Path.GetTempPath(), "amdal-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(WorkDir);
+            Directory.SetCurrentDirectory(WorkDir);
+            ConfigManager.Instance.ConfigMachineID = new ConfigMachineID { MachineID = MachineID };
+        }
+
+        /// <summary>Call first in every test class constructor.</summary>
+        public static void Setup()
+        {
+            Directory.SetCurrentDirectory(WorkDir);
+        }
+
+        /// <summary>A new empty folder under the working folder.</summary>
+        public static string NewFolder()
+        {
+            string dir = Path.Combine(WorkDir, Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            return dir;
+        }
+    }
+}
