@@ -398,12 +398,12 @@ namespace AutoMachineDAL
         private System.Windows.Forms.Label label8;
         private System.Windows.Forms.ComboBox Cmb_ToolListFollowTmp;
         private System.Windows.Forms.ComboBox Cmb_ToolListImageInput;
-        private System.Windows.Forms.GroupBox groupBox1;
+        protected System.Windows.Forms.GroupBox groupBox1;
         private System.Windows.Forms.ComboBox Cmb_ScanTime;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.ListBox ListBox_ResultList;
-        private System.Windows.Forms.ComboBox Cmb_CodeType;
+        protected System.Windows.Forms.ComboBox Cmb_CodeType;
 
         public CtrlDataCode()
         {

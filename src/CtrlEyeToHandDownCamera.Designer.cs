@@ -780,7 +780,7 @@ namespace AutoMachineDAL
         private System.Windows.Forms.Button Btn_UP;
         private System.Windows.Forms.Button Btn_Dowm;
         private System.Windows.Forms.Button Btn_Delete;
-        private System.Windows.Forms.Button Btn_Set;
+        protected System.Windows.Forms.Button Btn_Set;
         private System.Windows.Forms.Label Lable_ToolName;
         private System.Windows.Forms.ComboBox Cmb_ToolList;
         private System.Windows.Forms.ComboBox Cmb_JobList;
@@ -825,7 +825,7 @@ namespace AutoMachineDAL
         private System.Windows.Forms.TextBox Txtbox_XVC;
         private System.Windows.Forms.TextBox Txtbox_YVC;
         private System.Windows.Forms.GroupBox groupBox1;
-        private System.Windows.Forms.GroupBox groupBox2;
+        protected System.Windows.Forms.GroupBox groupBox2;
         private System.Windows.Forms.Label label6;
         private System.Windows.Forms.GroupBox groupBox3;
         private System.Windows.Forms.Label label35;

@@ -1,6 +1,8 @@
 using AutoMachineDAL;
 using System;
 using System.IO;
+using System.Windows.Forms;
+using VisionDemo;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -28,6 +30,22 @@ namespace AutoMachineDAL.Tests
         public static void Setup()
         {
             Directory.SetCurrentDirectory(WorkDir);
+        }
+
+        /// <summary>
+        /// Starts the example host as a user would, on the saved settings of the working folder;
+        /// without keepJobs it starts with no saved jobs.
+        /// </summary>
+        public static MainForm Host(bool keepJobs = false)
+        {
+            Setup();
+            ConfigManager.Instance.ConfigMachineID.Save();
+            if (!keepJobs)
+                File.Delete(ConfigVision.ConfigName);
+            var form = new MainForm();
+            form.Show();
+            Application.DoEvents();
+            return form;
         }
 
         /// <summary>A new empty folder under the working folder.</summary>
