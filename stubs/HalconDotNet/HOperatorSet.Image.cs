@@ -268,10 +268,5 @@ namespace HalconDotNet
             }
             return new ImageObject(newWidth, newHeight, channels, RegionData.FromMask(newHeight, newWidth, (r, c) => inDomain[r * newWidth + c]));
         }
-
-        public static void EdgesSubPix(HObject image, out HObject edges, HTuple filter, HTuple alpha, HTuple low, HTuple high)
-        {
-            throw NotAvailable("EdgesSubPix");
-        }
     }
 }

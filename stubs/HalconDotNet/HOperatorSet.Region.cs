@@ -138,11 +138,6 @@ namespace HalconDotNet
             return RegionData.FromRuns(runs);
         }
 
-        public static void GetRegionIndex(HObject regions, HTuple row, HTuple column, out HTuple index)
-        {
-            throw NotAvailable("GetRegionIndex");
-        }
-
         /// <summary>
         /// Transforms each region by the 2D matrix with nearest-neighbour sampling: a target pixel
         /// belongs to the result when the source pixel nearest to its back-transformed position
@@ -223,11 +218,6 @@ namespace HalconDotNet
                 }
             }
             return n;
-        }
-
-        public static void GenRegionContourXld(HObject contour, out HObject region, HTuple mode)
-        {
-            throw NotAvailable("GenRegionContourXld");
         }
     }
 }

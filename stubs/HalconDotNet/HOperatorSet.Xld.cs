@@ -1,5 +1,5 @@
 // Stand-in for HALCON's HalconDotNet (HOperatorSet, XLD operators): contour creation, centre,
-// line fitting, selection, affine transformation and contour distance.
+// line fitting and contour distance.
 namespace HalconDotNet
 {
     public static partial class HOperatorSet
@@ -24,16 +24,6 @@ namespace HalconDotNet
             out HTuple colEnd, out HTuple nr, out HTuple nc, out HTuple dist)
         {
             throw NotAvailable("FitLineContourXld");
-        }
-
-        public static void SelectShapeXld(HObject xld, out HObject selectedXLD, HTuple features, HTuple operation, HTuple min, HTuple max)
-        {
-            throw NotAvailable("SelectShapeXld");
-        }
-
-        public static void AffineTransContourXld(HObject contours, out HObject contoursAffineTrans, HTuple homMat2D)
-        {
-            throw NotAvailable("AffineTransContourXld");
         }
 
         public static void DistanceCc(HObject contour1, HObject contour2, HTuple mode, out HTuple distanceMin, out HTuple distanceMax)
