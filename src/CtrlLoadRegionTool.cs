@@ -110,9 +110,9 @@ namespace AutoMachineDAL
                 VisionTool cmbTool = ConfigVision.GetVisionToolByName(ConfigVision.GetVisionJobByName(JobName), FromToolFollowTmp);
                 VisionTool cmbToolAngle = ConfigVision.GetVisionToolByName(ConfigVision.GetVisionJobByName(JobName), FromToolFollowAngle);
 
-                // This only marks the step as failed and keeps going. In follow mode the later use
-                // of a null tool throws into the catch, so IsSuccess still ends up false.
-                if (cmbTool == null || cmbToolAngle == null)
+                // Only a following run needs the base tools; a plain load reads the region
+                // without them.
+                if (FollowTemplate && (cmbTool == null || cmbToolAngle == null))
                 {
                     LogHelper.WriteVisionLog(txtbox, "基准点或基准角度为空");
                     IsSuccess = false;
