@@ -1,7 +1,8 @@
-// Stand-in for the camera SDKs Teledyne DALSA Sapera LT .NET and ThridLibray (this file is compiled
-// into both stand-ins): the camera folder convention they share. A device is a folder; device
-// lists are the sub-folders of the folder named by CAMERA_STANDIN_DIR (default "cameras" in the working folder)
-// in name order; a device's frames are its image files in name order, read as Mono8 bytes.
+// Stand-in for the camera SDKs Teledyne DALSA Sapera LT .NET and ThridLibray and for HALCON's
+// frame grabbers (this file is compiled into all three stand-ins): the camera folder convention
+// they share. A device is a folder; device lists are the sub-folders of the folder named by
+// CAMERA_STANDIN_DIR (default "cameras" in the working folder) in name order; a device's frames
+// are its image files in name order (the SDK stand-ins read them as Mono8 bytes).
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
