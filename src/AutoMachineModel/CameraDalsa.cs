@@ -1,5 +1,7 @@
 using DALSA.SaperaLT.SapClassBasic;
+using HalconDotNet;
 using System;
+using System.Runtime.InteropServices;
 
 namespace AutoMachineModel
 {
@@ -17,10 +19,24 @@ namespace AutoMachineModel
         [NonSerialized] public SapLocation m_location;
 
         /// <summary>
-        /// 传输完成回调
+        /// 传输完成回调：把缓存中刚到的Mono8帧生成Halcon图像，清除采集中标志
         /// </summary>
         public void xfer_XferNotify(object sender, SapXferNotifyEventArgs args)
         {
+            SapBuffer buffer = m_Buffers;
+            byte[] data = new byte[buffer.Width * buffer.Height];
+            buffer.Read(0, data.Length, data);
+            GCHandle pin = GCHandle.Alloc(data, GCHandleType.Pinned);
+            try
+            {
+                HOperatorSet.GenImage1(out HObject image, "byte", buffer.Width, buffer.Height, pin.AddrOfPinnedObject());
+                Image = image;
+            }
+            finally
+            {
+                pin.Free();
+                Grabing = false;
+            }
         }
     }
 }

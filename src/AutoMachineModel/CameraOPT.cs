@@ -1,4 +1,6 @@
+using HalconDotNet;
 using System;
+using System.Runtime.InteropServices;
 
 namespace AutoMachineModel
 {
@@ -11,10 +13,21 @@ namespace AutoMachineModel
         [NonSerialized] public ThridLibray.IDevice m_dev;
 
         /// <summary>
-        /// 码流取图回调
+        /// 码流取图回调：把Mono8帧生成Halcon图像，清除采集中标志
         /// </summary>
         public void OnImageGrabbed(object sender, ThridLibray.GrabbedEventArgs e)
         {
+            GCHandle pin = GCHandle.Alloc(e.GrabResult.Image, GCHandleType.Pinned);
+            try
+            {
+                HOperatorSet.GenImage1(out HObject image, "byte", e.GrabResult.Width, e.GrabResult.Height, pin.AddrOfPinnedObject());
+                Image = image;
+            }
+            finally
+            {
+                pin.Free();
+                Grabing = false;
+            }
         }
     }
 }
