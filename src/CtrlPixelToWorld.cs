@@ -25,8 +25,8 @@ namespace AutoMachineDAL
         public event CheckToolListhandler CheckToolListEvent;
         public event CheckToolListhandler CheckToolListEvent2;
 
-        public bool OneCameraCalibMode;
-        public bool CalibMode;
+        public bool OneCameraCalibMode = true;
+        public bool CalibMode = true;
 
         public string ToolName
         {

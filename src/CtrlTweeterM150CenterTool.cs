@@ -195,11 +195,11 @@ namespace AutoMachineDAL
             Control.CheckForIllegalCrossThreadCalls = false;
         }
         /// <summary>
-        /// Unlike the other tools, IsSuccess is not cleared here; only the panel state is reset.
+        /// Clears IsSuccess and the panel state, like the other tools.
         /// </summary>
         public override void Reset()
         {
-
+            IsSuccess = false;
             con.ClearState();
         }
 

@@ -9,17 +9,14 @@ using System.Reflection;
 using System.Windows.Forms;
 using VisionDemo;
 using Xunit;
+using static AutoMachineDAL.Tests.CaliperUi;
 
 namespace AutoMachineDAL.Tests
 {
-    public class CaliperTests
+    /// <summary>Synthetic images and user input for the caliper and geometry tests.</summary>
+    public static class CaliperUi
     {
         public const int W = 240, H = 180;
-
-        public CaliperTests()
-        {
-            TestEnv.Setup();
-        }
 
         /// <summary>The edge of EdgeImage: dark above, bright below, row = 60 + col / 4 in image coordinates.</summary>
         public static double EdgeRow(double col, double shift = 0)
@@ -70,11 +67,12 @@ namespace AutoMachineDAL.Tests
             return grab;
         }
 
-        public static void Choose(ComboBox box, string item)
+        /// <summary>Opens the drop-down (the panel refills it) and picks the item, as a user would.</summary>
+        public static void Pick(ComboBox box, string item)
         {
-            box.Items.Clear();
-            box.Items.Add(item);
-            box.SelectedIndex = 0;
+            typeof(ComboBox).GetMethod("OnDropDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
+            Assert.Contains(item, box.Items.Cast<object>().Select(o => o.ToString()));
+            box.SelectedItem = item;
         }
 
         /// <summary>
@@ -109,9 +107,17 @@ namespace AutoMachineDAL.Tests
             typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(display, new object[] { e });
         }
 
-        private static double Number(Control panel, string label)
+        public static double Number(Control panel, string label)
         {
             return double.Parse(Ui.Named<Label>(panel, label).Text);
+        }
+    }
+
+    public class CaliperTests
+    {
+        public CaliperTests()
+        {
+            TestEnv.Setup();
         }
 
         /// <summary>How many display pixels have exactly this colour.</summary>
@@ -149,7 +155,7 @@ namespace AutoMachineDAL.Tests
                 var tool = (CtrlFitLineTool)host.AddTool(typeof(CtrlFitLineTool));
                 CtrlFitLine panel = tool.con;
                 DrawWithMouse(host, panel, new double[] { 70, 30, 90, 120, 110, 210 });
-                Choose(panel.Cmb_ToollistImageInput, "Grab1");
+                Pick(panel.Cmb_ToollistImageInput, "Grab1");
                 Ui.Click(panel, "执行");
 
                 Assert.True(tool.IsSuccess, host.Log.Text);
@@ -178,8 +184,8 @@ namespace AutoMachineDAL.Tests
                 var tool = (CtrlFitLineTool)host.AddTool(typeof(CtrlFitLineTool));
                 CtrlFitLine panel = tool.con;
                 DrawWithMouse(host, panel, new double[] { 70, 30, 110, 210 });
-                Choose(panel.Cmb_ToollistImageInput, "Grab1");
-                Choose(panel.Cmb_ToollistFollowTmp, "Roi1");
+                Pick(panel.Cmb_ToollistImageInput, "Grab1");
+                Pick(panel.Cmb_ToollistFollowTmp, "Roi1");
                 grab.con.ToolEnable = true;
                 panel.ToolEnable = true;
                 Assert.True(tool.IsSuccess, host.Log.Text);
@@ -213,10 +219,10 @@ namespace AutoMachineDAL.Tests
                 source.outAngle = 0.0;
                 var tool = (CtrlFitLineTool)host.AddTool(typeof(CtrlFitLineTool));
                 CtrlFitLine panel = tool.con;
-                Choose(panel.Cmb_ToollistImageInput, "Grab1");
-                Choose(panel.Cmb_JoblistDrawFrom, "From");
-                Choose(panel.Cmb_ToollistDrawFrom, "Roi1");
-                Choose(panel.Cmb_ToollistDrawAngle, "Roi1");
+                Pick(panel.Cmb_ToollistImageInput, "Grab1");
+                Pick(panel.Cmb_JoblistDrawFrom, "From");
+                Pick(panel.Cmb_ToollistDrawFrom, "Roi1");
+                Pick(panel.Cmb_ToollistDrawAngle, "Roi1");
                 panel.PixelAccuracy = 0.05;
                 panel.XOffset = 1;
                 panel.YOffset = 0.5;
@@ -246,7 +252,7 @@ namespace AutoMachineDAL.Tests
                 host.AddTool(typeof(CtrlRoiTool));
                 var tool = (CtrlFitLineTool)host.AddTool(typeof(CtrlFitLineTool));
                 DrawWithMouse(host, tool.con, new double[] { 70, 30, 110, 210 });
-                Choose(tool.con.Cmb_ToollistImageInput, "Roi1");
+                Pick(tool.con.Cmb_ToollistImageInput, "Roi1");
                 Ui.Click(tool.con, "执行");
                 Assert.False(tool.IsSuccess);
                 Assert.True(Pixels(host, Color.Red) > 0);
@@ -265,7 +271,7 @@ namespace AutoMachineDAL.Tests
                 CtrlFitCircle panel = tool.con;
                 // The circle from its centre to its rim, then a click inside: calipers point inward.
                 DrawWithMouse(host, panel, new double[] { 88, 122, 88, 175 }, new double[] { 90, 120, 90, 120 });
-                Choose(panel.Cmb_ToollistImageInput, "Grab1");
+                Pick(panel.Cmb_ToollistImageInput, "Grab1");
                 Ui.Click(panel, "执行");
 
                 Assert.True(tool.IsSuccess, host.Log.Text);
@@ -280,7 +286,7 @@ namespace AutoMachineDAL.Tests
 
                 Ui.Click(grab.con, "执行");
                 template.outHomMat2D = new HTuple(1.0, 0.0, 30.0, 0.0, 1.0, 40.0);
-                Choose(panel.Cmb_ToollistFollowTmp, "Roi1");
+                Pick(panel.Cmb_ToollistFollowTmp, "Roi1");
                 panel.FollowTemplate = true;
                 Assert.True(tool.IsSuccess, host.Log.Text);
                 Assert.InRange(tool.outRow.D, 118.5, 120.5);
@@ -299,7 +305,7 @@ namespace AutoMachineDAL.Tests
                 CtrlFitCircle panel = tool.con;
                 // A click outside the circle: calipers point outward, from the dark disc to the bright ground.
                 DrawWithMouse(host, panel, new double[] { 90, 120, 90, 168 }, new double[] { 10, 10, 10, 10 });
-                Choose(panel.Cmb_ToollistImageInput, "Grab1");
+                Pick(panel.Cmb_ToollistImageInput, "Grab1");
                 Ui.Named<ComboBox>(panel, "Cmb_Polarity").SelectedItem = "negative";
                 Assert.False(tool.IsSuccess);
                 Ui.Named<ComboBox>(panel, "Cmb_Polarity").SelectedItem = "positive";
