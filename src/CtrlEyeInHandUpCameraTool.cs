@@ -374,15 +374,17 @@ namespace AutoMachineDAL
 
                 //把XVM1，XVM3Virtual,算成到这个X机械坐标下的偏移
                 double VMDistence = Math.Sqrt((XVM1 - XVM3Virtual) * (XVM1 - XVM3Virtual) + (YVM1 - YVM3Virtual) * (YVM1 - YVM3Virtual));
-                double UCDistence = UVM1 - UVM2;
+                // Minus the X/Y turn from mark 1 to mark 2: as in Method (CDU = UVM1 - UVM3), a
+                // turn by +u in X/Y lowers the mark angle by u.
+                double UCDistence = UVM2 - UVM1;
                 // The chord between the two marks and the angle they subtend at the centre give
                 // the radius as R = chord / (2·sin(angle/2)). For example, a chord of 10 at 60°
                 // gives R = 10. The two teaching angles must differ, or Sin returns 0 here.
                 double R = VMDistence / 2 / Sin(UCDistence / 2);
-                // Point at distance R from mark 1 along the chord direction. It serves as the
-                // start of the rotation that finds the centre.
-                double xo = R * (XVM1 - XVM3Virtual) / VMDistence + XVM1;
-                double yo = R * (YVM1 - YVM3Virtual) / VMDistence + YVM1;
+                // Point at distance R from the shifted second mark along the chord direction. It
+                // serves as the start of the rotation about that mark that finds the centre.
+                double xo = R * (XVM1 - XVM3Virtual) / VMDistence + XVM3Virtual;
+                double yo = R * (YVM1 - YVM3Virtual) / VMDistence + YVM3Virtual;
 
                 // Rotates (xo, yo) about the shifted second mark by 90° minus half the angle. The
                 // result is stored as the rotation centre XVC, YVC.

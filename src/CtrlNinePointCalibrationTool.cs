@@ -244,12 +244,12 @@ namespace AutoMachineDAL
                     hv_Py[7] = Y8;
                     hv_Py[8] = Y9;
                     HTuple HomMat2D;
-                    // Image rows go in as the first input and Py as the first output, so row maps
-                    // to machine Y and column to machine X. Index i must name the same point in
-                    // all four tuples, and at least three pairs are needed. A degenerate point
-                    // set, such as one where all points lie on a line, makes HALCON throw, and the
-                    // catch then turns that into a failed status.
-                    HOperatorSet.VectorToHomMat2d(hv_Row, hv_Column, hv_Py, hv_Px, out HomMat2D);
+                    // Columns go in as the first input and Px as the first output, the way the
+                    // readers of HomMat.tup apply it: to (column, row), giving (X, Y). Index i must
+                    // name the same point in all four tuples, and at least three pairs are needed. A
+                    // degenerate point set, such as one where all points lie on a line, makes HALCON
+                    // throw, and the catch then turns that into a failed status.
+                    HOperatorSet.VectorToHomMat2d(hv_Column, hv_Row, hv_Px, hv_Py, out HomMat2D);
                     string fileName = FolderHelper.AppPath + "\\vision\\" + JobName + "\\HomMat.tup";
                     // The path is built from JobName, so each job keeps its own matrix file. Every
                     // successful run overwrites it with the newest fit.

@@ -1,6 +1,5 @@
 // Stand-in for HALCON's HalconDotNet (HOperatorSet, 2D transformations): rigid transforms from
-// point and angle, transforming points and pixels, and (not available) transforms from point
-// pairs. A matrix is HALCON's hom_mat2d: the 6 values a, b, c, d, e, f of [a b c; d e f; 0 0 1]
+// point and angle, affine transforms fitted to point pairs, transforming points and pixels. A matrix is HALCON's hom_mat2d: the 6 values a, b, c, d, e, f of [a b c; d e f; 0 0 1]
 // in row-major order, mapping (x, y) to (a x + b y + c, d x + e y + f); for image points x is
 // the row and y the column.
 using System;
@@ -28,9 +27,39 @@ namespace HalconDotNet
             });
         }
 
+        /// <summary>
+        /// The affine transform that maps the points (px, py) to (qx, qy) best in the least-squares
+        /// sense; at least three pairs, not all on one line.
+        /// </summary>
         public static void VectorToHomMat2d(HTuple px, HTuple py, HTuple qx, HTuple qy, out HTuple homMat2D)
         {
-            throw NotAvailable("VectorToHomMat2d");
+            const string op = "VectorToHomMat2d";
+            int n = px == null ? 0 : px.Length;
+            if (n < 3 || py == null || qx == null || qy == null || py.Length != n || qx.Length != n || qy.Length != n)
+                throw new HalconException(op + ": needs at least three point pairs, all tuples of one length");
+            double[] x = Doubles(px, n, op, "Px"), y = Doubles(py, n, op, "Py");
+            double mx = 0, my = 0, sxx = 0, sxy = 0, syy = 0;
+            for (int i = 0; i < n; i++) { mx += x[i] / n; my += y[i] / n; }
+            for (int i = 0; i < n; i++)
+            {
+                sxx += (x[i] - mx) * (x[i] - mx);
+                sxy += (x[i] - mx) * (y[i] - my);
+                syy += (y[i] - my) * (y[i] - my);
+            }
+            double det = sxx * syy - sxy * sxy;
+            if (det <= 1e-12 * (sxx + syy) * (sxx + syy))
+                throw new HalconException(op + ": the points lie on one line");
+            List<double> m = new List<double>();
+            foreach (double[] q in new[] { Doubles(qx, n, op, "Qx"), Doubles(qy, n, op, "Qy") })
+            {
+                // Normal equations of the centred points: [sxx sxy; sxy syy] (a, b) = (sxq, syq).
+                double mq = 0, sxq = 0, syq = 0;
+                for (int i = 0; i < n; i++) mq += q[i] / n;
+                for (int i = 0; i < n; i++) { sxq += (x[i] - mx) * (q[i] - mq); syq += (y[i] - my) * (q[i] - mq); }
+                double a = (sxq * syy - syq * sxy) / det, b = (syq * sxx - sxq * sxy) / det;
+                m.AddRange(new[] { a, b, mq - a * mx - b * my });
+            }
+            homMat2D = DoubleTuple(m);
         }
 
         /// <summary>
