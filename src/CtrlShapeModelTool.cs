@@ -48,8 +48,8 @@ namespace AutoMachineDAL
         public HTuple hv_Angle1;
 
         /// <summary>
-        /// Angles are kept in degrees and converted with TupleRad before each HALCON call. With
-        /// these defaults the search covers -180° to 0°.
+        /// Angles are kept in degrees and converted with TupleRad before each HALCON call. The
+        /// extent passed is end minus start, so these defaults search -180° to 180°.
         /// </summary>
         private double angleAtart = -180;
         private double angleExtent = 180;
@@ -292,7 +292,7 @@ namespace AutoMachineDAL
                 // The row scale takes the Y limits and the column scale takes the X limits. The
                 // fixed arguments are max overlap 0.5, subpixel "least_squares" with
                 // max_deformation 10, all pyramid levels (0) and greediness 0.9.
-                HOperatorSet.FindAnisoShapeModel(inputTool.outImage, ModelID, AngleAtart.TupleRad(), AngleExtent.TupleRad(),
+                HOperatorSet.FindAnisoShapeModel(inputTool.outImage, ModelID, AngleAtart.TupleRad(), (AngleExtent - AngleAtart).TupleRad(),
                     ScaleMin_Y, ScaleMax_Y, ScaleMin_X, ScaleMax_X, MinScore, (int)NumMatches, 0.5,
                     new HTuple("least_squares").TupleConcat("max_deformation 10"), 0, 0.9,
                     out outRow, out outColumn, out outAngle, out hv_ScaleR, out hv_ScaleC, out Hv_Score);
@@ -548,7 +548,7 @@ namespace AutoMachineDAL
                     // Pyramid levels, angle step, both scale steps, optimization and the start of
                     // the model are all "auto". Polarity is ignored locally, and the minimum
                     // contrast is 5.
-                    HOperatorSet.CreateAnisoShapeModelXld(ho_Contours, "auto", AngleAtart.TupleRad(), AngleExtent.TupleRad(), "auto", ScaleMin_Y, ScaleMax_Y, "auto",
+                    HOperatorSet.CreateAnisoShapeModelXld(ho_Contours, "auto", AngleAtart.TupleRad(), (AngleExtent - AngleAtart).TupleRad(), "auto", ScaleMin_Y, ScaleMax_Y, "auto",
                     ScaleMin_X, ScaleMax_X, "auto", "auto", "ignore_local_polarity", 5, out ModelID);
                     XLD_Template.Clear();
                     TRegion.Dispose();
@@ -558,7 +558,7 @@ namespace AutoMachineDAL
                     HTuple hv_Scale, hv_Score;
                     // A search at scale 1 for one match in the creation image gives the reference
                     // pose hv_Row1, hv_Column1 and hv_Angle1.
-                    HOperatorSet.FindAnisoShapeModel((HObject)hwim1.Image, ModelID, AngleAtart.TupleRad(), AngleExtent.TupleRad(),
+                    HOperatorSet.FindAnisoShapeModel((HObject)hwim1.Image, ModelID, AngleAtart.TupleRad(), (AngleExtent - AngleAtart).TupleRad(),
                         1, 1, 1, 1, 0.5, 1, 0.5, "least_squares", 0, 0.9, out hv_Row1, out hv_Column1, out hv_Angle1,
                         out hv_Scale,out hv_Scale, out hv_Score);
 
