@@ -1,0 +1,311 @@
+using AutoMachineModel;
+using HalconDotNet;
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using VisionDemo;
+using Xunit;
+
+namespace AutoMachineDAL.Tests
+{
+    /// <summary>
+    /// The shape-model job: a grab tool in check mode reads 1.bmp (the part at its taught pose),
+    /// 2.bmp (moved and turned 4° counter-clockwise) and 3.bmp (no part).
+    /// </summary>
+    public class ShapeModelTests : IDisposable
+    {
+        const string Job = "SM";
+        static readonly PointF C1 = new PointF(300, 240), C2 = new PointF(340, 270);   // part centres (x column, y row)
+        const double Turn = 4;
+        readonly string folder = TestEnv.NewFolder();
+
+        public ShapeModelTests()
+        {
+            TestEnv.Setup();
+            DrawPart(Path.Combine(folder, "1.bmp"), C1, 0);
+            DrawPart(Path.Combine(folder, "2.bmp"), C2, Turn);
+            DrawPart(Path.Combine(folder, "3.bmp"), PointF.Empty, 0);
+        }
+
+        public void Dispose()
+        {
+            string dir = Path.Combine(FolderHelper.AppPath, "Vision");
+            if (Directory.Exists(Path.Combine(dir, Job)))
+                Directory.Delete(Path.Combine(dir, Job), true);
+            if (Directory.Exists(dir) && !Directory.EnumerateFileSystemEntries(dir).Any())
+                Directory.Delete(dir);
+            File.Delete(FolderHelper.AppPath + "\\Vision\\" + Job + "\\ShapeModel1.bmp");
+        }
+
+        /// <summary>A dark L with a disc in its notch on a light background; an empty point draws no part.</summary>
+        static void DrawPart(string file, PointF centre, double degrees)
+        {
+            using (var bmp = new Bitmap(640, 480))
+            using (var g = Graphics.FromImage(bmp))
+            using (var dark = new SolidBrush(Color.FromArgb(50, 50, 50)))
+            {
+                g.Clear(Color.FromArgb(200, 200, 200));
+                g.SmoothingMode = SmoothingMode.AntiAlias;
+                if (!centre.IsEmpty)
+                {
+                    g.TranslateTransform(centre.X, centre.Y);
+                    g.RotateTransform((float)-degrees);
+                    g.FillPolygon(dark, new[] { new PointF(-80, -60), new PointF(20, -60), new PointF(20, 0), new PointF(80, 0), new PointF(80, 60), new PointF(-80, 60) });
+                    g.FillEllipse(dark, 40, -50, 30, 30);
+                }
+                bmp.Save(file, System.Drawing.Imaging.ImageFormat.Bmp);
+            }
+        }
+
+        /// <summary>Where a point of the part at its taught pose lies in 2.bmp.</summary>
+        static PointF Moved(double row, double col)
+        {
+            double a = Turn * Math.PI / 180, dr = row - C1.Y, dc = col - C1.X;
+            return new PointF((float)(C2.X + Math.Sin(a) * dr + Math.Cos(a) * dc), (float)(C2.Y + Math.Cos(a) * dr - Math.Sin(a) * dc));
+        }
+
+        static void Choose(ComboBox box, string item)
+        {
+            box.Items.Add(item);
+            box.SelectedItem = item;
+        }
+
+        static void Mouse(MainForm host, string method, double row, double col)
+        {
+            HWindowDisplay d = host.Display;
+            int x = (int)Math.Round((col + 0.5) * d.ClientSize.Width / 640 - 0.5), y = (int)Math.Round((row + 0.5) * d.ClientSize.Height / 480 - 0.5);
+            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(d, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
+        }
+
+        /// <summary>Drags from (r1, c1) to (r2, c2) in the window from a timer while press() waits for it.</summary>
+        static void Drag(MainForm host, double r1, double c1, double r2, double c2, Action press)
+        {
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                timer.Stop();
+                Mouse(host, "OnMouseDown", r1, c1);
+                Mouse(host, "OnMouseMove", r2, c2);
+                Mouse(host, "OnMouseUp", r2, c2);
+            };
+            timer.Start();
+            press();
+        }
+
+        static void Menu(MainForm host, string item)
+        {
+            host.Display.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == item).PerformClick();
+        }
+
+        static double Area(HObject xld)
+        {
+            HOperatorSet.GenRegionContourXld(xld, out HObject region, "filled");
+            HOperatorSet.AreaCenter(region, out HTuple area, out _, out _);
+            return area.D;
+        }
+
+        /// <summary>A host with the job: grab tool in check mode (1.bmp read), shape-model tool fed by it.</summary>
+        (MainForm, CtrlGrabTool, CtrlShapeModelTool) Start()
+        {
+            MainForm host = TestEnv.Host();
+            host.AddJob(Job);
+            var grab = (CtrlGrabTool)host.AddTool(typeof(CtrlGrabTool));
+            grab.con.Check_mode = true;
+            grab.con.ImgPath2 = folder;
+            grab.con.ToolEnable = true;
+            var tool = (CtrlShapeModelTool)host.AddTool(typeof(CtrlShapeModelTool));
+            Choose(tool.con.Cmb_Joblist, Job);
+            Choose(tool.con.Cmb_Toollist, "Grab1");
+            tool.con.ToolEnable = true;
+            Ui.Click(grab.con, "执行");
+            return (host, grab, tool);
+        }
+
+        /// <summary>Edges in a rectangle around the part, the L picked into the template, model created.</summary>
+        static void Teach(MainForm host, CtrlShapeModelTool tool)
+        {
+            Drag(host, 160, 200, 320, 400, () => Ui.Click(tool.con, "DrawRegion"));
+            Ui.Click(tool.con, "ShowXld");
+            Mouse(host, "OnMouseUp", 270, 260);
+            Menu(host, "添加到模板");
+            Ui.Click(tool.con, "CreateModel");
+        }
+
+        /// <summary>Runs a step as the program does, in its own folder, where the relative model path points.</summary>
+        static void InProgramFolder(Action step)
+        {
+            Directory.SetCurrentDirectory(FolderHelper.AppPath);
+            try { step(); }
+            finally { TestEnv.Setup(); }
+        }
+
+        [Fact]
+        public void DrawnRectangleLimitsTheEdgeSearch()
+        {
+            var (host, _, tool) = Start();
+            using (host)
+            {
+                Drag(host, 180, 330, 230, 380, () => Ui.Click(tool.con, "DrawRegion"));
+                Ui.Click(tool.con, "ShowXld");
+                HOperatorSet.AreaCenter(tool.RegionsList.Single(), out HTuple area, out HTuple row, out HTuple col);
+                Assert.InRange(area.D, 600, 760);   // the disc of radius 15 only
+                Assert.InRange(row.D, 203, 207);
+                Assert.InRange(col.D, 353, 357);
+            }
+        }
+
+        [Fact]
+        public void ShownEdgesFollowTheScrollBarsAndClicksEditTheTemplate()
+        {
+            var (host, _, tool) = Start();
+            using (host)
+            {
+                Drag(host, 160, 200, 320, 400, () => Ui.Click(tool.con, "DrawRegion"));
+                Ui.Click(tool.con, "ShowXld");
+                Assert.Equal(2, tool.RegionsList.Count);
+                void Scroll(string bar, int value)
+                {
+                    var scroll = Ui.Named<HScrollBar>(tool.con, bar);
+                    scroll.Value = value;
+                    typeof(ScrollBar).GetMethod("OnScroll", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(scroll, new object[] { new ScrollEventArgs(ScrollEventType.EndScroll, value) });
+                }
+                Scroll("ScrollBar_High", 100);
+                Assert.Empty(tool.RegionsList);
+                Scroll("ScrollBar_High", 10);
+                Assert.Equal(2, tool.RegionsList.Count);
+
+                Mouse(host, "OnMouseUp", 270, 260);            // in the L
+                Assert.InRange(Area(tool.CurrentXld), 14000, 16500);
+                Menu(host, "添加到模板");
+                Mouse(host, "OnMouseUp", 205, 355);            // in the disc
+                Assert.InRange(Area(tool.CurrentXld), 600, 760);
+                Menu(host, "添加到模板");
+                Assert.Equal(2, tool.XLD_Template.Count);
+                Mouse(host, "OnMouseUp", 205, 355);
+                Menu(host, "从模板移除");
+                Assert.InRange(Area(tool.XLD_Template.Single()), 14000, 16500);
+                Menu(host, "重新选择XLD");
+                Assert.Empty(tool.XLD_Template);
+            }
+        }
+
+        [Fact]
+        public void CreateModelWritesTheModelOrSaysNoneIsChosen()
+        {
+            var (host, _, tool) = Start();
+            using (host)
+            {
+                bool told = false;
+                var timer = new Timer { Interval = 100 };
+                timer.Tick += (s, e) =>
+                {
+                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    if (box == null)
+                        return;
+                    timer.Stop();
+                    told = true;
+                    box.Close();
+                };
+                timer.Start();
+                Ui.Click(tool.con, "CreateModel");
+                Assert.True(told);
+                Assert.Equal("", tool.con.ModelPath);
+
+                Teach(host, tool);
+                Assert.Equal("Vision\\" + Job + "\\ShapeModel1.shm", tool.con.ModelPath);
+                Assert.True(File.Exists(Path.Combine(FolderHelper.AppPath, "Vision", Job, "ShapeModel1.shm")));
+                Assert.True(File.Exists(FolderHelper.AppPath + "\\Vision\\" + Job + "\\ShapeModel1.bmp"));
+                // The reference pose is the mean of the L's edge points, near the L's own centre.
+                Assert.InRange(tool.hv_Row1.D, 235, 255);
+                Assert.InRange(tool.hv_Column1.D, 280, 300);
+                Assert.InRange(tool.hv_Angle1.D, -0.01, 0.01);
+            }
+        }
+
+        [Fact]
+        public void FindGivesThePoseOfTheMovedPartAndFailsWithoutIt()
+        {
+            var (host, grab, tool) = Start();
+            using (host)
+            {
+                Teach(host, tool);
+                Ui.Click(grab.con, "执行");
+                var watch = System.Diagnostics.Stopwatch.StartNew();
+                InProgramFolder(() => Ui.Click(tool.con, "Find"));
+                Assert.True(watch.ElapsedMilliseconds < 5000, watch.ElapsedMilliseconds + " ms");
+
+                Assert.True(tool.IsSuccess);
+                PointF at = Moved(tool.hv_Row1.D, tool.hv_Column1.D);
+                Assert.InRange(tool.outRow.D, at.Y - 1.5, at.Y + 1.5);
+                Assert.InRange(tool.outColumn.D, at.X - 1.5, at.X + 1.5);
+                Assert.InRange(tool.outAngle.TupleDeg().D, Turn - 1, Turn + 1);
+                DataGridViewRow result = Ui.Find<DataGridView>(tool.con, g => true).Rows[0];
+                Assert.Equal(tool.outRow.D, double.Parse((string)result.Cells[0].Value, System.Globalization.CultureInfo.InvariantCulture), 3);
+                Assert.InRange(double.Parse((string)result.Cells[2].Value, System.Globalization.CultureInfo.InvariantCulture), Turn - 1, Turn + 1);
+                Assert.InRange(double.Parse((string)result.Cells[3].Value, System.Globalization.CultureInfo.InvariantCulture), 0.8, 1);
+                // outHomMat2D takes a corner of the L in 1.bmp to the same corner in 2.bmp.
+                HOperatorSet.AffineTransPoint2d(tool.outHomMat2D, 180, 220, out HTuple r, out HTuple c);
+                PointF corner = Moved(180, 220);
+                Assert.InRange(r.D, corner.Y - 1.5, corner.Y + 1.5);
+                Assert.InRange(c.D, corner.X - 1.5, corner.X + 1.5);
+
+                Ui.Click(grab.con, "执行");
+                InProgramFolder(() => Ui.Click(tool.con, "Find"));
+                Assert.False(tool.IsSuccess);
+                Assert.Contains("未找到模板", host.Log.Text);
+            }
+        }
+
+        [Fact]
+        public void RoiFollowingTheTemplateMovesWithThePart()
+        {
+            var (host, grab, tool) = Start();
+            using (host)
+            {
+                Teach(host, tool);
+                var roi = (CtrlRoiTool)host.AddTool(typeof(CtrlRoiTool));
+                Choose(roi.con.Cmb_ToollistImageInput, "Grab1");
+                Choose(roi.con.Cmb_ToollistFollowTmp, "ShapeModel1");
+                Drag(host, 200, 240, 240, 280, () => Ui.Click(roi.con, "Draw"));
+                roi.con.FollowTemplate = true;
+                Ui.Click(grab.con, "执行");
+                InProgramFolder(() => Ui.Click(tool.con, "Find"));
+                Ui.Click(roi.con, "执行");
+
+                Assert.True(roi.IsSuccess);
+                HOperatorSet.AreaCenter(roi.outRegion, out HTuple area, out HTuple row, out HTuple col);
+                PointF centre = Moved(220, 260);
+                Assert.InRange(row.D, centre.Y - 1.5, centre.Y + 1.5);
+                Assert.InRange(col.D, centre.X - 1.5, centre.X + 1.5);
+            }
+        }
+
+        [Fact]
+        public void TaughtJobFindsThePartAfterTheHostRestarts()
+        {
+            var (host, _, tool) = Start();
+            using (host)
+            {
+                Teach(host, tool);
+                host.SaveAll();
+            }
+            ConfigManager.Instance.ConfigVision = null;
+            using (MainForm host2 = TestEnv.Host(keepJobs: true))
+            {
+                InProgramFolder(host2.RunJob);
+                InProgramFolder(host2.RunJob);
+                var found = (CtrlShapeModelTool)ConfigVision.GetVisionJobByName(Job).ToolList[1];
+                Assert.True(found.IsSuccess);
+                PointF at = Moved(found.hv_Row1.D, found.hv_Column1.D);
+                Assert.InRange(found.outRow.D, at.Y - 1.5, at.Y + 1.5);
+                Assert.InRange(found.outColumn.D, at.X - 1.5, at.X + 1.5);
+            }
+        }
+    }
+}
