@@ -275,6 +275,7 @@ namespace HalconDotNet
             }
             // Sub-pixel: the top of a parabola through the scores next to the best pose, per axis.
             List<double[]> results = new List<double[]>();
+            found.Sort((x, y) => y[0].CompareTo(x[0]));
             foreach (double[] b in found)
             {
                 if (b[0] < min)
@@ -299,7 +300,6 @@ namespace HalconDotNet
                 if (!results.Exists(q => Math.Max(0, 1 - Math.Sqrt((q[0] - p[0]) * (q[0] - p[0]) + (q[1] - p[1]) * (q[1] - p[1])) / (2 * m.Radius)) > overlap))
                     results.Add(new[] { p[0], p[1], p[2], b[0] });
             }
-            results.Sort((x, y) => y[3].CompareTo(x[3]));
             if (num > 0 && results.Count > num)
                 results.RemoveRange(num, results.Count - num);
             row = DoubleTuple(results.ConvertAll(q => q[0]));

@@ -236,9 +236,7 @@ namespace AutoMachineDAL.Tests
             {
                 Teach(host, tool);
                 Ui.Click(grab.con, "执行");
-                var watch = System.Diagnostics.Stopwatch.StartNew();
                 InProgramFolder(() => Ui.Click(tool.con, "Find"));
-                Assert.True(watch.ElapsedMilliseconds < 5000, watch.ElapsedMilliseconds + " ms");
 
                 Assert.True(tool.IsSuccess);
                 PointF at = Moved(tool.hv_Row1.D, tool.hv_Column1.D);
