@@ -78,7 +78,7 @@ namespace VisionDemo
         private TabPage JobPage()
         {
             var page = new TabPage("流程");
-            var bar = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 64 };
+            var bar = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 96 };
             ToolTypeList.Items.AddRange(ToolTypes.Select(t => t.Name).ToArray());
             if (ToolTypeList.Items.Count > 0)
                 ToolTypeList.SelectedIndex = 0;
