@@ -285,9 +285,9 @@ namespace AutoMachineDAL
         private System.Windows.Forms.Button Btn_Delete;
         private System.Windows.Forms.Button Btn_Set;
         private System.Windows.Forms.Label Lable_ToolName;
-        private System.Windows.Forms.GroupBox groupBox1;
-        private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.ComboBox Cmb_CameraInterface;
+        protected System.Windows.Forms.GroupBox groupBox1;
+        protected System.Windows.Forms.Label label1;
+        protected System.Windows.Forms.ComboBox Cmb_CameraInterface;
         private System.Windows.Forms.Button Btn_OpenCamera;
         private System.Windows.Forms.Button Btn_GrapImage;
         private System.Windows.Forms.Button Btn_Exe;

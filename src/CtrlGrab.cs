@@ -59,6 +59,11 @@ namespace AutoMachineDAL
         /// the first image.
         /// </summary>
         private string imageFolder = null;
+        /// <summary>
+        /// 展开后的高度：186 is the designed height; groupBox1 runs from y 32 to y 182. A derived
+        /// panel with a taller group sets its own.
+        /// </summary>
+        protected int ExpandedHeight = 186;
 
         #region 属性
         //工具名称
@@ -214,8 +219,7 @@ namespace AutoMachineDAL
             // The caption holds the expanded state, so both captions must stay "设定" and "隐藏".
             if (Btn_Set.Text == "设定")
             {
-                // 186 is the designed height; groupBox1 runs from y 32 to y 182.
-                this.Height = 186;
+                this.Height = ExpandedHeight;
                 Btn_Set.Text = "隐藏";
             }
             else
@@ -243,7 +247,7 @@ namespace AutoMachineDAL
             ShiftDownEvent();
         }
         //查找相机列表
-        private void Cmb_CameraInterface_DropDown(object sender, EventArgs e)
+        protected void Cmb_CameraInterface_DropDown(object sender, EventArgs e)
         {
             // Raised as the list opens, so the owner can fill the camera names at that moment.
             CheckCameraListEvent();
@@ -278,6 +282,11 @@ namespace AutoMachineDAL
         #endregion
 
         #region 参数
+        //派生面板的参数变化
+        protected void SetChange(object sender, EventArgs e)
+        {
+            SetChangeEvent();
+        }
         private void CheckBox_Enable_CheckedChanged(object sender, EventArgs e)
         {
             SetChangeEvent();
