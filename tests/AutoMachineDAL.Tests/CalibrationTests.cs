@@ -35,12 +35,6 @@ namespace AutoMachineDAL.Tests
             Ui.Named<TextBox>(panel, box).Text = value.ToString("R");
         }
 
-        private static void Choose(ComboBox box, string item)
-        {
-            box.Items.Add(item);
-            box.SelectedItem = item;
-        }
-
         private static void Check(Control panel, string radio)
         {
             Ui.Named<RadioButton>(panel, radio).Checked = true;
@@ -74,8 +68,8 @@ namespace AutoMachineDAL.Tests
                     var toWorld = (CtrlPixelToWorldTool)host.AddTool(typeof(CtrlPixelToWorldTool));
                     Ui.Named<TextBox>(toWorld.con, "Txtbox_HomMat2DPath").Text = file;
                     Check(toWorld.con, "Rbtn_NinePointCalib");
-                    Choose(toWorld.con.Cmb_Joblist, "NP");
-                    Choose(toWorld.con.Cmb_Toollist, "M");
+                    Ui.Choose(toWorld.con.Cmb_Joblist, "NP");
+                    Ui.Choose(toWorld.con.Cmb_Toollist, "M");
                     Ui.Click(toWorld.con, "执行");
                     Assert.True(toWorld.IsSuccess);
                     Assert.Equal(0.02 * 456 + 100, toWorld.outRow.D, 6);
@@ -145,8 +139,8 @@ namespace AutoMachineDAL.Tests
                 // with a message box.
                 Ui.AnswerMessageBox(DialogResult.OK);
                 Ui.Named<TextBox>(eye.con, "TextBox_CalibrationPath").Text = calib;
-                Choose(eye.con.Joblist, "EH");
-                Choose(eye.con.Toollist, "Mark");
+                Ui.Choose(eye.con.Joblist, "EH");
+                Ui.Choose(eye.con.Toollist, "Mark");
                 Ui.Click(eye.con, "Train");
                 Assert.Equal(30, eye.XVC, 6);
                 Assert.Equal(20, eye.YVC, 6);
@@ -199,10 +193,10 @@ namespace AutoMachineDAL.Tests
                 Mark(host, "A", 340, 320);
                 Mark(host, "B", 240, 420);
                 var line = (CtrlLineFromTwoPointsTool)host.AddTool(typeof(CtrlLineFromTwoPointsTool));
-                Choose(line.con.Cmb_LineInput1Job, "PW");
-                Choose(line.con.Cmb_LineInput1Tool, "A");
-                Choose(line.con.Cmb_LineInput2Job, "PW");
-                Choose(line.con.Cmb_LineInput2Tool, "B");
+                Ui.Choose(line.con.Cmb_LineInput1Job, "PW");
+                Ui.Choose(line.con.Cmb_LineInput1Tool, "A");
+                Ui.Choose(line.con.Cmb_LineInput2Job, "PW");
+                Ui.Choose(line.con.Cmb_LineInput2Tool, "B");
                 line.con.ToolEnable = true;
                 CtrlPixelToWorldTool Calibrated(string tool2, string mode, string other)
                 {
@@ -215,9 +209,9 @@ namespace AutoMachineDAL.Tests
                     Check(tool.con, "Rbtn_OneCameraCalib");
                     Check(tool.con, other);
                     Check(tool.con, mode);
-                    Choose(tool.con.Cmb_Joblist, "PW");
-                    Choose(tool.con.Cmb_Toollist, "A");
-                    Choose(tool.con.Cmb_Toollist2, tool2);
+                    Ui.Choose(tool.con.Cmb_Joblist, "PW");
+                    Ui.Choose(tool.con.Cmb_Toollist, "A");
+                    Ui.Choose(tool.con.Cmb_Toollist2, tool2);
                     tool.con.ToolEnable = true;
                     return tool;
                 }

@@ -1,11 +1,8 @@
 using AutoMachineModel;
 using HalconDotNet;
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
-using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using VisionDemo;
 using Xunit;
@@ -13,7 +10,7 @@ using static AutoMachineDAL.Tests.CaliperUi;
 
 namespace AutoMachineDAL.Tests
 {
-    /// <summary>Synthetic images and user input for the caliper and geometry tests.</summary>
+    /// <summary>Synthetic images and label readings for the caliper and geometry tests.</summary>
     public static class CaliperUi
     {
         public const int W = 240, H = 180;
@@ -55,56 +52,6 @@ namespace AutoMachineDAL.Tests
                     bmp.Save(Path.Combine(dir, i + ".bmp"), System.Drawing.Imaging.ImageFormat.Bmp);
                 }
             return dir;
-        }
-
-        /// <summary>A grab tool in check mode on the folder, run once so the first image is shown.</summary>
-        public static CtrlGrabTool Grab(MainForm host, string folder)
-        {
-            var grab = (CtrlGrabTool)host.AddTool(typeof(CtrlGrabTool));
-            grab.con.Check_mode = true;
-            grab.con.ImgPath2 = folder;
-            Ui.Click(grab.con, "执行");
-            return grab;
-        }
-
-        /// <summary>Opens the drop-down (the panel refills it) and picks the item, as a user would.</summary>
-        public static void Pick(ComboBox box, string item)
-        {
-            typeof(ComboBox).GetMethod("OnDropDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
-            Assert.Contains(item, box.Items.Cast<object>().Select(o => o.ToString()));
-            box.SelectedItem = item;
-        }
-
-        /// <summary>
-        /// Presses the panel's Draw button while a timer makes one left press-drag-release per
-        /// gesture on the display, through image points (row, col), one gesture per tick.
-        /// </summary>
-        public static void DrawWithMouse(MainForm host, Control panel, params double[][] gestures)
-        {
-            var queue = new Queue<double[]>(gestures);
-            var timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                if (queue.Count == 0)
-                    return;
-                double[] g = queue.Dequeue();
-                Mouse(host.Display, "OnMouseDown", g[0], g[1]);
-                for (int i = 2; i < g.Length; i += 2)
-                    Mouse(host.Display, "OnMouseMove", g[i], g[i + 1]);
-                Mouse(host.Display, "OnMouseUp", g[g.Length - 2], g[g.Length - 1]);
-            };
-            timer.Start();
-            Ui.Click(panel, "Draw");
-            timer.Dispose();
-            Assert.Empty(queue);
-        }
-
-        private static void Mouse(Control display, string method, double row, double col)
-        {
-            Size size = display.ClientSize;
-            var e = new MouseEventArgs(MouseButtons.Left, 1, (int)Math.Round((col + 0.5) * size.Width / W - 0.5),
-                (int)Math.Round((row + 0.5) * size.Height / H - 0.5), 0);
-            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(display, new object[] { e });
         }
 
         public static double Number(Control panel, string label)
@@ -151,11 +98,11 @@ namespace AutoMachineDAL.Tests
             using (var host = TestEnv.Host())
             {
                 host.AddJob("Line");
-                Grab(host, Images(EdgeImage()));
+                TestEnv.Grab(host, Images(EdgeImage()));
                 var tool = (CtrlFitLineTool)host.AddTool(typeof(CtrlFitLineTool));
                 CtrlFitLine panel = tool.con;
-                DrawWithMouse(host, panel, new double[] { 70, 30, 90, 120, 110, 210 });
-                Pick(panel.Cmb_ToollistImageInput, "Grab1");
+                Ui.DrawWithMouse(host.Display, panel, "Draw", new double[] { 70, 30, 90, 120, 110, 210 });
+                Ui.Pick(panel.Cmb_ToollistImageInput, "Grab1");
                 Ui.Click(panel, "执行");
 
                 Assert.True(tool.IsSuccess, host.Log.Text);
@@ -179,13 +126,13 @@ namespace AutoMachineDAL.Tests
             using (var host = TestEnv.Host())
             {
                 host.AddJob("Follow");
-                CtrlGrabTool grab = Grab(host, Images(EdgeImage(), EdgeImage(40)));
+                CtrlGrabTool grab = TestEnv.Grab(host, Images(EdgeImage(), EdgeImage(40)));
                 var template = (CtrlRoiTool)host.AddTool(typeof(CtrlRoiTool));
                 var tool = (CtrlFitLineTool)host.AddTool(typeof(CtrlFitLineTool));
                 CtrlFitLine panel = tool.con;
-                DrawWithMouse(host, panel, new double[] { 70, 30, 110, 210 });
-                Pick(panel.Cmb_ToollistImageInput, "Grab1");
-                Pick(panel.Cmb_ToollistFollowTmp, "Roi1");
+                Ui.DrawWithMouse(host.Display, panel, "Draw", new double[] { 70, 30, 110, 210 });
+                Ui.Pick(panel.Cmb_ToollistImageInput, "Grab1");
+                Ui.Pick(panel.Cmb_ToollistFollowTmp, "Roi1");
                 grab.con.ToolEnable = true;
                 panel.ToolEnable = true;
                 Assert.True(tool.IsSuccess, host.Log.Text);
@@ -212,17 +159,17 @@ namespace AutoMachineDAL.Tests
             using (var host = TestEnv.Host())
             {
                 host.AddJob("From");
-                Grab(host, Images(EdgeImage()));
+                TestEnv.Grab(host, Images(EdgeImage()));
                 var source = (CtrlRoiTool)host.AddTool(typeof(CtrlRoiTool));
                 source.outRow = 100.0;
                 source.outColumn = 120.0;
                 source.outAngle = 0.0;
                 var tool = (CtrlFitLineTool)host.AddTool(typeof(CtrlFitLineTool));
                 CtrlFitLine panel = tool.con;
-                Pick(panel.Cmb_ToollistImageInput, "Grab1");
-                Pick(panel.Cmb_JoblistDrawFrom, "From");
-                Pick(panel.Cmb_ToollistDrawFrom, "Roi1");
-                Pick(panel.Cmb_ToollistDrawAngle, "Roi1");
+                Ui.Pick(panel.Cmb_ToollistImageInput, "Grab1");
+                Ui.Pick(panel.Cmb_JoblistDrawFrom, "From");
+                Ui.Pick(panel.Cmb_ToollistDrawFrom, "Roi1");
+                Ui.Pick(panel.Cmb_ToollistDrawAngle, "Roi1");
                 panel.PixelAccuracy = 0.05;
                 panel.XOffset = 1;
                 panel.YOffset = 0.5;
@@ -248,11 +195,11 @@ namespace AutoMachineDAL.Tests
             using (var host = TestEnv.Host())
             {
                 host.AddJob("NoImage");
-                Grab(host, Images(EdgeImage()));
+                TestEnv.Grab(host, Images(EdgeImage()));
                 host.AddTool(typeof(CtrlRoiTool));
                 var tool = (CtrlFitLineTool)host.AddTool(typeof(CtrlFitLineTool));
-                DrawWithMouse(host, tool.con, new double[] { 70, 30, 110, 210 });
-                Pick(tool.con.Cmb_ToollistImageInput, "Roi1");
+                Ui.DrawWithMouse(host.Display, tool.con, "Draw", new double[] { 70, 30, 110, 210 });
+                Ui.Pick(tool.con.Cmb_ToollistImageInput, "Roi1");
                 Ui.Click(tool.con, "执行");
                 Assert.False(tool.IsSuccess);
                 Assert.True(Pixels(host, Color.Red) > 0);
@@ -265,13 +212,13 @@ namespace AutoMachineDAL.Tests
             using (var host = TestEnv.Host())
             {
                 host.AddJob("Circle");
-                CtrlGrabTool grab = Grab(host, Images(DiscImage(), DiscImage(30, 40)));
+                CtrlGrabTool grab = TestEnv.Grab(host, Images(DiscImage(), DiscImage(30, 40)));
                 var template = (CtrlRoiTool)host.AddTool(typeof(CtrlRoiTool));
                 var tool = (CtrlFitCircleTool)host.AddTool(typeof(CtrlFitCircleTool));
                 CtrlFitCircle panel = tool.con;
                 // The circle from its centre to its rim, then a click inside: calipers point inward.
-                DrawWithMouse(host, panel, new double[] { 88, 122, 88, 175 }, new double[] { 90, 120, 90, 120 });
-                Pick(panel.Cmb_ToollistImageInput, "Grab1");
+                Ui.DrawWithMouse(host.Display, panel, "Draw", new double[] { 88, 122, 88, 175 }, new double[] { 90, 120, 90, 120 });
+                Ui.Pick(panel.Cmb_ToollistImageInput, "Grab1");
                 Ui.Click(panel, "执行");
 
                 Assert.True(tool.IsSuccess, host.Log.Text);
@@ -286,7 +233,7 @@ namespace AutoMachineDAL.Tests
 
                 Ui.Click(grab.con, "执行");
                 template.outHomMat2D = new HTuple(1.0, 0.0, 30.0, 0.0, 1.0, 40.0);
-                Pick(panel.Cmb_ToollistFollowTmp, "Roi1");
+                Ui.Pick(panel.Cmb_ToollistFollowTmp, "Roi1");
                 panel.FollowTemplate = true;
                 Assert.True(tool.IsSuccess, host.Log.Text);
                 Assert.InRange(tool.outRow.D, 118.5, 120.5);
@@ -300,12 +247,12 @@ namespace AutoMachineDAL.Tests
             using (var host = TestEnv.Host())
             {
                 host.AddJob("Spoke");
-                Grab(host, Images(DiscImage()));
+                TestEnv.Grab(host, Images(DiscImage()));
                 var tool = (CtrlFitCircleTool)host.AddTool(typeof(CtrlFitCircleTool));
                 CtrlFitCircle panel = tool.con;
                 // A click outside the circle: calipers point outward, from the dark disc to the bright ground.
-                DrawWithMouse(host, panel, new double[] { 90, 120, 90, 168 }, new double[] { 10, 10, 10, 10 });
-                Pick(panel.Cmb_ToollistImageInput, "Grab1");
+                Ui.DrawWithMouse(host.Display, panel, "Draw", new double[] { 90, 120, 90, 168 }, new double[] { 10, 10, 10, 10 });
+                Ui.Pick(panel.Cmb_ToollistImageInput, "Grab1");
                 Ui.Named<ComboBox>(panel, "Cmb_Polarity").SelectedItem = "negative";
                 Assert.False(tool.IsSuccess);
                 Ui.Named<ComboBox>(panel, "Cmb_Polarity").SelectedItem = "positive";

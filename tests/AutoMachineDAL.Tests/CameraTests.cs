@@ -19,7 +19,7 @@ namespace AutoMachineDAL.Tests
                 host.AddCamera("DalsaCam", CameraType.Dalsa, "", "");
                 var tool = (CtrlGrabTool)host.AddTool(typeof(CtrlGrabTool));
                 var camera = (CameraDalsa)ConfigCamera.GetCameraByName("DalsaCam");
-                Pick(tool.con.CameraInterface, "DalsaCam");
+                Ui.Pick(tool.con.CameraInterface, "DalsaCam");
 
                 Ui.Click(tool.con, "打开相机");
                 Assert.True(camera.IsConnected);
@@ -51,7 +51,7 @@ namespace AutoMachineDAL.Tests
                 var tool = (CtrlGrabTool)host.AddTool(typeof(CtrlGrabTool));
                 var camera = (CameraOPT)ConfigCamera.GetCameraByName("OptCam");
                 Ui.Named<CheckBox>(tool.con, "CheckBox_Enable").Checked = true;
-                Pick(tool.con.CameraInterface, "OptCam");
+                Ui.Pick(tool.con.CameraInterface, "OptCam");
 
                 Ui.Click(tool.con, "打开相机");
                 Assert.True(camera.IsConnected);
@@ -79,14 +79,14 @@ namespace AutoMachineDAL.Tests
                 var tool = (CtrlGrabTool)host.AddTool(typeof(CtrlGrabTool));
 
                 // The Sapera helper fails on the missing board and the tool shows the error.
-                Pick(tool.con.CameraInterface, "NoDalsa");
+                Ui.Pick(tool.con.CameraInterface, "NoDalsa");
                 Ui.AnswerMessageBox(DialogResult.OK);
                 Ui.Click(tool.con, "打开相机");
                 Assert.Equal(Color.Red, Ui.Named<Label>(tool.con, "Lable_ToolName").BackColor);
                 Assert.False(ConfigCamera.GetCameraByName("NoDalsa").IsConnected);
                 Assert.Equal("打开相机", tool.con.OpenCamera);
 
-                Pick(tool.con.CameraInterface, "NoOpt");
+                Ui.Pick(tool.con.CameraInterface, "NoOpt");
                 Ui.Click(tool.con, "打开相机");
                 Assert.False(ConfigCamera.GetCameraByName("NoOpt").IsConnected);
                 Assert.Equal("打开相机", tool.con.OpenCamera);

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using VisionDemo;
 using Xunit;
@@ -48,47 +47,6 @@ namespace AutoMachineDAL.Tests
             }
         }
 
-        /// <summary>A grab tool in check mode on the folder, run once so its first image is shown.</summary>
-        private static CtrlGrabTool Grab(MainForm host, string folder)
-        {
-            var grab = (CtrlGrabTool)host.AddTool(typeof(CtrlGrabTool));
-            grab.con.Check_mode = true;
-            grab.con.ImgPath2 = folder;
-            Ui.Click(grab.con, "执行");
-            return grab;
-        }
-
-        private static void Choose(ComboBox box, string item)
-        {
-            if (!box.Items.Contains(item))
-                box.Items.Add(item);
-            box.SelectedIndex = box.Items.IndexOf(item);
-        }
-
-        /// <summary>Presses Draw while a timer drags the left mouse button from (row1, col1) to (row2, col2) of the image.</summary>
-        private static void DrawRectangle(MainForm host, Control panel, double row1, double col1, double row2, double col2)
-        {
-            void Mouse(string method, double row, double col)
-            {
-                Size size = host.Display.ClientSize;
-                var e = new MouseEventArgs(MouseButtons.Left, 1, (int)Math.Round((col + 0.5) * size.Width / W - 0.5),
-                    (int)Math.Round((row + 0.5) * size.Height / H - 0.5), 0);
-                typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(host.Display, new object[] { e });
-            }
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    timer.Stop();
-                    Mouse("OnMouseDown", row1, col1);
-                    Mouse("OnMouseMove", row2, col2);
-                    Mouse("OnMouseUp", row2, col2);
-                };
-                timer.Start();
-                Ui.Click(panel, "Draw");
-            }
-        }
-
         private static string[] Listed(CtrlDataCode panel)
         {
             return panel.ListBoxResultList.Items.Cast<string>().OrderBy(s => s).ToArray();
@@ -98,8 +56,8 @@ namespace AutoMachineDAL.Tests
         private static CtrlDataCodeTool DataCode(MainForm host, string codeType)
         {
             var tool = (CtrlDataCodeTool)host.AddTool(typeof(CtrlDataCodeTool));
-            Choose(tool.con.Cmb_ToollistImageInput, "Grab1");
-            Choose(Ui.Named<ComboBox>(tool.con, "Cmb_CodeType"), codeType);
+            Ui.Choose(tool.con.Cmb_ToollistImageInput, "Grab1");
+            Ui.Choose(Ui.Named<ComboBox>(tool.con, "Cmb_CodeType"), codeType);
             return tool;
         }
 
@@ -111,9 +69,9 @@ namespace AutoMachineDAL.Tests
             using (var host = TestEnv.Host())
             {
                 host.AddJob("QR");
-                Grab(host, dir);
+                TestEnv.Grab(host, dir);
                 CtrlDataCodeTool tool = DataCode(host, "QR Code");
-                DrawRectangle(host, tool.con, 50, 70, 170, 190);
+                Ui.DrawWithMouse(host.Display, tool.con, "Draw", new double[] { 50, 70, 170, 190 });
                 Ui.Click(tool.con, "执行");
 
                 Assert.True(tool.IsSuccess);
@@ -134,9 +92,9 @@ namespace AutoMachineDAL.Tests
             using (var host = TestEnv.Host())
             {
                 host.AddJob("DM");
-                Grab(host, dir);
+                TestEnv.Grab(host, dir);
                 CtrlDataCodeTool tool = DataCode(host, "Data Matrix ECC 200");
-                DrawRectangle(host, tool.con, 55, 15, 185, 305);
+                Ui.DrawWithMouse(host.Display, tool.con, "Draw", new double[] { 55, 15, 185, 305 });
                 Ui.Click(tool.con, "执行");
 
                 Assert.True(tool.IsSuccess);
@@ -154,20 +112,20 @@ namespace AutoMachineDAL.Tests
             using (var host = TestEnv.Host())
             {
                 host.AddJob("None");
-                Grab(host, dir);
+                TestEnv.Grab(host, dir);
                 CtrlDataCodeTool tool = DataCode(host, "QR Code");
-                DrawRectangle(host, tool.con, 140, 160, 230, 310);
+                Ui.DrawWithMouse(host.Display, tool.con, "Draw", new double[] { 140, 160, 230, 310 });
                 host.Log.Clear();
                 Ui.Click(tool.con, "执行");
                 Assert.False(tool.IsSuccess);
                 Assert.Contains("没有搜索到二维码", host.Log.Text);
 
                 // Micro QR Code is a HALCON type ZXing cannot read: a QR Code is no Micro QR Code
-                DrawRectangle(host, tool.con, 10, 10, 130, 130);
+                Ui.DrawWithMouse(host.Display, tool.con, "Draw", new double[] { 10, 10, 130, 130 });
                 Ui.Click(tool.con, "执行");
                 Assert.True(tool.IsSuccess);
                 host.Log.Clear();
-                Choose(Ui.Named<ComboBox>(tool.con, "Cmb_CodeType"), "Micro QR Code");
+                Ui.Choose(Ui.Named<ComboBox>(tool.con, "Cmb_CodeType"), "Micro QR Code");
                 Assert.False(tool.IsSuccess);
                 Assert.Contains("没有搜索到二维码", host.Log.Text);
             }
@@ -182,13 +140,13 @@ namespace AutoMachineDAL.Tests
             using (var host = TestEnv.Host())
             {
                 host.AddJob("Follow");
-                CtrlGrabTool grab = Grab(host, dir);
+                CtrlGrabTool grab = TestEnv.Grab(host, dir);
                 // the locating tool found the part moved by 80 rows and 160 columns, not turned
                 var template = host.AddTool(typeof(CtrlRoiTool));
                 HOperatorSet.VectorAngleToRigid(0, 0, 0, 80, 160, 0, out template.outHomMat2D);
                 template.outAngle = 0.0;
                 CtrlDataCodeTool tool = DataCode(host, "QR Code");
-                DrawRectangle(host, tool.con, 20, 20, 140, 140);
+                Ui.DrawWithMouse(host.Display, tool.con, "Draw", new double[] { 20, 20, 140, 140 });
                 Ui.Click(tool.con, "执行");
                 Assert.True(tool.IsSuccess);
 
@@ -196,7 +154,7 @@ namespace AutoMachineDAL.Tests
                 Ui.Click(tool.con, "执行");
                 Assert.False(tool.IsSuccess);
                 tool.con.FollowTemplate = true;
-                Choose(tool.con.Cmb_ToollistFollowTmp, "Roi1");
+                Ui.Choose(tool.con.Cmb_ToollistFollowTmp, "Roi1");
                 Assert.True(tool.IsSuccess);
                 Assert.Equal(new[] { "MOVED-QR" }, Listed(tool.con));
             }
@@ -210,16 +168,16 @@ namespace AutoMachineDAL.Tests
             using (var host = TestEnv.Host())
             {
                 host.AddJob("Bar");
-                Grab(host, dir);
+                TestEnv.Grab(host, dir);
                 var tool = (CtrlBarCodeTool)host.AddTool(typeof(CtrlBarCodeTool));
-                Choose(tool.con.Cmb_ToollistImageInput, "Grab1");
-                DrawRectangle(host, tool.con, 10, 15, 210, 305);
+                Ui.Choose(tool.con.Cmb_ToollistImageInput, "Grab1");
+                Ui.DrawWithMouse(host.Display, tool.con, "Draw", new double[] { 10, 15, 210, 305 });
                 Ui.Click(tool.con, "执行");
 
                 Assert.True(tool.IsSuccess);
                 Assert.Equal(new[] { "5901234123457", "AMD-128-OK" }, Listed(tool.con));
                 Assert.Contains("AMD-128-OK", host.Log.Text);
-                Choose(Ui.Named<ComboBox>(tool.con, "Cmb_CodeType"), "Code 128");
+                Ui.Choose(Ui.Named<ComboBox>(tool.con, "Cmb_CodeType"), "Code 128");
                 Assert.Equal(new[] { "AMD-128-OK" }, Listed(tool.con));
             }
         }
@@ -232,10 +190,10 @@ namespace AutoMachineDAL.Tests
             using (var host = TestEnv.Host())
             {
                 host.AddJob("NoBar");
-                Grab(host, dir);
+                TestEnv.Grab(host, dir);
                 var tool = (CtrlBarCodeTool)host.AddTool(typeof(CtrlBarCodeTool));
-                Choose(tool.con.Cmb_ToollistImageInput, "Grab1");
-                DrawRectangle(host, tool.con, 10, 10, 130, 130);
+                Ui.Choose(tool.con.Cmb_ToollistImageInput, "Grab1");
+                Ui.DrawWithMouse(host.Display, tool.con, "Draw", new double[] { 10, 10, 130, 130 });
                 host.Log.Clear();
                 Ui.Click(tool.con, "执行");
                 Assert.False(tool.IsSuccess);

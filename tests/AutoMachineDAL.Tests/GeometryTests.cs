@@ -42,14 +42,14 @@ namespace AutoMachineDAL.Tests
             using (var host = TestEnv.Host())
             {
                 host.AddJob("Center");
-                Grab(host, Images(EdgeImage()));
+                TestEnv.Grab(host, Images(EdgeImage()));
                 var line = (CtrlFitLineTool)host.AddTool(typeof(CtrlFitLineTool));
-                DrawWithMouse(host, line.con, new double[] { 70, 30, 110, 210 });
-                Pick(line.con.Cmb_ToollistImageInput, "Grab1");
+                Ui.DrawWithMouse(host.Display, line.con, "Draw", new double[] { 70, 30, 110, 210 });
+                Ui.Pick(line.con.Cmb_ToollistImageInput, "Grab1");
                 line.con.ToolEnable = true;
                 var tool = (CtrlGetLineCenterTool)host.AddTool(typeof(CtrlGetLineCenterTool));
-                Pick(tool.con.Cmb_Joblist, "Center");
-                Pick(tool.con.Cmb_Toollist, "FitLine1");
+                Ui.Pick(tool.con.Cmb_Joblist, "Center");
+                Ui.Pick(tool.con.Cmb_Toollist, "FitLine1");
                 tool.con.ToolEnable = true;
 
                 host.RunJob();
@@ -76,10 +76,10 @@ namespace AutoMachineDAL.Tests
                 Source(host, 40, 130);
                 var tool = (CtrlLineFromTwoPointsTool)host.AddTool(typeof(CtrlLineFromTwoPointsTool));
                 CtrlLineFromTwoPoints panel = tool.con;
-                Pick(panel.Cmb_LineInput1Job, "TwoPoints");
-                Pick(panel.Cmb_LineInput1Tool, "Roi1");
-                Pick(panel.Cmb_LineInput2Job, "TwoPoints");
-                Pick(panel.Cmb_LineInput2Tool, "Roi2");
+                Ui.Pick(panel.Cmb_LineInput1Job, "TwoPoints");
+                Ui.Pick(panel.Cmb_LineInput1Tool, "Roi1");
+                Ui.Pick(panel.Cmb_LineInput2Job, "TwoPoints");
+                Ui.Pick(panel.Cmb_LineInput2Tool, "Roi2");
                 Ui.Click(panel, "执行");
 
                 Assert.True(tool.IsSuccess, host.Log.Text);
@@ -103,10 +103,10 @@ namespace AutoMachineDAL.Tests
                 CtrlRoiTool b = Source(host, 0, 50, 200, 250);
                 var tool = (CtrlTwoLineRelationTool)host.AddTool(typeof(CtrlTwoLineRelationTool));
                 CtrlTwoLineRelation panel = tool.con;
-                Pick(panel.Cmb_LineInput1Job, "Relation");
-                Pick(panel.Cmb_LineInput1Tool, "Roi1");
-                Pick(panel.Cmb_LineInput2Job, "Relation");
-                Pick(panel.Cmb_LineInput2Tool, "Roi2");
+                Ui.Pick(panel.Cmb_LineInput1Job, "Relation");
+                Ui.Pick(panel.Cmb_LineInput1Tool, "Roi1");
+                Ui.Pick(panel.Cmb_LineInput2Job, "Relation");
+                Ui.Pick(panel.Cmb_LineInput2Tool, "Roi2");
                 panel.IntersectingActive = true;
                 Ui.Click(panel, "执行");
                 Assert.True(tool.IsSuccess, host.Log.Text);
@@ -142,10 +142,10 @@ namespace AutoMachineDAL.Tests
                 Source(host, 100, 100, radius: 50);
                 var tool = (CtrlLineCircleIntersectionTool)host.AddTool(typeof(CtrlLineCircleIntersectionTool));
                 CtrlLineCircleIntersection panel = tool.con;
-                Pick(panel.Cmb_JobLineInput, "Cross");
-                Pick(panel.Cmb_LineInput1Tool, "Roi1");
-                Pick(panel.Cmb_JobCircleInput, "Cross");
-                Pick(panel.Cmb_CircleInputTool, "Roi2");
+                Ui.Pick(panel.Cmb_JobLineInput, "Cross");
+                Ui.Pick(panel.Cmb_LineInput1Tool, "Roi1");
+                Ui.Pick(panel.Cmb_JobCircleInput, "Cross");
+                Ui.Pick(panel.Cmb_CircleInputTool, "Roi2");
                 double d = 50 / Math.Sqrt(2);
                 foreach (var (sort, firstRow) in new[] { ("从左到右", 100 + d), ("从右到左", 100 - d), ("", 100 + d), ("从上到下", 100 - d), ("从下到上", 100 + d) })
                 {
@@ -182,8 +182,8 @@ namespace AutoMachineDAL.Tests
                     panel.Cmb_jobLineLeft, panel.Cmb_toolLineLeft, panel.Cmb_jobLineRight, panel.Cmb_toolLineRight };
                 for (int i = 0; i < 6; i++)
                 {
-                    Pick(boxes[2 * i], "Tweeter");
-                    Pick(boxes[2 * i + 1], "Roi" + (i + 1));
+                    Ui.Pick(boxes[2 * i], "Tweeter");
+                    Ui.Pick(boxes[2 * i + 1], "Roi" + (i + 1));
                 }
                 Ui.Click(panel, "执行");
 
@@ -205,9 +205,9 @@ namespace AutoMachineDAL.Tests
                 CtrlRoiTool source = Source(host, 100, 0, angle: Math.PI / 2);
                 var tool = (CtrlJudgeOKNGTool)host.AddTool(typeof(CtrlJudgeOKNGTool));
                 CtrlJudgeOKNG panel = tool.con;
-                Pick(panel.Cmb_Joblist, "Judge");
-                Pick(panel.Cmb_Toollist, "Roi1");
-                Pick(panel.Cmb_Type, "outRow");
+                Ui.Pick(panel.Cmb_Joblist, "Judge");
+                Ui.Pick(panel.Cmb_Toollist, "Roi1");
+                Ui.Pick(panel.Cmb_Type, "outRow");
                 foreach (var (min, max, ok) in new[] { (90, 110, true), (100, 100, true), (90, 99.9, false) })
                 {
                     panel.ValueMin = min;
@@ -215,7 +215,7 @@ namespace AutoMachineDAL.Tests
                     Ui.Click(panel, "执行");
                     Assert.Equal(ok, tool.IsSuccess);
                 }
-                Pick(panel.Cmb_Type, "outAngle");
+                Ui.Pick(panel.Cmb_Type, "outAngle");
                 panel.ValueMin = 89.9;
                 panel.ValueMax = 90.1;
                 Ui.Click(panel, "执行");
@@ -241,10 +241,10 @@ namespace AutoMachineDAL.Tests
                 CtrlRoiTool source = Source(host, 100, 100, angle: 0.0);
                 var tool = (CtrlOutPutHomMat2DTool)host.AddTool(typeof(CtrlOutPutHomMat2DTool));
                 CtrlOutPutHomMat2D panel = tool.con;
-                Pick(panel.Cmb_BasePointjob, "Mat");
-                Pick(panel.Cmb_BasePointtool, "Roi1");
-                Pick(panel.Cmb_BaseAnglejob, "Mat");
-                Pick(panel.Cmb_BaseAngletool, "Roi1");
+                Ui.Pick(panel.Cmb_BasePointjob, "Mat");
+                Ui.Pick(panel.Cmb_BasePointtool, "Roi1");
+                Ui.Pick(panel.Cmb_BaseAnglejob, "Mat");
+                Ui.Pick(panel.Cmb_BaseAngletool, "Roi1");
                 Ui.Click(panel, "执行");
                 Assert.Contains("未设置基准", host.Log.Text);
                 Assert.Null(tool.outHomMat2D);
@@ -279,8 +279,8 @@ namespace AutoMachineDAL.Tests
                 panel.HomMat2DPath = file;
                 panel.OffSetX = 1;
                 panel.OffSetY = 2;
-                Pick(panel.Cmb_Joblist, "World");
-                Pick(panel.Cmb_Toollist, "Roi1");
+                Ui.Pick(panel.Cmb_Joblist, "World");
+                Ui.Pick(panel.Cmb_Toollist, "Roi1");
                 // A new panel shows the single-camera mode and the tool runs it (no camera files: it fails).
                 Ui.Click(panel, "执行");
                 Assert.False(tool.IsSuccess);

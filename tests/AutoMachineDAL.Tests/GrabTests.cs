@@ -6,7 +6,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -56,15 +55,6 @@ namespace AutoMachineDAL.Tests
             return (int)area.D / 8 - 1;
         }
 
-        /// <summary>Opens the list as a user does (raising DropDown) and chooses the item.</summary>
-        public static void Pick(ComboBox box, string item)
-        {
-            typeof(ComboBox).GetMethod("OnDropDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { EventArgs.Empty });
-            int index = box.Items.IndexOf(item);
-            Assert.True(index >= 0, item + " not in the list");
-            box.SelectedIndex = index;
-        }
-
         public static void Until(Func<bool> done)
         {
             var watch = Stopwatch.StartNew();
@@ -112,7 +102,7 @@ namespace AutoMachineDAL.Tests
                 host.AddCamera("HalconCam", CameraType.Halcon, "GigEVision2", "dev1");
                 var tool = (CtrlGrabTool)host.AddTool(typeof(CtrlGrabTool));
                 Camera camera = ConfigCamera.GetCameraByName("HalconCam");
-                Pick(tool.con.CameraInterface, "HalconCam");
+                Ui.Pick(tool.con.CameraInterface, "HalconCam");
 
                 Ui.Click(tool.con, "打开相机");
                 Assert.True(camera.IsConnected);
@@ -146,9 +136,9 @@ namespace AutoMachineDAL.Tests
             {
                 host.AddJob("HalconGrab");
                 var tool = (CtrlHalconGrabTool)host.AddTool(typeof(CtrlHalconGrabTool));
-                Pick(Ui.Named<ComboBox>(tool.con, "Cmb_CameraInterface"), "GigEVision2");
+                Ui.Pick(Ui.Named<ComboBox>(tool.con, "Cmb_CameraInterface"), "GigEVision2");
                 var devices = Ui.Named<ComboBox>(tool.con, "Cmb_CameraID");
-                Pick(devices, "devB");
+                Ui.Pick(devices, "devB");
                 Assert.Equal(new[] { "devA", "devB" }, devices.Items.Cast<object>().Select(o => o.ToString()));
                 // The exposure goes to the frame grabber before each snap.
                 Ui.Named<CheckBox>(tool.con, "CheckBox_SetExposureTime").Checked = true;
@@ -249,13 +239,13 @@ namespace AutoMachineDAL.Tests
                 host.AddJob("Unknown");
                 host.AddCamera("MissingCam", CameraType.Halcon, "GigEVision2", "nosuch");
                 var grab = (CtrlGrabTool)host.AddTool(typeof(CtrlGrabTool));
-                Pick(grab.con.CameraInterface, "MissingCam");
+                Ui.Pick(grab.con.CameraInterface, "MissingCam");
                 Ui.Click(grab.con, "打开相机");
                 Assert.False(ConfigCamera.GetCameraByName("MissingCam").IsConnected);
                 Assert.Equal("打开相机", grab.con.OpenCamera);
 
                 var halcon = (CtrlHalconGrabTool)host.AddTool(typeof(CtrlHalconGrabTool));
-                Pick(Ui.Named<ComboBox>(halcon.con, "Cmb_CameraInterface"), "GigEVision2");
+                Ui.Pick(Ui.Named<ComboBox>(halcon.con, "Cmb_CameraInterface"), "GigEVision2");
                 halcon.con.CameraID = "nosuch";
                 Ui.AnswerMessageBox(DialogResult.OK);
                 Ui.Click(halcon.con, "打开相机");

@@ -3,7 +3,6 @@ using HalconDotNet;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using VisionDemo;
 using Xunit;
 
 namespace AutoMachineDAL.Tests
@@ -37,21 +36,6 @@ namespace AutoMachineDAL.Tests
             return folder;
         }
 
-        private static CtrlGrabTool AddGrab(MainForm host, string folder)
-        {
-            var grab = (CtrlGrabTool)host.AddTool(typeof(CtrlGrabTool));
-            grab.con.ImgPath2 = folder;
-            grab.con.Check_mode = true;
-            grab.con.ToolEnable = true;
-            return grab;
-        }
-
-        private static void Choose(ComboBox box, string item)
-        {
-            box.Items.Add(item);
-            box.SelectedItem = item;
-        }
-
         private static Color NameColor(Control panel)
         {
             return Ui.Named<Label>(panel, "Lable_ToolName").BackColor;
@@ -71,22 +55,21 @@ namespace AutoMachineDAL.Tests
             using (var host = TestEnv.Host())
             {
                 host.AddJob("Img");
-                CtrlGrabTool grab = AddGrab(host, ImageFolder(2));
+                CtrlGrabTool grab = TestEnv.Grab(host, ImageFolder(2), enabled: true, runNow: false);
                 var roi = (CtrlRoiTool)host.AddTool(typeof(CtrlRoiTool));
-                Choose(roi.con.Cmb_ToollistImageInput, "Grab1");
+                Ui.Choose(roi.con.Cmb_ToollistImageInput, "Grab1");
                 roi.con.ToolEnable = true;
                 var threshold = (CtrlThresholdTool)host.AddTool(typeof(CtrlThresholdTool));
-                Choose(threshold.con.Cmb_JobImageInput, "Img");
-                Choose(threshold.con.Cmb_ToolImageInput, "Roi1");
-                Choose(threshold.con.Cmb_LineInput1Job, "Img");
-                Choose(threshold.con.Cmb_LineInput1Tool, "Roi1");
+                Ui.Choose(threshold.con.Cmb_JobImageInput, "Img");
+                Ui.Choose(threshold.con.Cmb_ToolImageInput, "Roi1");
+                Ui.Choose(threshold.con.Cmb_LineInput1Job, "Img");
+                Ui.Choose(threshold.con.Cmb_LineInput1Tool, "Roi1");
                 threshold.con.Min = 0;
                 threshold.con.Max = 100;
                 threshold.con.ToolEnable = true;
 
                 Ui.Click(grab.con, "执行");
-                Ui.DragNext(host.Display, host.Display.Image, 15, 25, 40, 60);
-                Ui.Click(roi.con, "Draw");
+                Ui.DrawWithMouse(host.Display, roi.con, "Draw", new double[] { 15, 25, 40, 60 });
                 host.RunJob();
 
                 Assert.True(roi.IsSuccess);
@@ -104,18 +87,17 @@ namespace AutoMachineDAL.Tests
             using (var host = TestEnv.Host())
             {
                 host.AddJob("Follow");
-                CtrlGrabTool grab = AddGrab(host, ImageFolder(2));
+                CtrlGrabTool grab = TestEnv.Grab(host, ImageFolder(2), enabled: true, runNow: false);
                 var roi = (CtrlRoiTool)host.AddTool(typeof(CtrlRoiTool));
-                Choose(roi.con.Cmb_ToollistImageInput, "Grab1");
+                Ui.Choose(roi.con.Cmb_ToollistImageInput, "Grab1");
                 Ui.Click(grab.con, "执行");
-                Ui.DragNext(host.Display, host.Display.Image, 10, 10, 20, 30);
-                Ui.Click(roi.con, "Draw");
+                Ui.DrawWithMouse(host.Display, roi.con, "Draw", new double[] { 10, 10, 20, 30 });
                 Ui.Click(roi.con, "执行");
                 HOperatorSet.AreaCenter(roi.outRegion, out HTuple area, out HTuple row, out HTuple col);
 
                 HOperatorSet.VectorAngleToRigid(0, 0, 0, 12, 5, 0, out grab.outHomMat2D);
                 grab.outAngle = 0.0;
-                Choose(roi.con.Cmb_ToollistFollowTmp, "Grab1");
+                Ui.Choose(roi.con.Cmb_ToollistFollowTmp, "Grab1");
                 roi.con.FollowTemplate = true;
                 HOperatorSet.AreaCenter(roi.outRegion, out HTuple movedArea, out HTuple movedRow, out HTuple movedCol);
 
@@ -146,10 +128,10 @@ namespace AutoMachineDAL.Tests
             using (var host = TestEnv.Host())
             {
                 host.AddJob("Turn");
-                CtrlGrabTool grab = AddGrab(host, ImageFolder(1));
+                CtrlGrabTool grab = TestEnv.Grab(host, ImageFolder(1), enabled: true, runNow: false);
                 var turn = (CtrlRotate_MirrorTool)host.AddTool(typeof(CtrlRotate_MirrorTool));
-                Choose(turn.con.Cmb_Joblist, "Turn");
-                Choose(turn.con.Cmb_Toollist, "Grab1");
+                Ui.Choose(turn.con.Cmb_Joblist, "Turn");
+                Ui.Choose(turn.con.Cmb_Toollist, "Grab1");
                 Ui.Click(grab.con, "执行");
 
                 var cases = new[] { ("90", "不镜像", 69, 5), ("180", "不镜像", 54, 69), ("270", "不镜像", 10, 54), ("0", "行镜像", 54, 10), ("0", "列镜像", 5, 69) };
@@ -185,7 +167,7 @@ namespace AutoMachineDAL.Tests
             using (var host = TestEnv.Host())
             {
                 host.AddJob("Load");
-                CtrlGrabTool mark = AddGrab(host, ImageFolder(1));
+                CtrlGrabTool mark = TestEnv.Grab(host, ImageFolder(1), enabled: true, runNow: false);
                 var load = (CtrlLoadRegionTool)host.AddTool(typeof(CtrlLoadRegionTool));
                 load.con.RegionPath = mask;
                 load.con.Ckb_Show = true;
@@ -200,8 +182,8 @@ namespace AutoMachineDAL.Tests
                 mark.outRow = 30.0;
                 mark.outColumn = 40.0;
                 mark.outAngle = 0.0;
-                Choose(load.con.Cmb_ToollistFollowTmp, "Grab1");
-                Choose(load.con.Cmb_ToollistFollowAngle, "Grab1");
+                Ui.Choose(load.con.Cmb_ToollistFollowTmp, "Grab1");
+                Ui.Choose(load.con.Cmb_ToollistFollowAngle, "Grab1");
                 Ui.AnswerMessageBox(DialogResult.OK);
                 Ui.Click(load.con, "Base");
                 mark.outRow = 40.0;

@@ -68,35 +68,6 @@ namespace AutoMachineDAL.Tests
             return new PointF((float)(C2.X + Math.Sin(a) * dr + Math.Cos(a) * dc), (float)(C2.Y + Math.Cos(a) * dr - Math.Sin(a) * dc));
         }
 
-        static void Choose(ComboBox box, string item)
-        {
-            box.Items.Add(item);
-            box.SelectedItem = item;
-        }
-
-        static void Mouse(MainForm host, string method, double row, double col)
-        {
-            HWindowDisplay d = host.Display;
-            int x = (int)Math.Round((col + 0.5) * d.ClientSize.Width / 640 - 0.5), y = (int)Math.Round((row + 0.5) * d.ClientSize.Height / 480 - 0.5);
-            typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(d, new object[] { new MouseEventArgs(MouseButtons.Left, 1, x, y, 0) });
-        }
-
-        /// <summary>Drags from (r1, c1) to (r2, c2) in the window from a timer while press() waits for it.</summary>
-        static void Drag(MainForm host, double r1, double c1, double r2, double c2, Action press)
-        {
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
-            {
-                timer.Stop();
-                Mouse(host, "OnMouseDown", r1, c1);
-                Mouse(host, "OnMouseMove", r2, c2);
-                Mouse(host, "OnMouseUp", r2, c2);
-            };
-            timer.Start();
-            press();
-        }
-
         static void Menu(MainForm host, string item)
         {
             host.Display.ContextMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == item).PerformClick();
@@ -114,13 +85,10 @@ namespace AutoMachineDAL.Tests
         {
             MainForm host = TestEnv.Host();
             host.AddJob(Job);
-            var grab = (CtrlGrabTool)host.AddTool(typeof(CtrlGrabTool));
-            grab.con.Check_mode = true;
-            grab.con.ImgPath2 = folder;
-            grab.con.ToolEnable = true;
+            CtrlGrabTool grab = TestEnv.Grab(host, folder, enabled: true, runNow: false);
             var tool = (CtrlShapeModelTool)host.AddTool(typeof(CtrlShapeModelTool));
-            Choose(tool.con.Cmb_Joblist, Job);
-            Choose(tool.con.Cmb_Toollist, "Grab1");
+            Ui.Choose(tool.con.Cmb_Joblist, Job);
+            Ui.Choose(tool.con.Cmb_Toollist, "Grab1");
             tool.con.ToolEnable = true;
             Ui.Click(grab.con, "执行");
             return (host, grab, tool);
@@ -129,9 +97,9 @@ namespace AutoMachineDAL.Tests
         /// <summary>Edges in a rectangle around the part, the L picked into the template, model created.</summary>
         static void Teach(MainForm host, CtrlShapeModelTool tool)
         {
-            Drag(host, 160, 200, 320, 400, () => Ui.Click(tool.con, "DrawRegion"));
+            Ui.DrawWithMouse(host.Display, tool.con, "DrawRegion", new double[] { 160, 200, 320, 400 });
             Ui.Click(tool.con, "ShowXld");
-            Mouse(host, "OnMouseUp", 270, 260);
+            Ui.Mouse(host.Display, "OnMouseUp", 270, 260);
             Menu(host, "添加到模板");
             Ui.Click(tool.con, "CreateModel");
         }
@@ -150,7 +118,7 @@ namespace AutoMachineDAL.Tests
             var (host, _, tool) = Start();
             using (host)
             {
-                Drag(host, 180, 330, 230, 380, () => Ui.Click(tool.con, "DrawRegion"));
+                Ui.DrawWithMouse(host.Display, tool.con, "DrawRegion", new double[] { 180, 330, 230, 380 });
                 Ui.Click(tool.con, "ShowXld");
                 HOperatorSet.AreaCenter(tool.RegionsList.Single(), out HTuple area, out HTuple row, out HTuple col);
                 Assert.InRange(area.D, 600, 760);   // the disc of radius 15 only
@@ -165,7 +133,7 @@ namespace AutoMachineDAL.Tests
             var (host, _, tool) = Start();
             using (host)
             {
-                Drag(host, 160, 200, 320, 400, () => Ui.Click(tool.con, "DrawRegion"));
+                Ui.DrawWithMouse(host.Display, tool.con, "DrawRegion", new double[] { 160, 200, 320, 400 });
                 Ui.Click(tool.con, "ShowXld");
                 Assert.Equal(2, tool.RegionsList.Count);
                 void Scroll(string bar, int value)
@@ -180,14 +148,14 @@ namespace AutoMachineDAL.Tests
                 Scroll("ScrollBar_High", 10);
                 Assert.Equal(2, tool.RegionsList.Count);
 
-                Mouse(host, "OnMouseUp", 270, 260);            // in the L
+                Ui.Mouse(host.Display, "OnMouseUp", 270, 260);            // in the L
                 Assert.InRange(Area(tool.CurrentXld), 14000, 16500);
                 Menu(host, "添加到模板");
-                Mouse(host, "OnMouseUp", 205, 355);            // in the disc
+                Ui.Mouse(host.Display, "OnMouseUp", 205, 355);            // in the disc
                 Assert.InRange(Area(tool.CurrentXld), 600, 760);
                 Menu(host, "添加到模板");
                 Assert.Equal(2, tool.XLD_Template.Count);
-                Mouse(host, "OnMouseUp", 205, 355);
+                Ui.Mouse(host.Display, "OnMouseUp", 205, 355);
                 Menu(host, "从模板移除");
                 Assert.InRange(Area(tool.XLD_Template.Single()), 14000, 16500);
                 Menu(host, "重新选择XLD");
@@ -268,9 +236,9 @@ namespace AutoMachineDAL.Tests
             {
                 Teach(host, tool);
                 var roi = (CtrlRoiTool)host.AddTool(typeof(CtrlRoiTool));
-                Choose(roi.con.Cmb_ToollistImageInput, "Grab1");
-                Choose(roi.con.Cmb_ToollistFollowTmp, "ShapeModel1");
-                Drag(host, 200, 240, 240, 280, () => Ui.Click(roi.con, "Draw"));
+                Ui.Choose(roi.con.Cmb_ToollistImageInput, "Grab1");
+                Ui.Choose(roi.con.Cmb_ToollistFollowTmp, "ShapeModel1");
+                Ui.DrawWithMouse(host.Display, roi.con, "Draw", new double[] { 200, 240, 240, 280 });
                 roi.con.FollowTemplate = true;
                 Ui.Click(grab.con, "执行");
                 InProgramFolder(() => Ui.Click(tool.con, "Find"));

@@ -48,6 +48,21 @@ namespace AutoMachineDAL.Tests
             return form;
         }
 
+        /// <summary>
+        /// A grab tool of the current job in check mode on the folder; enabled, the job runs it
+        /// too; run now, its first image is read and shown at once.
+        /// </summary>
+        public static CtrlGrabTool Grab(MainForm host, string folder, bool enabled = false, bool runNow = true)
+        {
+            var grab = (CtrlGrabTool)host.AddTool(typeof(CtrlGrabTool));
+            grab.con.Check_mode = true;
+            grab.con.ImgPath2 = folder;
+            grab.con.ToolEnable = enabled;
+            if (runNow)
+                Ui.Click(grab.con, "执行");
+            return grab;
+        }
+
         /// <summary>A new empty folder under the working folder.</summary>
         public static string NewFolder()
         {

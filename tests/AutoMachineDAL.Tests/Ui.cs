@@ -1,8 +1,12 @@
+using AutoMachineModel;
 using HalconDotNet;
 using System;
+using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Xunit;
 
 namespace AutoMachineDAL.Tests
 {
@@ -50,27 +54,60 @@ namespace AutoMachineDAL.Tests
             };
             timer.Start();
         }
-    
-        /// <summary>
-        /// From a timer, presses the left button at image point (row1, col1) of the window, drags
-        /// and releases at (row2, col2), while the caller's Draw waits for it.
-        /// </summary>
-        public static void DragNext(HWindowControl window, HObject image, double row1, double col1, double row2, double col2)
+
+        /// <summary>Puts the item in the list if it is missing and selects it, as a panel's own list would.</summary>
+        public static void Choose(ComboBox box, string item)
         {
-            HOperatorSet.GetImageSize(image, out HTuple width, out HTuple height);
-            MouseEventArgs At(double row, double col) => new MouseEventArgs(MouseButtons.Left, 1,
-                (int)((col + 0.5) * window.ClientSize.Width / width.D), (int)((row + 0.5) * window.ClientSize.Height / height.D), 0);
-            void Raise(string name, MouseEventArgs e) => typeof(Control).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(window, new object[] { e });
-            var timer = new Timer { Interval = 100 };
-            timer.Tick += (s, e) =>
+            if (!box.Items.Contains(item))
+                box.Items.Add(item);
+            box.SelectedIndex = box.Items.IndexOf(item);
+        }
+
+        /// <summary>Opens the drop-down (the panel refills it) and picks the item, as a user would.</summary>
+        public static void Pick(ComboBox box, string item)
+        {
+            typeof(ComboBox).GetMethod("OnDropDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
+            var items = box.Items.Cast<object>().Select(o => o.ToString()).ToList();
+            Assert.Contains(item, items);
+            box.SelectedIndex = items.IndexOf(item);
+        }
+
+        /// <summary>
+        /// Raises the mouse event (OnMouseDown, OnMouseMove, OnMouseUp) of the left button on the
+        /// display at the control pixel whose centre shows image point (row, col) of its image.
+        /// </summary>
+        public static void Mouse(HWindowDisplay display, string method, double row, double col)
+        {
+            HOperatorSet.GetImageSize(display.Image, out HTuple width, out HTuple height);
+            Size size = display.ClientSize;
+            var e = new MouseEventArgs(MouseButtons.Left, 1, (int)Math.Round((col + 0.5) * size.Width / width.D - 0.5),
+                (int)Math.Round((row + 0.5) * size.Height / height.D - 0.5), 0);
+            typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(display, new object[] { e });
+        }
+
+        /// <summary>
+        /// Presses the panel's button (a Draw) while a timer makes one left press-drag-release per
+        /// gesture on the display, through image points (row, col), one gesture per tick.
+        /// </summary>
+        public static void DrawWithMouse(HWindowDisplay display, Control panel, string button, params double[][] gestures)
+        {
+            var queue = new Queue<double[]>(gestures);
+            using (var timer = new Timer { Interval = 50 })
             {
-                timer.Stop();
-                Raise("OnMouseDown", At(row1, col1));
-                Raise("OnMouseMove", At(row2, col2));
-                Raise("OnMouseUp", At(row2, col2));
-            };
-            timer.Start();
+                timer.Tick += (s, e) =>
+                {
+                    if (queue.Count == 0)
+                        return;
+                    double[] g = queue.Dequeue();
+                    Mouse(display, "OnMouseDown", g[0], g[1]);
+                    for (int i = 2; i < g.Length; i += 2)
+                        Mouse(display, "OnMouseMove", g[i], g[i + 1]);
+                    Mouse(display, "OnMouseUp", g[g.Length - 2], g[g.Length - 1]);
+                };
+                timer.Start();
+                Click(panel, button);
+            }
+            Assert.Empty(queue);
         }
     }
 }
