@@ -13,6 +13,12 @@ namespace AutoMachineModel
         //绘制ROI中，绘制期间不响应其它操作
         public bool DrawModel { get; set; }
 
+        public HWindowDisplay()
+        {
+            //区域显示轮廓，不遮挡图像
+            HOperatorSet.SetDraw(HalconID, "margin");
+        }
+
         /// <summary>
         /// 显示图像并把它设为当前图像，窗口按图像大小显示
         /// </summary>

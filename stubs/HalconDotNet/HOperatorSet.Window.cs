@@ -75,15 +75,6 @@ namespace HalconDotNet
             Text(w, "DispText", stringVal, coordSystem, row, column, color, box);
         }
 
-        /// <summary>HDevelop's disp_message: like DispText, with Box "true" or "false".</summary>
-        public static void DispMessage(HTuple windowHandle, HTuple stringVal, HTuple coordSystem, HTuple row, HTuple column,
-            HTuple color, HTuple box)
-        {
-            HWindow w = HWindow.Find(windowHandle, "DispMessage");
-            bool withBox = box != null && box.Length > 0 && box[0].ToString() == "true";
-            Text(w, "DispMessage", stringVal, coordSystem, row, column, color, withBox);
-        }
-
         private static void Text(HWindow w, string op, HTuple stringVal, HTuple coordSystem, HTuple row, HTuple column,
             HTuple color, bool box)
         {
@@ -99,16 +90,6 @@ namespace HalconDotNet
                 for (int i = 0; i < color.Length; i++)
                     colors.Add(color[i].ToString());
             w.Text(lines, system == "image", OneDouble(row, op, "Row"), OneDouble(column, op, "Column"), colors, box);
-        }
-
-        /// <summary>Waits for a left press-drag-release; returns the axis-parallel rectangle it spans.</summary>
-        public static void DrawRectangle1(HTuple windowHandle, out HTuple row1, out HTuple column1, out HTuple row2, out HTuple column2)
-        {
-            HWindow.Find(windowHandle, "DrawRectangle1").DrawRectangle1(out double r1, out double c1, out double r2, out double c2);
-            row1 = r1;
-            column1 = c1;
-            row2 = r2;
-            column2 = c2;
         }
 
         /// <summary>Waits for a left press-drag-release; returns the axis-parallel rectangle (phi 0) as centre and half-lengths.</summary>
