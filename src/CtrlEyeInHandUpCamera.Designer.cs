@@ -148,7 +148,6 @@ namespace AutoMachineDAL
             // 
             this.Controls.Add(this.groupBox4);
             this.Name = "CtrlEyeInHandUpCamera";
-            this.Size = new System.Drawing.Size(330, 569);
             this.Btn_Set.Click += new System.EventHandler(this.Btn_Set_Click);
             this.groupBox4.ResumeLayout(false);
             this.groupBox4.PerformLayout();

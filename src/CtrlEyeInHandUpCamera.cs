@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 
 namespace AutoMachineDAL
@@ -117,20 +118,14 @@ namespace AutoMachineDAL
         }
         #endregion
 
-        /// <summary>
-        /// 展开后的高度：基类的高度加上转轴位置一栏
-        /// </summary>
-        private readonly int expandedHeight;
-
         public CtrlEyeInHandUpCamera()
         {
-            // The base layout is taken as it stands after its own InitializeComponent, which may
-            // already have scaled it to the font, so nothing below relies on its designed numbers.
-            int baseHeight = this.Height;
             InitializeComponent();
-            // The rotation-centre group goes right under SecondTrain, and every base control
-            // below SecondTrain moves down by the group's height plus a 6 px gap (76 + 6 = 82
-            // with the designed sizes, so the designed 487 grows to 569).
+            // The base InitializeComponent has already scaled its 6x12 layout to the panel's font;
+            // the rotation-centre group is scaled the same way before anything is placed by it.
+            groupBox4.Scale(new SizeF(CurrentAutoScaleDimensions.Width / 6F, CurrentAutoScaleDimensions.Height / 12F));
+            // The group goes right under SecondTrain, and every base control below SecondTrain
+            // moves down by the group's height plus a 6 px gap.
             int shift = groupBox4.Height + 6;
             int secondTrainBottom = groupBox2.Bottom;
             foreach (Control control in this.Controls)
@@ -141,19 +136,17 @@ namespace AutoMachineDAL
                 }
             }
             groupBox4.Top = secondTrainBottom + 6;
-            expandedHeight = baseHeight + shift;
-            this.Height = expandedHeight;
         }
 
         /// <summary>
-        /// Runs after the base panel's own handler has toggled the caption, and lengthens the
-        /// expanded panel by the rotation-centre group.
+        /// Runs after the base panel's own handler has toggled the caption and set its fixed
+        /// expanded height, and lengthens the expanded panel by the rotation-centre group.
         /// </summary>
         private void Btn_Set_Click(object sender, EventArgs e)
         {
             if (Btn_Set.Text == "隐藏")
             {
-                this.Height = expandedHeight;
+                this.Height += groupBox4.Height + 6;
             }
         }
 

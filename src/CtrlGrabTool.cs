@@ -386,7 +386,10 @@
                   }
                   m_bShowFlag = false;
 
-                  CameraHelper.CloseCamera(Camera);
+                  // Only a chosen camera that is still open is closed: check mode has none, and a
+                  // camera that another tool shares may be closed already.
+                  if (Camera != null && Camera.IsConnected)
+                      CameraHelper.CloseCamera(Camera);
               }
               catch (Exception msg)
               {

@@ -637,6 +637,8 @@ namespace AutoMachineDAL
                 dataGridView1.Rows[i].Cells[5].Value = result_X1;
 
             }
+            // Mono's grid doesn't widen AllCells columns when their values change.
+            dataGridView1.AutoResizeColumns();
         }
 
 

@@ -23,6 +23,7 @@ namespace VisionDemo
         public readonly HWindowDisplay Display = new HWindowDisplay { Dock = DockStyle.Fill };
         public readonly TextBox Log = new TextBox { Dock = DockStyle.Bottom, Height = 150, Multiline = true, ScrollBars = ScrollBars.Vertical };
         private readonly TextBox txtJobName = new TextBox { Width = 150 };
+        private readonly TextBox txtToolName = new TextBox { Width = 100 };
         private readonly ListBox cameraList = new ListBox { Dock = DockStyle.Fill };
         private readonly ListBox serialList = new ListBox { Dock = DockStyle.Fill };
 
@@ -30,6 +31,10 @@ namespace VisionDemo
         {
             Text = "VisionDemo";
             Size = new Size(1280, 860);
+            // The tool panels are laid out for a 6x12 font (AutoScaleDimensions), the default of
+            // Chinese Windows. 7 pt measures 6x12 here, so the panels aren't scaled up past their
+            // fixed heights.
+            Font = new Font(Font.FontFamily, 7F);
             LoadConfig();
             SerialHelper.Instance.DelSerialSend = SerialSend;
 
@@ -84,7 +89,7 @@ namespace VisionDemo
                 ToolTypeList.SelectedIndex = 0;
             JobList.SelectedIndexChanged += (s, e) => ShowJob((VisionJob)JobList.SelectedItem);
             bar.Controls.AddRange(new Control[] { JobList, txtJobName, Button("添加流程", () => AddJob(txtJobName.Text)),
-                ToolTypeList, Button("添加工具", () => AddTool(ToolTypes[ToolTypeList.SelectedIndex])),
+                ToolTypeList, txtToolName, Button("添加工具", () => AddTool(ToolTypes[ToolTypeList.SelectedIndex], txtToolName.Text)),
                 Button("运行", RunJob), Button("保存", SaveAll) });
             page.Controls.Add(Panels);
             page.Controls.Add(bar);
@@ -152,17 +157,20 @@ namespace VisionDemo
             ConfigManager.Instance.ConfigCamera.CameraList.Add(camera);
         }
 
-        public VisionTool AddTool(Type type)
+        /// <summary>
+        /// 名称为空时按类型生成名称；流程中已有的名称不添加
+        /// </summary>
+        public VisionTool AddTool(Type type, string name = "")
         {
             VisionJob job = ConfigManager.Instance.ConfigVision.CurrentVisionJob;
-            if (job == null)
+            if (job == null || (name != "" && ConfigVision.GetVisionToolByName(job, name) != null))
                 return null;
             var tool = (VisionTool)Activator.CreateInstance(type);
             string baseName = type.Name.Replace("Ctrl", "").Replace("Tool", "");
             int n = 1;
             while (ConfigVision.GetVisionToolByName(job, baseName + n) != null)
                 n++;
-            tool.toolname = baseName + n;
+            tool.toolname = name != "" ? name : baseName + n;
             job.ToolList.Add(tool);
             Link(tool, job);
             Panels.Controls.Add(tool.con1);

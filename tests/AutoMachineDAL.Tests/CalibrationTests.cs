@@ -20,9 +20,7 @@ namespace AutoMachineDAL.Tests
         /// <summary>A mark finder of the job whose result the test sets: centre, angle (radians), passed.</summary>
         private static VisionTool Mark(MainForm host, string name, double row, double col, double angle = 0)
         {
-            VisionTool tool = host.AddTool(typeof(CtrlShapeModelTool));
-            tool.toolname = name;
-            tool.Init();
+            VisionTool tool = host.AddTool(typeof(CtrlShapeModelTool), name);
             tool.outRow = row;
             tool.outColumn = col;
             tool.outAngle = angle;
@@ -55,6 +53,7 @@ namespace AutoMachineDAL.Tests
                     double row = 100 + 150 * ((i - 1) / 3), col = 200 + 150 * ((i - 1) % 3);
                     VisionTool mark = Mark(host, i.ToString(), row, col);
                     first = first ?? mark;
+                    Assert.Null(host.AddTool(typeof(CtrlShapeModelTool), i.ToString()));
                     Type(nine.con, "Txtbox_X" + i, 0.02 * col + 100);
                     Type(nine.con, "Txtbox_Y" + i, 0.02 * row + 50);
                 }

@@ -232,6 +232,22 @@ namespace AutoMachineDAL.Tests
         }
 
         [Fact]
+        public void ClosingTheHostWithACheckModeGrabToolShowsNoBox()
+        {
+            var host = TestEnv.Host();
+            host.AddJob("Close");
+            TestEnv.Grab(host, WriteFrames(TestEnv.NewFolder(), 1));
+            Form box = null;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) => { box = box ?? Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal); box?.Close(); };
+                timer.Start();
+                host.Close();
+            }
+            Assert.Null(box);
+        }
+
+        [Fact]
         public void UnknownDeviceLeavesTheCameraClosed()
         {
             using (var host = TestEnv.Host())
