@@ -23,6 +23,7 @@ namespace AutoMachineDAL
             switch (camera.CameraType)
             {
                 case CameraType.Halcon:
+                case CameraType.USB:
                     {
                         CameraHalconHelper.OpenCamera(camera);
                         break;
@@ -54,6 +55,7 @@ namespace AutoMachineDAL
             switch (camera.CameraType)
             {
                 case CameraType.Halcon:
+                case CameraType.USB:
                     {
                         CameraHalconHelper.CloseCamera(camera);
                         break;
@@ -84,6 +86,7 @@ namespace AutoMachineDAL
             switch (camera.CameraType)
             {
                 case CameraType.Halcon:
+                case CameraType.USB:
                     {
                         CameraHalconHelper.GrabImage(camera);
                         break;

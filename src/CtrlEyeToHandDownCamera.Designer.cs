@@ -461,6 +461,7 @@ namespace AutoMachineDAL
             this.Btn_LoadCalibrationFile.TabIndex = 88;
             this.Btn_LoadCalibrationFile.Text = "Load";
             this.Btn_LoadCalibrationFile.UseVisualStyleBackColor = false;
+            this.Btn_LoadCalibrationFile.Click += new System.EventHandler(this.Btn_LoadCalibrationFile_Click);
             // 
             // label24
             // 

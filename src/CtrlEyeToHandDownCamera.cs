@@ -430,13 +430,23 @@ namespace AutoMachineDAL
         }
 
         /// <summary>
-        /// The path box is read-only, so this fires only when code sets CalibraionFile. Outside
-        /// SetValue, each such assignment raises TrainEvent first and SetChangeEvent second.
+        /// The path box is read-only, so this fires only when Load or code sets CalibraionFile.
+        /// Outside SetValue, SetChangeEvent comes first, so that TrainEvent trains with the new file.
         /// </summary>
         private void TextBox_CalibrationPath_TextChanged(object sender, EventArgs e)
         {
-            this.TrainEvent();
             this.SetChangeEvent();
+            this.TrainEvent();
+        }
+
+        private void Btn_LoadCalibrationFile_Click(object sender, EventArgs e)
+        {
+            // As in CtrlPixelToWorld, a file under the application folder is kept relative to it.
+            OpenFileDialog O = new OpenFileDialog() { InitialDirectory = FolderHelper.AppPath + @"\vision", Filter = "标定文件|*.tup" };
+            if (O.ShowDialog() == DialogResult.OK && O.FileName != "")
+            {
+                CalibraionFile = O.FileName.Contains(FolderHelper.AppPath) ? O.FileName.Remove(0, FolderHelper.AppPath.Length + 1) : O.FileName;
+            }
         }
 
         private void Cmb_JobList_SelectedIndexChanged(object sender, EventArgs e)

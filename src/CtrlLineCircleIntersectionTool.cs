@@ -215,9 +215,8 @@ namespace AutoMachineDAL
             }
 
 
-            // This is logged even after the catch block has run; the actual result is the state
-            // passed to con.State.
-            LogHelper.WriteVisionLog(txtbox, "成功");
+            if (IsSuccess)
+                LogHelper.WriteVisionLog(txtbox, "成功");
             con.State(IsSuccess);
             LogHelper.WriteVisionLog(txtbox);
 

@@ -143,9 +143,8 @@ namespace AutoMachineDAL
                 LogHelper.WriteVisionLog(txtbox, "异常");
                 IsSuccess = false;
             }
-            // This line is reached after the catch as well, so a failed run logs both messages;
-            // the real outcome is IsSuccess.
-            LogHelper.WriteVisionLog(txtbox, "成功");
+            if (IsSuccess)
+                LogHelper.WriteVisionLog(txtbox, "成功");
 
             con.State(IsSuccess);//状态更新
             LogHelper.WriteVisionLog(txtbox);

@@ -127,6 +127,10 @@ namespace AutoMachineDAL
                 // The part angle is the direction of the line between the two corner-pair
                 // midpoints, in radians against the horizontal axis.
                 HOperatorSet.AngleLx(RowU, ColU, RowD, colD, out outAngle);
+                HOperatorSet.TupleDeg(outAngle, out HTuple angle);
+                con.Row = outRow.D.ToString("0.0000");
+                con.Col = outColumn.D.ToString("0.0000");
+                con.Angle = angle.D.ToString("0.0000");
             }
             catch
             {

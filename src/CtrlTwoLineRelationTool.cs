@@ -156,10 +156,8 @@ namespace AutoMachineDAL
                 LogHelper.WriteVisionLog(txtbox, "异常");
                 IsSuccess = false;
             }
-            // This line runs after the catch as well, so the log shows the exception message
-            // followed by the success message; the real result is the IsSuccess value passed to
-            // State.
-            LogHelper.WriteVisionLog(txtbox, "成功");
+            if (IsSuccess)
+                LogHelper.WriteVisionLog(txtbox, "成功");
             con.State(IsSuccess);
             LogHelper.WriteVisionLog(txtbox);
         }

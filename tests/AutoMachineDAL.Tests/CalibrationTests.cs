@@ -134,15 +134,14 @@ namespace AutoMachineDAL.Tests
                 Type(eye.con, "Txtbox_YRC1", 0);
                 Type(eye.con, "Txtbox_XRC2", 5);
                 Type(eye.con, "Txtbox_YRC2", -3);
-                // Typing the path trains at once with the path the tool held before, which fails
-                // with a message box.
-                Ui.AnswerMessageBox(DialogResult.OK);
-                Ui.Named<TextBox>(eye.con, "TextBox_CalibrationPath").Text = calib;
-                Ui.Choose(eye.con.Joblist, "EH");
-                Ui.Choose(eye.con.Toollist, "Mark");
-                Ui.Click(eye.con, "Train");
+                // Loading the file trains at once with it.
+                Ui.AnswerFileDialog(calib);
+                Ui.Click(eye.con, "Load");
+                Assert.Equal(calib, eye.con.CalibraionFile);
                 Assert.Equal(30, eye.XVC, 6);
                 Assert.Equal(20, eye.YVC, 6);
+                Ui.Choose(eye.con.Joblist, "EH");
+                Ui.Choose(eye.con.Toollist, "Mark");
 
                 // The part turned 12° about the centre needs no shift, only the turn.
                 Ui.Click(eye.con, "Test");

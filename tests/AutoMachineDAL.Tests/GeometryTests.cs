@@ -191,6 +191,7 @@ namespace AutoMachineDAL.Tests
                 Assert.Equal(95, tool.outRow.D, 9);
                 Assert.Equal(150, tool.outColumn.D, 9);
                 Assert.Equal(Math.Atan2(10, 200), tool.outAngle.D, 9);
+                Assert.Equal(new[] { "95.0000", "150.0000", (Math.Atan2(10, 200) * 180 / Math.PI).ToString("0.0000") }, new[] { panel.Row, panel.Col, panel.Angle });
                 tool.Reset();
                 Assert.False(tool.IsSuccess);
             }

@@ -1,11 +1,13 @@
 using AutoMachineModel;
 using HalconDotNet;
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -92,17 +94,30 @@ namespace AutoMachineDAL.Tests
 
     public class GrabTests : CameraFolderTest
     {
-        [Fact]
-        public void GrabToolOpensSnapsGrabsAndClosesAHalconCamera()
+        /// <summary>The exposure time that the stand-in frame grabber of the handle holds (0 when never set).</summary>
+        private static double Exposure(HTuple acqHandle)
+        {
+            var grabbers = (IDictionary)typeof(HOperatorSet).GetField("Grabbers", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            object grabber = grabbers[(long)acqHandle.I];
+            return (double)grabber.GetType().GetField("ExposureTime").GetValue(grabber);
+        }
+
+        [Theory]
+        [InlineData(CameraType.Halcon, "GigEVision2", 0)]
+        [InlineData(CameraType.USB, "USB3Vision", 2500)]
+        public void GrabToolOpensSnapsGrabsAndClosesAHalconOrUsbCamera(CameraType type, string interFace, double exposure)
         {
             WriteFrames(Path.Combine(Root, "dev1"), 3);
             using (var host = TestEnv.Host())
             {
                 host.AddJob("Grab");
-                host.AddCamera("HalconCam", CameraType.Halcon, "GigEVision2", "dev1");
+                host.AddCamera("Cam" + type, type, interFace, "dev1");
                 var tool = (CtrlGrabTool)host.AddTool(typeof(CtrlGrabTool));
-                Camera camera = ConfigCamera.GetCameraByName("HalconCam");
-                Ui.Pick(tool.con.CameraInterface, "HalconCam");
+                Camera camera = ConfigCamera.GetCameraByName("Cam" + type);
+                Ui.Pick(tool.con.CameraInterface, "Cam" + type);
+                // Only a USB camera's frame grabber takes the ticked exposure.
+                tool.con.SetExposureTime = true;
+                tool.con.ExposureTime = 2500;
 
                 Ui.Click(tool.con, "打开相机");
                 Assert.True(camera.IsConnected);
@@ -112,6 +127,7 @@ namespace AutoMachineDAL.Tests
                 Assert.True(tool.IsSuccess);
                 Assert.Equal(0, FrameNumber(tool.outImage));
                 Assert.Equal(0, FrameNumber(host.Display.Image));
+                Assert.Equal(exposure, Exposure(camera.Hv_AcqHandle));
 
                 var grab = Ui.Named<Button>(tool.con, "Btn_GrapImage");
                 Ui.Click(tool.con, "连续采集");

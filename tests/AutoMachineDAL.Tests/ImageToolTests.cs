@@ -1,5 +1,6 @@
 using AutoMachineModel;
 using HalconDotNet;
+using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -108,17 +109,24 @@ namespace AutoMachineDAL.Tests
             }
         }
 
-        [Fact]
-        public void ThresholdWithoutInputFailsRedAndLogs()
+        [Theory]
+        [InlineData(typeof(CtrlThresholdTool))]
+        [InlineData(typeof(CtrlTwoLineRelationTool))]
+        [InlineData(typeof(CtrlLineCircleIntersectionTool))]
+        public void ToolWithoutInputFailsRedAndLogsNoSuccess(Type toolType)
         {
             using (var host = TestEnv.Host())
             {
                 host.AddJob("NoInput");
-                var threshold = (CtrlThresholdTool)host.AddTool(typeof(CtrlThresholdTool));
-                Ui.Click(threshold.con, "执行");
-                Assert.False(threshold.IsSuccess);
-                Assert.Equal(Color.Red, NameColor(threshold.con));
-                Assert.Contains("输入图片为空", host.Log.Text);
+                VisionTool tool = host.AddTool(toolType);
+                if (tool is CtrlTwoLineRelationTool relation)
+                    relation.con.IntersectingActive = true;
+                Ui.Click(tool.con1, "执行");
+                Assert.False(tool.IsSuccess);
+                Assert.Equal(Color.Red, NameColor(tool.con1));
+                Assert.Contains("输入", host.Log.Text);
+                Assert.Contains("异常", host.Log.Text);
+                Assert.DoesNotContain("成功", host.Log.Text);
             }
         }
 

@@ -41,16 +41,30 @@ namespace AutoMachineDAL.Tests
         /// <summary>Clicks the OK (or Cancel) button of the next message box, from a timer.</summary>
         public static void AnswerMessageBox(DialogResult answer)
         {
+            OnNextDialog(box => (Find<Button>(box, b => b.DialogResult == answer)
+                ?? Find<Button>(box, b => b.Text == (answer == DialogResult.OK ? "OK" : "Cancel"))).PerformClick());
+        }
+
+        /// <summary>Types the path as the file name of the next file dialog and presses Open, from a timer.</summary>
+        public static void AnswerFileDialog(string path)
+        {
+            OnNextDialog(dialog =>
+            {
+                Find<ComboBox>(dialog, c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = path;
+                Find<Button>(dialog, b => b.Text == "Open").PerformClick();
+            });
+        }
+
+        private static void OnNextDialog(Action<Form> answer)
+        {
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                if (box == null)
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                if (dialog == null)
                     return;
                 timer.Stop();
-                Button button = Find<Button>(box, b => b.DialogResult == answer)
-                    ?? Find<Button>(box, b => b.Text == (answer == DialogResult.OK ? "OK" : "Cancel"));
-                button.PerformClick();
+                answer(dialog);
             };
             timer.Start();
         }
