@@ -151,8 +151,7 @@ namespace AutoMachineDAL
         }
 
         /// <summary>
-        /// 填充属性值，不触发事件。The base SetValue detaches and reattaches the base panel's
-        /// change handlers; the rotation-centre boxes have none.
+        /// 填充属性值，不触发事件：基类的SetValue先摘下再挂回基类面板的改动事件，转轴位置框没有事件
         /// </summary>
         public void SetValue(bool toolTnable, string toolName, string calibraionFile,
             double row1, double col1, double angle1, double xrc1, double yrc1, double ru1,

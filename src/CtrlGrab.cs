@@ -60,8 +60,8 @@ namespace AutoMachineDAL
         /// </summary>
         private string imageFolder = null;
         /// <summary>
-        /// 展开后的高度：186 is the designed height; groupBox1 runs from y 32 to y 182. A derived
-        /// panel with a taller group sets its own.
+        /// The expanded height: 186 as designed, with groupBox1 running from y 32 to y 182. A
+        /// derived panel with a taller group sets its own.
         /// </summary>
         protected int ExpandedHeight = 186;
 

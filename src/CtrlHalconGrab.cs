@@ -8,17 +8,13 @@ namespace AutoMachineDAL
     /// <summary>
     /// Halcon采集工具设定：与相机采集的设定相同，只是相机列表换成HALCON的接口列表，并多了设备列表和Dalsa SDK
     /// </summary>
-    public class CtrlHalconGrab : CtrlGrab
+    public partial class CtrlHalconGrab : CtrlGrab
     {
         public delegate void CameraIDChangehandler();
         /// <summary>
-        /// 查找设备列表。Not null-checked before it is raised, like the base panel's events.
+        /// 查找设备列表，与基类的事件一样触发前不判空
         /// </summary>
         public event CameraIDChangehandler CameraIDChangeEvent;
-
-        private readonly CheckBox CheckBox_DalsaSdk = new CheckBox { AutoSize = true, Location = new Point(214, 22), Name = "CheckBox_DalsaSdk", Size = new Size(78, 16), TabIndex = 178, Text = "Dalsa SDK", UseVisualStyleBackColor = true };
-        private readonly Label label4 = new Label { AutoSize = true, Location = new Point(15, 50), Name = "label4", Size = new Size(29, 12), TabIndex = 179, Text = "设备" };
-        private readonly ComboBox Cmb_CameraID = new ComboBox { FormattingEnabled = true, Location = new Point(71, 46), Name = "Cmb_CameraID", Size = new Size(238, 20), TabIndex = 180 };
 
         #region 属性
         /// <summary>
@@ -75,7 +71,6 @@ namespace AutoMachineDAL
             Cmb_CameraInterface.Items.AddRange(new object[] { "GigEVision2", "USB3Vision", "DirectShow", "File" });
             label1.Text = "接口";
             groupBox1.Text = ToolName = "Halcon采集";
-            Name = "CtrlHalconGrab";
             ExpandedHeight = 212;
             // The base layout may already be scaled to the font, so the designed numbers here get
             // the same factor. The device row goes under the interface row and every row below
@@ -89,16 +84,20 @@ namespace AutoMachineDAL
             groupBox1.Height += shift;
             Height += shift;
             Cmb_CameraInterface.Width = (int)Math.Round(116 * f.Width);
+            InitializeComponent();
             foreach (Control c in new Control[] { CheckBox_DalsaSdk, label4, Cmb_CameraID })
             {
                 c.Scale(f);
-                groupBox1.Controls.Add(c);
             }
-            // Raised as the list opens, so the owner can list the devices of the chosen interface
-            // and hand them back through CameraIDlist.
-            Cmb_CameraID.DropDown += (s, e) => CameraIDChangeEvent();
-            Cmb_CameraID.SelectedIndexChanged += SetChange;
-            CheckBox_DalsaSdk.CheckedChanged += SetChange;
+        }
+
+        /// <summary>
+        /// Raised as the list opens, so the owner can list the devices of the chosen interface and
+        /// hand them back through CameraIDlist.
+        /// </summary>
+        private void Cmb_CameraID_DropDown(object sender, EventArgs e)
+        {
+            CameraIDChangeEvent();
         }
 
         /// <summary>

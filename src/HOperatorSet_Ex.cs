@@ -5,9 +5,8 @@ namespace HOperatorSet_EX
 {
     /// <summary>
     /// 卡尺过程：沿直线（rake）或圆周（spoke）排布测量矩形，在每个卡尺中找边缘点，再拟合圆。
-    /// A caliper's measuring direction is its phi: along a rake it points to the right of the
-    /// line as drawn (a line drawn left to right measures top to bottom); along a spoke it points
-    /// out of the circle, or into it when direct is "inner".
+    /// 卡尺的测量方向即其phi：沿直线时指向画线方向的右侧（从左向右画的线从上向下测），
+    /// 沿圆周时指向圆外，direct为"inner"时指向圆内。
     /// </summary>
     public static class HOperatorSet_Ex
     {
@@ -59,7 +58,7 @@ namespace HOperatorSet_EX
         }
 
         /// <summary>
-        /// 沿rows/cols给出的圆或圆弧排布卡尺并测边缘；arcType为"circle"（点列闭合）或"arc"。
+        /// 沿rows/cols给出的圆排布卡尺并测边缘；draw_spoke给出的点列总是闭合的，arcType为"circle"。
         /// </summary>
         public static void spoke(HObject image, out HObject regions, HTuple elements, HTuple detectHeight, HTuple detectWidth,
             HTuple sigma, HTuple threshold, HTuple transition, HTuple select, HTuple rows, HTuple cols, HTuple direct,
@@ -70,7 +69,7 @@ namespace HOperatorSet_EX
         }
 
         /// <summary>
-        /// 点数不少于activeNum时拟合圆，circle为整圆（arcType "circle"）或拟合点所跨的圆弧；
+        /// 点数不少于activeNum时拟合圆，circle为整圆（spoke给出的arcType总是"circle"）；
         /// 点数不足时circle为空对象，结果为空元组。
         /// </summary>
         public static void pts_to_best_circle(out HObject circle, HTuple rows, HTuple cols, HTuple activeNum, HTuple arcType,
@@ -85,10 +84,7 @@ namespace HOperatorSet_EX
             HOperatorSet.GenContourPolygonXld(out HObject contour, rows, cols);
             HOperatorSet.FitCircleContourXld(contour, "atukey", -1, 0, 0, 3, 2, out rowCenter, out colCenter, out radius,
                 out HTuple startPhi, out HTuple endPhi, out HTuple pointOrder);
-            if (arcType.S == "circle")
-                HOperatorSet.GenCircleContourXld(out circle, rowCenter, colCenter, radius, 0, 2 * Math.PI, "positive", 1);
-            else
-                HOperatorSet.GenCircleContourXld(out circle, rowCenter, colCenter, radius, startPhi, endPhi, pointOrder, 1);
+            HOperatorSet.GenCircleContourXld(out circle, rowCenter, colCenter, radius, 0, 2 * Math.PI, "positive", 1);
         }
 
         /// <summary>Caliper centres spread evenly over the line (the middle for one) and their phi, at right angles to it.</summary>
@@ -110,8 +106,8 @@ namespace HOperatorSet_EX
         }
 
         /// <summary>
-        /// Caliper centres on the circle fitted to rows/cols: evenly round a closed point list, else
-        /// from its first to its last point; phi points away from the centre, or to it for "inner".
+        /// Caliper centres evenly round the circle fitted to the closed point list rows/cols; phi
+        /// points away from the centre, or to it for "inner".
         /// </summary>
         private static void SpokeCalipers(HTuple elements, HTuple rows, HTuple cols, HTuple direct,
             out HTuple centerRows, out HTuple centerCols, out HTuple phi, out HTuple arcType)
@@ -119,20 +115,14 @@ namespace HOperatorSet_EX
             HOperatorSet.GenContourPolygonXld(out HObject contour, rows, cols);
             HOperatorSet.FitCircleContourXld(contour, "algebraic", -1, 0.5, 0, 0, 2, out HTuple row, out HTuple column,
                 out HTuple radius, out HTuple startPhi, out HTuple endPhi, out HTuple pointOrder);
-            bool closed = endPhi.D - startPhi.D == 2 * Math.PI;
-            arcType = closed ? "circle" : "arc";
-            double span = closed ? 2 * Math.PI : endPhi.D - startPhi.D;
-            if (!closed && pointOrder.S == "positive" && span < 0)
-                span += 2 * Math.PI;
-            if (!closed && pointOrder.S == "negative" && span > 0)
-                span -= 2 * Math.PI;
+            arcType = "circle";
             int n = elements.I;
             centerRows = new HTuple();
             centerCols = new HTuple();
             phi = new HTuple();
             for (int i = 0; i < n; i++)
             {
-                double a = startPhi.D + span * (closed ? i / (double)n : n == 1 ? 0.5 : i / (n - 1.0));
+                double a = startPhi.D + 2 * Math.PI * i / n;
                 centerRows = centerRows.TupleConcat(row - radius * Math.Sin(a));
                 centerCols = centerCols.TupleConcat(column + radius * Math.Cos(a));
                 phi = phi.TupleConcat(direct.S == "inner" ? a + Math.PI : a);

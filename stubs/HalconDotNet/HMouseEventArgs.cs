@@ -10,13 +10,12 @@ namespace HalconDotNet
     /// <summary>X is the image column and Y the image row under the mouse.</summary>
     public class HMouseEventArgs : EventArgs
     {
-        public HMouseEventArgs(MouseButtons button, int clicks, double x, double y, int delta)
+        public HMouseEventArgs(MouseButtons button, int clicks, double x, double y)
         {
             Button = button;
             Clicks = clicks;
             X = x;
             Y = y;
-            Delta = delta;
         }
 
         public MouseButtons Button { get; }
@@ -26,7 +25,5 @@ namespace HalconDotNet
         public double X { get; }
 
         public double Y { get; }
-
-        public int Delta { get; }
     }
 }

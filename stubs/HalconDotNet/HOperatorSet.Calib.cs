@@ -31,8 +31,8 @@ namespace HalconDotNet
         }
 
         /// <summary>
-        /// The world plane z = 0 of the pose, met by each image point's ray; x and y in the unit
-        /// scale names ("m", "cm", "mm", "um") or metres times a number.
+        /// The world plane z = 0 of the pose, met by each image point's ray; x and y in "mm", the
+        /// only Scale that the code passes.
         /// </summary>
         public static void ImagePointsToWorldPlane(HTuple cameraParam, HTuple worldPose, HTuple rows, HTuple cols,
             HTuple scale, out HTuple x, out HTuple y)
@@ -102,11 +102,8 @@ namespace HalconDotNet
             double[] cam = new double[8], p = Doubles(worldPose, 7, op, "WorldPose");
             for (int i = 0; i < 8; i++)
                 cam[i] = cameraParam.IsNumber(i + 1) ? cameraParam.GetDouble(i + 1) : throw new HalconException(op + ": CameraParam must hold numbers");
-            double factor = scale != null && scale.Length == 1 && scale.IsNumber(0) ? scale.GetDouble(0) : OneString(scale, op, "Scale") switch
-            {
-                "m" => 1, "cm" => 100, "mm" => 1e3, "um" => 1e6,
-                _ => throw new HalconException(op + ": unknown Scale " + scale.GetString(0))
-            };
+            if (OneString(scale, op, "Scale") != "mm")
+                throw new HalconException(op + ": unknown Scale " + scale);
             // Division model: the distorted image plane point (u, v) becomes (u, v) / (1 + Kappa (u² + v²)).
             double u = cam[2] * (col - cam[4]), v = cam[3] * (row - cam[5]), k = 1 + cam[1] * (u * u + v * v);
             double[] d = { u / k, v / k, cam[0] }, t = { p[0], p[1], p[2] };
@@ -129,8 +126,8 @@ namespace HalconDotNet
             if (Math.Abs(w[2]) < 1e-15)
                 throw new HalconException(op + ": the ray of an image point runs parallel to the world plane");
             double s = -o[2] / w[2];
-            x = (o[0] + s * w[0]) * factor;
-            y = (o[1] + s * w[1]) * factor;
+            x = (o[0] + s * w[0]) * 1e3;
+            y = (o[1] + s * w[1]) * 1e3;
         }
     }
 }

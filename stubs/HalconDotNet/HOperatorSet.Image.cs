@@ -94,9 +94,9 @@ namespace HalconDotNet
         }
 
         /// <summary>
-        /// Writes the image as "bmp", "png", "jpeg"/"jpg" or "tiff"/"tif" (24-bit colour; a gray
-        /// image has equal channels). Pixels outside the domain get FillColor (a gray value).
-        /// The format's ending is appended when the name has none.
+        /// Writes the image as "bmp", the format the code passes (24-bit colour; a gray image has
+        /// equal channels). Pixels outside the domain get FillColor (a gray value). ".bmp" is
+        /// appended when the name has no ending.
         /// </summary>
         public static void WriteImage(HObject image, HTuple format, HTuple fillColor, HTuple fileName)
         {
@@ -104,22 +104,12 @@ namespace HalconDotNet
             if (images.Count != 1)
                 throw new HalconException("WriteImage: expects exactly one image, got " + images.Count);
             ImageObject img = images[0];
-            string fmt = OneString(format, "WriteImage", "Format").ToLowerInvariant();
+            string fmt = OneString(format, "WriteImage", "Format");
             string name = OneString(fileName, "WriteImage", "FileName");
-            ImageFormat imageFormat;
-            string ext;
-            switch (fmt)
-            {
-                case "bmp": imageFormat = ImageFormat.Bmp; ext = ".bmp"; break;
-                case "png": imageFormat = ImageFormat.Png; ext = ".png"; break;
-                case "jpeg":
-                case "jpg": imageFormat = ImageFormat.Jpeg; ext = ".jpg"; break;
-                case "tiff":
-                case "tif": imageFormat = ImageFormat.Tiff; ext = ".tif"; break;
-                default: throw new HalconException("WriteImage: format '" + fmt + "' not available in the stand-in");
-            }
+            if (fmt != "bmp")
+                throw new HalconException("WriteImage: format '" + fmt + "' not available in the stand-in");
             if (Path.GetExtension(name).Length == 0)
-                name += ext;
+                name += ".bmp";
             int fill = fillColor == null || fillColor.Length == 0 ? 0 : (int)Math.Max(0, Math.Min(255, fillColor.GetDouble(0)));
             int w = img.Width, h = img.Height;
             int[] argb = new int[w * h];
@@ -151,7 +141,7 @@ namespace HalconDotNet
                         using (Graphics gr = Graphics.FromImage(bmp))
                             gr.DrawImageUnscaled(full, 0, 0);
                     }
-                    bmp.Save(name, imageFormat);
+                    bmp.Save(name, ImageFormat.Bmp);
                 }
             }
             catch (Exception ex)

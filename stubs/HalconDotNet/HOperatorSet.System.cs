@@ -9,12 +9,9 @@ namespace HalconDotNet
         private static readonly Stopwatch Clock = Stopwatch.StartNew();
 
         /// <summary>
-        /// Whether generated and transformed regions are clipped to the image size ("clip_region",
-        /// default true). The stand-in's operators do not clip either way; the flag is only kept.
+        /// Accepts "clip_region" with "true" or "false"; any other parameter throws. The stand-in's
+        /// operators never clip regions to the image size, so the value changes nothing.
         /// </summary>
-        internal static volatile bool ClipRegion = true;
-
-        /// <summary>Accepts "clip_region" with "true" or "false"; any other parameter throws.</summary>
         public static void SetSystem(HTuple systemParameter, HTuple value)
         {
             string name = OneString(systemParameter, "SetSystem", "SystemParameter");
@@ -23,7 +20,6 @@ namespace HalconDotNet
             string v = value != null && value.Length == 1 ? value.ToString() : "";
             if (v != "true" && v != "false")
                 throw new HalconException("SetSystem: clip_region must be 'true' or 'false'");
-            ClipRegion = v == "true";
         }
 
         /// <summary>Seconds from a monotonic clock, as a double.</summary>

@@ -28,7 +28,7 @@ namespace HalconDotNet
             HWindow.Find(windowHandle, "SetLineWidth").SetLineWidth(OneDouble(width, "SetLineWidth", "Width"));
         }
 
-        /// <summary>"fill" paints regions filled, "margin" paints their outlines.</summary>
+        /// <summary>Only "margin" (region outlines), the mode the code sets.</summary>
         public static void SetDraw(HTuple windowHandle, HTuple mode)
         {
             HWindow.Find(windowHandle, "SetDraw").SetDraw(OneString(mode, "SetDraw", "Mode"));

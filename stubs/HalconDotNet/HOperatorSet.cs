@@ -12,12 +12,6 @@ namespace HalconDotNet
     /// </summary>
     public static partial class HOperatorSet
     {
-        /// <summary>The exception for an operator the stand-in does not provide.</summary>
-        internal static HalconException NotAvailable(string op)
-        {
-            return new HalconException(op + ": not available in the stand-in");
-        }
-
         /// <summary>The elements of an input object; throws if it is null or uninitialized.</summary>
         internal static IReadOnlyList<IconicObject> ObjectsOf(HObject obj, string op)
         {

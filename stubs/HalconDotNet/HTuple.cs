@@ -10,9 +10,9 @@ using System.Text.RegularExpressions;
 namespace HalconDotNet
 {
     /// <summary>
-    /// A tuple of values, each a long, a double or a string. D, I, L and S read the single value of
-    /// a one-element tuple and throw otherwise; the implicit conversions to int, long, double and
-    /// string go through them. Arithmetic works element by element (a one-element operand
+    /// A tuple of values, each a long, a double or a string. D, I and S read the single value of a
+    /// one-element tuple and throw otherwise; the implicit conversions to int, double and string
+    /// go through them. Arithmetic works element by element (a one-element operand
     /// broadcasts, integer with integer stays integer), comparisons compare lexicographically, and
     /// the tuple counts as true in a condition when it holds at least one value.
     /// </summary>
@@ -48,24 +48,7 @@ namespace HalconDotNet
             values = new List<object> { value ?? "" };
         }
 
-        /// <summary>true is stored as the integer 1, false as 0.</summary>
-        public HTuple(bool value) : this(value ? 1L : 0L) { }
-
         public HTuple(IntPtr value) : this(value.ToInt64()) { }
-
-        public HTuple(params int[] values)
-        {
-            this.values = new List<object>();
-            foreach (int v in values ?? new int[0])
-                this.values.Add((long)v);
-        }
-
-        public HTuple(params long[] values)
-        {
-            this.values = new List<object>();
-            foreach (long v in values ?? new long[0])
-                this.values.Add(v);
-        }
 
         public HTuple(params double[] values)
         {
@@ -102,58 +85,9 @@ namespace HalconDotNet
             get { return checked((int)GetLong(SingleIndex("I"))); }
         }
 
-        public long L
-        {
-            get { return GetLong(SingleIndex("L")); }
-        }
-
         public string S
         {
             get { return GetString(SingleIndex("S")); }
-        }
-
-        public double[] DArr
-        {
-            get
-            {
-                double[] result = new double[values.Count];
-                for (int i = 0; i < result.Length; i++)
-                    result[i] = GetDouble(i);
-                return result;
-            }
-        }
-
-        public int[] IArr
-        {
-            get
-            {
-                int[] result = new int[values.Count];
-                for (int i = 0; i < result.Length; i++)
-                    result[i] = checked((int)GetLong(i));
-                return result;
-            }
-        }
-
-        public long[] LArr
-        {
-            get
-            {
-                long[] result = new long[values.Count];
-                for (int i = 0; i < result.Length; i++)
-                    result[i] = GetLong(i);
-                return result;
-            }
-        }
-
-        public string[] SArr
-        {
-            get
-            {
-                string[] result = new string[values.Count];
-                for (int i = 0; i < result.Length; i++)
-                    result[i] = GetString(i);
-                return result;
-            }
         }
 
         /// <summary>
@@ -276,93 +210,18 @@ namespace HalconDotNet
         }
 
         /// <summary>
-        /// Formats each element as a string with a printf-like format: optional flags "-+ #0",
-        /// width, ".precision" and a conversion d, f, e, E, g, G, s, x, X or o (e.g. "0.2f",
-        /// ".3f", "10d", "-8s").
+        /// Formats each number with the fixed-point format "0.&lt;precision&gt;f" that the code
+        /// passes (e.g. "0.3f": 123.45678 becomes "123.457").
         /// </summary>
         public HTuple TupleString(HTuple format)
         {
-            string f = format.S;
-            Match m = Regex.Match(f, @"^([-+ #0]*)(\d*)(?:\.(\d+))?([dfeEgGsxXo]?)$");
+            Match m = Regex.Match(format.S, @"^0?\.(\d+)f$");
             if (!m.Success)
-                throw new HalconException("TupleString: unsupported format '" + f + "'");
-            string flags = m.Groups[1].Value;
-            int width = m.Groups[2].Value.Length > 0 ? int.Parse(m.Groups[2].Value, CultureInfo.InvariantCulture) : 0;
-            int precision = m.Groups[3].Value.Length > 0 ? int.Parse(m.Groups[3].Value, CultureInfo.InvariantCulture) : -1;
-            string conv = m.Groups[4].Value;
+                throw new HalconException("TupleString: unsupported format '" + format.S + "'");
             List<object> result = new List<object>();
             for (int i = 0; i < values.Count; i++)
-                result.Add(FormatValue(values[i], flags, width, precision, conv));
+                result.Add(GetDouble(i).ToString("F" + m.Groups[1].Value, CultureInfo.InvariantCulture));
             return new HTuple(result);
-        }
-
-        private static string FormatValue(object v, string flags, int width, int precision, string conv)
-        {
-            CultureInfo inv = CultureInfo.InvariantCulture;
-            if (conv.Length == 0)
-                conv = v is string ? "s" : (v is long ? "d" : "g");
-            string body;
-            switch (conv)
-            {
-                case "d":
-                    if (v is string)
-                        throw new HalconException("TupleString: 'd' needs a number");
-                    body = (v is long l ? l : (long)(double)v).ToString(inv);
-                    break;
-                case "f":
-                case "e":
-                case "E":
-                case "g":
-                case "G":
-                    {
-                        if (v is string)
-                            throw new HalconException("TupleString: '" + conv + "' needs a number");
-                        double d = v is long l2 ? l2 : (double)v;
-                        int p = precision < 0 ? 6 : precision;
-                        if (conv == "f")
-                            body = d.ToString("F" + p, inv);
-                        else if (conv == "e" || conv == "E")
-                        {
-                            body = d.ToString((conv == "e" ? "e" : "E") + p, inv);
-                            // printf writes a two-digit exponent: 1.5e+003 -> 1.5e+03
-                            body = Regex.Replace(body, @"([eE][+-])0*(\d\d)", "$1$2");
-                        }
-                        else
-                            body = d.ToString((conv == "g" ? "G" : "G") + Math.Max(p, 1), inv);
-                        if (flags.Contains("+") && d >= 0)
-                            body = "+" + body;
-                        else if (flags.Contains(" ") && d >= 0)
-                            body = " " + body;
-                        break;
-                    }
-                case "x":
-                case "X":
-                case "o":
-                    {
-                        if (v is string)
-                            throw new HalconException("TupleString: '" + conv + "' needs a number");
-                        long n = v is long l3 ? l3 : (long)(double)v;
-                        body = conv == "o" ? Convert.ToString(n, 8) : (conv == "x" ? n.ToString("x", inv) : n.ToString("X", inv));
-                        break;
-                    }
-                default:
-                    body = ValueToString(v);
-                    if (precision >= 0 && body.Length > precision)
-                        body = body.Substring(0, precision);
-                    break;
-            }
-            if (body.Length < width)
-            {
-                if (flags.Contains("-"))
-                    body = body.PadRight(width);
-                else if (flags.Contains("0") && conv != "s" && body.Length > 0 && (body[0] == '-' || body[0] == '+'))
-                    body = body[0] + body.Substring(1).PadLeft(width - 1, '0');
-                else if (flags.Contains("0") && conv != "s")
-                    body = body.PadLeft(width, '0');
-                else
-                    body = body.PadLeft(width);
-            }
-            return body;
         }
 
         // ---- conversions ------------------------------------------------------------------------
@@ -371,12 +230,7 @@ namespace HalconDotNet
         public static implicit operator HTuple(long value) { return new HTuple(value); }
         public static implicit operator HTuple(double value) { return new HTuple(value); }
         public static implicit operator HTuple(string value) { return new HTuple(value); }
-        public static implicit operator HTuple(bool value) { return new HTuple(value); }
         public static implicit operator HTuple(IntPtr value) { return new HTuple(value); }
-        public static implicit operator HTuple(int[] values) { return new HTuple(values); }
-        public static implicit operator HTuple(long[] values) { return new HTuple(values); }
-        public static implicit operator HTuple(double[] values) { return new HTuple(values); }
-        public static implicit operator HTuple(string[] values) { return new HTuple(values); }
 
         public static implicit operator HTuple(HTupleElement element)
         {
@@ -384,7 +238,6 @@ namespace HalconDotNet
         }
 
         public static implicit operator int(HTuple t) { return t.I; }
-        public static implicit operator long(HTuple t) { return t.L; }
         public static implicit operator double(HTuple t) { return t.D; }
         public static implicit operator string(HTuple t) { return t.S; }
 
@@ -466,8 +319,6 @@ namespace HalconDotNet
 
         public static bool operator <(HTuple a, HTuple b) { return Compare(a, b) < 0; }
         public static bool operator >(HTuple a, HTuple b) { return Compare(a, b) > 0; }
-        public static bool operator <=(HTuple a, HTuple b) { return Compare(a, b) <= 0; }
-        public static bool operator >=(HTuple a, HTuple b) { return Compare(a, b) >= 0; }
 
         /// <summary>Equal when both are null or both hold equal values (1 equals 1.0).</summary>
         public static bool operator ==(HTuple a, HTuple b)

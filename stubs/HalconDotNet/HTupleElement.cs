@@ -5,9 +5,9 @@ using System;
 namespace HalconDotNet
 {
     /// <summary>
-    /// Refers to index Index of a tuple. Reading D, I, L, S or converting reads that value (and
-    /// throws if the index is past the end); assigning an element to tuple[i] copies the value.
-    /// A number or string converted to an element makes an element of a new one-value tuple.
+    /// Refers to index Index of a tuple. Reading S or converting reads that value (and throws if
+    /// the index is past the end); assigning an element to tuple[i] copies the value. A double or
+    /// a one-value tuple converted to an element makes an element of a new one-value tuple.
     /// </summary>
     public class HTupleElement
     {
@@ -26,21 +26,6 @@ namespace HalconDotNet
             get { return tuple.GetValue(index); }
         }
 
-        public double D
-        {
-            get { return tuple.GetDouble(index); }
-        }
-
-        public int I
-        {
-            get { return checked((int)tuple.GetLong(index)); }
-        }
-
-        public long L
-        {
-            get { return tuple.GetLong(index); }
-        }
-
         public string S
         {
             get { return tuple.GetString(index); }
@@ -51,10 +36,8 @@ namespace HalconDotNet
             return HTuple.ValueToString(Value);
         }
 
-        public static implicit operator HTupleElement(int value) { return new HTupleElement(new HTuple(value), 0); }
-        public static implicit operator HTupleElement(long value) { return new HTupleElement(new HTuple(value), 0); }
+
         public static implicit operator HTupleElement(double value) { return new HTupleElement(new HTuple(value), 0); }
-        public static implicit operator HTupleElement(string value) { return new HTupleElement(new HTuple(value), 0); }
 
         /// <summary>The tuple must hold exactly one value.</summary>
         public static implicit operator HTupleElement(HTuple t)
@@ -64,9 +47,5 @@ namespace HalconDotNet
             return new HTupleElement(new HTuple(t), 0);
         }
 
-        public static implicit operator int(HTupleElement e) { return e.I; }
-        public static implicit operator long(HTupleElement e) { return e.L; }
-        public static implicit operator double(HTupleElement e) { return e.D; }
-        public static implicit operator string(HTupleElement e) { return e.S; }
     }
 }

@@ -1,6 +1,6 @@
 // Stand-in for HALCON's HalconDotNet (HWindow): the window behind an HWindowControl. It keeps the
-// drawing state (colour, line width, draw mode, part, font), paints images, regions, contours
-// and text into a Bitmap the control shows, maps between image and window coordinates, and
+// drawing state (colour, line width, part, font), paints images, region outlines, contours and
+// text into a Bitmap the control shows, maps between image and window coordinates, and
 // runs the mouse drags of the Draw* operators. Window operators find it by its handle.
 using System;
 using System.Collections.Generic;
@@ -50,7 +50,6 @@ namespace HalconDotNet
         private Bitmap picture;
         private Color color = Color.White;
         private float lineWidth = 1;
-        private bool fill = true;
         private float fontSize = 16;
         private bool partSet;
         private double partRow1, partCol1, partRow2, partCol2;
@@ -131,13 +130,11 @@ namespace HalconDotNet
                 lineWidth = (float)width;
         }
 
-        /// <summary>"fill" or "margin".</summary>
+        /// <summary>Only "margin", the mode the code sets: regions are always drawn as outlines.</summary>
         internal void SetDraw(string mode)
         {
-            if (mode != "fill" && mode != "margin")
-                throw new HalconException("SetDraw: mode must be 'fill' or 'margin'");
-            lock (sync)
-                fill = mode == "fill";
+            if (mode != "margin")
+                throw new HalconException("SetDraw: mode must be 'margin'");
         }
 
         /// <summary>Sets the part; a reversed part (e.g. -1 for row2 and col2) goes back to following the last image.</summary>
@@ -166,38 +163,18 @@ namespace HalconDotNet
             }
         }
 
+        /// <summary>The colours the code passes: "#rrggbb" (HWindowDisplay), "red", "green" and "blue".</summary>
         internal static Color ParseColor(string name)
         {
             string n = (name ?? "").Trim();
-            Match hex = Regex.Match(n, "^#([0-9a-fA-F]{6})([0-9a-fA-F]{2})?$");
+            Match hex = Regex.Match(n, "^#([0-9a-fA-F]{6})$");
             if (hex.Success)
-            {
-                int rgb = int.Parse(hex.Groups[1].Value, NumberStyles.HexNumber);
-                int alpha = hex.Groups[2].Success ? int.Parse(hex.Groups[2].Value, NumberStyles.HexNumber) : 255;
-                return Color.FromArgb(alpha, (rgb >> 16) & 255, (rgb >> 8) & 255, rgb & 255);
-            }
-            switch (n.ToLowerInvariant())
+                return Color.FromArgb(int.Parse(hex.Groups[1].Value, NumberStyles.HexNumber) | unchecked((int)0xFF000000));
+            switch (n)
             {
                 case "red": return Color.FromArgb(255, 0, 0);
                 case "green": return Color.FromArgb(0, 255, 0);
                 case "blue": return Color.FromArgb(0, 0, 255);
-                case "yellow": return Color.FromArgb(255, 255, 0);
-                case "white": return Color.FromArgb(255, 255, 255);
-                case "black": return Color.FromArgb(0, 0, 0);
-                case "cyan": return Color.FromArgb(0, 255, 255);
-                case "magenta": return Color.FromArgb(255, 0, 255);
-                case "orange": return Color.FromArgb(255, 165, 0);
-                case "gray": return Color.FromArgb(190, 190, 190);
-            }
-            string key = n.Replace(" ", "");
-            foreach (KnownColor k in Enum.GetValues(typeof(KnownColor)))
-            {
-                if (string.Equals(k.ToString(), key, StringComparison.OrdinalIgnoreCase))
-                {
-                    Color c = Color.FromKnownColor(k);
-                    if (!c.IsSystemColor)
-                        return Color.FromArgb(c.A, c.R, c.G, c.B);
-                }
             }
             throw new HalconException("unknown color '" + name + "'");
         }
@@ -352,7 +329,7 @@ namespace HalconDotNet
             Repaint();
         }
 
-        /// <summary>Draws every element: images within their domain, regions filled or as outlines (SetDraw), contours as polylines.</summary>
+        /// <summary>Draws every element: images within their domain, regions as outlines, contours as polylines.</summary>
         internal void Display(IReadOnlyList<IconicObject> items)
         {
             lock (sync)
@@ -437,17 +414,6 @@ namespace HalconDotNet
         private void DrawRegion(Graphics g, RegionData region)
         {
             Scale(out double sx, out double sy, out double r1, out double c1);
-            if (fill)
-            {
-                List<RectangleF> rects = new List<RectangleF>();
-                foreach (Run run in region.Runs)
-                    rects.Add(new RectangleF((float)((run.ColStart - c1) * sx), (float)((run.Row - r1) * sy),
-                        (float)((run.ColEnd - run.ColStart + 1) * sx), (float)sy));
-                if (rects.Count > 0)
-                    using (Brush brush = new SolidBrush(color))
-                        g.FillRectangles(brush, rects.ToArray());
-                return;
-            }
             // Outline: the pixel edges between region and background.
             using (Pen pen = new Pen(color, lineWidth))
             {

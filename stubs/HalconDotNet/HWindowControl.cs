@@ -9,8 +9,8 @@ namespace HalconDotNet
 {
     /// <summary>
     /// HalconWindow is the window drawn into by the window operators; HalconID is its handle
-    /// (pass it as the WindowHandle tuple). The mouse events carry image coordinates (X column,
-    /// Y row) through the window's part; while a Draw* operator waits, a left press-drag-release
+    /// (pass it as the WindowHandle tuple). HMouseUp carries image coordinates (X column, Y row)
+    /// through the window's part; while a Draw* operator waits, a left press-drag-release
     /// on the control gives its shape.
     /// </summary>
     public class HWindowControl : UserControl
@@ -34,18 +34,13 @@ namespace HalconDotNet
             get { return window.Handle; }
         }
 
-        public event HMouseEventHandler HMouseDown;
-
         public event HMouseEventHandler HMouseUp;
-
-        public event HMouseEventHandler HMouseMove;
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
             base.OnMouseDown(e);
             window.WindowToImage(e.X, e.Y, out double row, out double col);
             window.DragMouse(MouseAction.Down, e.Button, row, col);
-            HMouseDown?.Invoke(this, new HMouseEventArgs(e.Button, e.Clicks, col, row, e.Delta));
         }
 
         protected override void OnMouseMove(MouseEventArgs e)
@@ -53,7 +48,6 @@ namespace HalconDotNet
             base.OnMouseMove(e);
             window.WindowToImage(e.X, e.Y, out double row, out double col);
             window.DragMouse(MouseAction.Move, e.Button, row, col);
-            HMouseMove?.Invoke(this, new HMouseEventArgs(e.Button, e.Clicks, col, row, e.Delta));
         }
 
         protected override void OnMouseUp(MouseEventArgs e)
@@ -61,7 +55,7 @@ namespace HalconDotNet
             base.OnMouseUp(e);
             window.WindowToImage(e.X, e.Y, out double row, out double col);
             window.DragMouse(MouseAction.Up, e.Button, row, col);
-            HMouseUp?.Invoke(this, new HMouseEventArgs(e.Button, e.Clicks, col, row, e.Delta));
+            HMouseUp?.Invoke(this, new HMouseEventArgs(e.Button, e.Clicks, col, row));
         }
 
         protected override void OnResize(EventArgs e)

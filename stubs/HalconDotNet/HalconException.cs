@@ -6,10 +6,6 @@ namespace HalconDotNet
 {
     public class HalconException : Exception
     {
-        public HalconException()
-        {
-        }
-
         public HalconException(string message) : base(message)
         {
         }

@@ -34,7 +34,7 @@ namespace DALSA.SaperaLT.SapClassBasic
 
         public event SapXferNotifyHandler XferNotify;
 
-        /// <summary>Handed to XferNotify's handlers as args.Context.</summary>
+        /// <summary>Kept only: the code's handler is a method of its own camera.</summary>
         public object XferNotifyContext { get; set; }
 
         public bool Initialized { get; private set; }
@@ -181,7 +181,7 @@ namespace DALSA.SaperaLT.SapClassBasic
                 SapXferNotifyHandler handler = XferNotify;
                 if (Pairs[0].EventType == SapXferPair.XferEventType.EndOfFrame && handler != null)
                 {
-                    handler(this, new SapXferNotifyEventArgs(XferNotifyContext));
+                    handler(this, new SapXferNotifyEventArgs());
                 }
             }
             catch (Exception ex)

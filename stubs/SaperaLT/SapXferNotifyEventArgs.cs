@@ -1,5 +1,5 @@
 // Stand-in for Teledyne DALSA Sapera LT .NET (DALSA.SaperaLT.SapClassBasic): the transfer
-// notification's handler type and arguments; Context is the transfer's XferNotifyContext.
+// notification's handler type and arguments.
 using System;
 
 namespace DALSA.SaperaLT.SapClassBasic
@@ -8,11 +8,8 @@ namespace DALSA.SaperaLT.SapClassBasic
 
     public class SapXferNotifyEventArgs : EventArgs
     {
-        internal SapXferNotifyEventArgs(object context)
+        internal SapXferNotifyEventArgs()
         {
-            Context = context;
         }
-
-        public object Context { get; }
     }
 }

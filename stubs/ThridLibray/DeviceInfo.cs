@@ -3,11 +3,5 @@ namespace ThridLibray
 {
     internal class DeviceInfo : IDeviceInfo
     {
-        public DeviceInfo(string name)
-        {
-            Name = name;
-        }
-
-        public string Name { get; }
     }
 }

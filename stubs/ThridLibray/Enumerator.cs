@@ -3,7 +3,6 @@
 // working folder) in name order.
 using CameraStandIn;
 using System.Collections.Generic;
-using System.IO;
 
 namespace ThridLibray
 {
@@ -14,7 +13,7 @@ namespace ThridLibray
             List<IDeviceInfo> list = new List<IDeviceInfo>();
             foreach (string folder in DeviceFolders.List())
             {
-                list.Add(new DeviceInfo(Path.GetFileName(folder)));
+                list.Add(new DeviceInfo());
             }
             return list;
         }

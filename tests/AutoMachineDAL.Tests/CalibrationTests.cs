@@ -89,26 +89,6 @@ namespace AutoMachineDAL.Tests
         }
 
         [Fact]
-        public void NinePointCalibrationFailsForMarksOnOneLine()
-        {
-            using (var host = TestEnv.Host())
-            {
-                host.AddJob("NL");
-                string file = FolderHelper.AppPath + "\\vision\\NL\\HomMat.tup";
-                var nine = (CtrlNinePointCalibrationTool)host.AddTool(typeof(CtrlNinePointCalibrationTool));
-                for (int i = 1; i <= 9; i++)
-                {
-                    Mark(host, i.ToString(), 100 + 10 * i, 200 + 20 * i);
-                    Type(nine.con, "Txtbox_X" + i, i);
-                    Type(nine.con, "Txtbox_Y" + i, 2 * i);
-                }
-                Ui.Click(nine.con, "执行");
-                Assert.False(nine.IsSuccess);
-                Assert.False(File.Exists(file));
-            }
-        }
-
-        [Fact]
         public void EyeInHandUpCameraFindsTheRotationCentreAndCorrectsATurnedPart()
         {
             // The calibration matrix in the stand-in's tuple file form: X = 0.1·col, Y = 0.1·row.

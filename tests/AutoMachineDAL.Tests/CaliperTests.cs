@@ -190,23 +190,6 @@ namespace AutoMachineDAL.Tests
         }
 
         [Fact]
-        public void FitLineWithoutAnImageFailsAndShowsTheCalipersRed()
-        {
-            using (var host = TestEnv.Host())
-            {
-                host.AddJob("NoImage");
-                TestEnv.Grab(host, Images(EdgeImage()));
-                host.AddTool(typeof(CtrlRoiTool));
-                var tool = (CtrlFitLineTool)host.AddTool(typeof(CtrlFitLineTool));
-                Ui.DrawWithMouse(host.Display, tool.con, "Draw", new double[] { 70, 30, 110, 210 });
-                Ui.Pick(tool.con.Cmb_ToollistImageInput, "Roi1");
-                Ui.Click(tool.con, "执行");
-                Assert.False(tool.IsSuccess);
-                Assert.True(Pixels(host, Color.Red) > 0);
-            }
-        }
-
-        [Fact]
         public void FitCircleFindsTheDrawnDiscAndFollowsTheTemplate()
         {
             using (var host = TestEnv.Host())

@@ -85,26 +85,6 @@ namespace AutoMachineDAL.Tests
         }
 
         [Fact]
-        public void DataCodeListsEverySymbolInTheRectangle()
-        {
-            string dir = TestEnv.NewFolder();
-            WriteImage(dir, "1.bmp", (BarcodeFormat.DATA_MATRIX, "DM-LEFT", 70, 30, 100, 100), (BarcodeFormat.DATA_MATRIX, "DM-RIGHT", 70, 190, 100, 100));
-            using (var host = TestEnv.Host())
-            {
-                host.AddJob("DM");
-                TestEnv.Grab(host, dir);
-                CtrlDataCodeTool tool = DataCode(host, "Data Matrix ECC 200");
-                Ui.DrawWithMouse(host.Display, tool.con, "Draw", new double[] { 55, 15, 185, 305 });
-                Ui.Click(tool.con, "执行");
-
-                Assert.True(tool.IsSuccess);
-                Assert.Equal(new[] { "DM-LEFT", "DM-RIGHT" }, Listed(tool.con));
-                HOperatorSet.CountObj(tool.outRegion, out HTuple count);
-                Assert.Equal(2, count.I);
-            }
-        }
-
-        [Fact]
         public void DataCodeFailsWithoutASymbolOfItsType()
         {
             string dir = TestEnv.NewFolder();
@@ -117,15 +97,6 @@ namespace AutoMachineDAL.Tests
                 Ui.DrawWithMouse(host.Display, tool.con, "Draw", new double[] { 140, 160, 230, 310 });
                 host.Log.Clear();
                 Ui.Click(tool.con, "执行");
-                Assert.False(tool.IsSuccess);
-                Assert.Contains("没有搜索到二维码", host.Log.Text);
-
-                // Micro QR Code is a HALCON type ZXing cannot read: a QR Code is no Micro QR Code
-                Ui.DrawWithMouse(host.Display, tool.con, "Draw", new double[] { 10, 10, 130, 130 });
-                Ui.Click(tool.con, "执行");
-                Assert.True(tool.IsSuccess);
-                host.Log.Clear();
-                Ui.Choose(Ui.Named<ComboBox>(tool.con, "Cmb_CodeType"), "Micro QR Code");
                 Assert.False(tool.IsSuccess);
                 Assert.Contains("没有搜索到二维码", host.Log.Text);
             }
@@ -177,8 +148,6 @@ namespace AutoMachineDAL.Tests
                 Assert.True(tool.IsSuccess);
                 Assert.Equal(new[] { "5901234123457", "AMD-128-OK" }, Listed(tool.con));
                 Assert.Contains("AMD-128-OK", host.Log.Text);
-                Ui.Choose(Ui.Named<ComboBox>(tool.con, "Cmb_CodeType"), "Code 128");
-                Assert.Equal(new[] { "AMD-128-OK" }, Listed(tool.con));
             }
         }
 

@@ -259,10 +259,10 @@ namespace AutoMachineDAL.Tests
 
                 Assert.True(tool.IsSuccess, host.Log.Text);
                 HOperatorSet.AffineTransPoint2d(tool.outHomMat2D, new HTuple(100.0, 110.0), new HTuple(100.0, 100.0), out HTuple rows, out HTuple cols);
-                Assert.Equal(120, rows[0].D, 9);
-                Assert.Equal(130, cols[0].D, 9);
-                Assert.Equal(120 + 10 * Math.Cos(Math.PI / 6), rows[1].D, 9);
-                Assert.Equal(130 + 10 * Math.Sin(Math.PI / 6), cols[1].D, 9);
+                Assert.Equal(120, rows.TupleSelect(0).D, 9);
+                Assert.Equal(130, cols.TupleSelect(0).D, 9);
+                Assert.Equal(120 + 10 * Math.Cos(Math.PI / 6), rows.TupleSelect(1).D, 9);
+                Assert.Equal(130 + 10 * Math.Sin(Math.PI / 6), cols.TupleSelect(1).D, 9);
             }
         }
 

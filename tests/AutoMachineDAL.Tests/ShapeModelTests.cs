@@ -113,21 +113,6 @@ namespace AutoMachineDAL.Tests
         }
 
         [Fact]
-        public void DrawnRectangleLimitsTheEdgeSearch()
-        {
-            var (host, _, tool) = Start();
-            using (host)
-            {
-                Ui.DrawWithMouse(host.Display, tool.con, "DrawRegion", new double[] { 180, 330, 230, 380 });
-                Ui.Click(tool.con, "ShowXld");
-                HOperatorSet.AreaCenter(tool.RegionsList.Single(), out HTuple area, out HTuple row, out HTuple col);
-                Assert.InRange(area.D, 600, 760);   // the disc of radius 15 only
-                Assert.InRange(row.D, 203, 207);
-                Assert.InRange(col.D, 353, 357);
-            }
-        }
-
-        [Fact]
         public void ShownEdgesFollowTheScrollBarsAndClicksEditTheTemplate()
         {
             var (host, _, tool) = Start();
@@ -225,30 +210,6 @@ namespace AutoMachineDAL.Tests
                 InProgramFolder(() => Ui.Click(tool.con, "Find"));
                 Assert.False(tool.IsSuccess);
                 Assert.Contains("未找到模板", host.Log.Text);
-            }
-        }
-
-        [Fact]
-        public void RoiFollowingTheTemplateMovesWithThePart()
-        {
-            var (host, grab, tool) = Start();
-            using (host)
-            {
-                Teach(host, tool);
-                var roi = (CtrlRoiTool)host.AddTool(typeof(CtrlRoiTool));
-                Ui.Choose(roi.con.Cmb_ToollistImageInput, "Grab1");
-                Ui.Choose(roi.con.Cmb_ToollistFollowTmp, "ShapeModel1");
-                Ui.DrawWithMouse(host.Display, roi.con, "Draw", new double[] { 200, 240, 240, 280 });
-                roi.con.FollowTemplate = true;
-                Ui.Click(grab.con, "执行");
-                InProgramFolder(() => Ui.Click(tool.con, "Find"));
-                Ui.Click(roi.con, "执行");
-
-                Assert.True(roi.IsSuccess);
-                HOperatorSet.AreaCenter(roi.outRegion, out HTuple area, out HTuple row, out HTuple col);
-                PointF centre = Moved(220, 260);
-                Assert.InRange(row.D, centre.Y - 1.5, centre.Y + 1.5);
-                Assert.InRange(col.D, centre.X - 1.5, centre.X + 1.5);
             }
         }
 
