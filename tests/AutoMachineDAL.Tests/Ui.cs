@@ -99,9 +99,16 @@ namespace AutoMachineDAL.Tests
             typeof(Control).GetMethod(method, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(display, new object[] { e });
         }
 
+        /// <summary>True while a Draw* operator waits for its press in the display, as a user sees the window waiting.</summary>
+        private static bool WaitingForDraw(HWindowDisplay display)
+        {
+            object drag = typeof(HWindow).GetField("drag", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(display.HalconWindow);
+            return drag != null && !(bool)drag.GetType().GetField("Started", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(drag);
+        }
+
         /// <summary>
         /// Presses the panel's button (a Draw) while a timer makes one left press-drag-release per
-        /// gesture on the display, through image points (row, col), one gesture per tick.
+        /// gesture on the display, through image points (row, col), each once a Draw* operator waits.
         /// </summary>
         public static void DrawWithMouse(HWindowDisplay display, Control panel, string button, params double[][] gestures)
         {
@@ -110,7 +117,7 @@ namespace AutoMachineDAL.Tests
             {
                 timer.Tick += (s, e) =>
                 {
-                    if (queue.Count == 0)
+                    if (queue.Count == 0 || !WaitingForDraw(display))
                         return;
                     double[] g = queue.Dequeue();
                     Mouse(display, "OnMouseDown", g[0], g[1]);
