@@ -253,14 +253,7 @@ namespace AutoMachineDAL.Tests
             var host = TestEnv.Host();
             host.AddJob("Close");
             TestEnv.Grab(host, WriteFrames(TestEnv.NewFolder(), 1));
-            Form box = null;
-            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) => { box = box ?? Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal); box?.Close(); };
-                timer.Start();
-                host.Close();
-            }
-            Assert.Null(box);
+            Assert.False(Ui.ShowsABox(host.Close));
         }
 
         [Fact]

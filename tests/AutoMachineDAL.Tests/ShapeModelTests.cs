@@ -154,20 +154,7 @@ namespace AutoMachineDAL.Tests
             var (host, _, tool) = Start();
             using (host)
             {
-                bool told = false;
-                var timer = new Timer { Interval = 100 };
-                timer.Tick += (s, e) =>
-                {
-                    Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
-                    if (box == null)
-                        return;
-                    timer.Stop();
-                    told = true;
-                    box.Close();
-                };
-                timer.Start();
-                Ui.Click(tool.con, "CreateModel");
-                Assert.True(told);
+                Assert.True(Ui.ShowsABox(() => Ui.Click(tool.con, "CreateModel")));
                 Assert.Equal("", tool.con.ModelPath);
 
                 Teach(host, tool);

@@ -55,7 +55,16 @@ namespace AutoMachineDAL.Tests
             });
         }
 
-        private static void OnNextDialog(Action<Form> answer)
+        /// <summary>Runs the action and tells whether it showed a modal box, which is closed.</summary>
+        public static bool ShowsABox(Action action)
+        {
+            bool shown = false;
+            using (OnNextDialog(box => { shown = true; box.Close(); }))
+                action();
+            return shown;
+        }
+
+        private static Timer OnNextDialog(Action<Form> answer)
         {
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
@@ -67,6 +76,7 @@ namespace AutoMachineDAL.Tests
                 answer(dialog);
             };
             timer.Start();
+            return timer;
         }
 
         /// <summary>Puts the item in the list if it is missing and selects it, as a panel's own list would.</summary>
