@@ -77,14 +77,15 @@ namespace AutoMachineDAL
                     {
                         camera.Image.Dispose();
                     }
-                    while (true)
+                    // Tries up to three grabs; the third failure goes to the catch below.
+                    for (int i = 1; ; i++)
                     {
                         try
                         {
                             HOperatorSet.GrabImage(out camera.Image, camera.Hv_AcqHandle);
                             break;
                         }
-                        catch
+                        catch when (i < 3)
                         {
                         }
                     }
@@ -94,8 +95,9 @@ namespace AutoMachineDAL
             }
             catch 
             {
-                // Also cleared on failure, so waiters are released.
+                // Also cleared on failure, so waiters are released; the caller sees the failure.
                 camera.Grabing = false;
+                throw;
             }
         }
     }

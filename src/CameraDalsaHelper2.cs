@@ -18,7 +18,7 @@ namespace AutoMachineDAL
         public static void OpenCamera(CameraDalsa camera)
         {
             // Device setup runs only when no device object exists, but the acquisition objects
-            // below are rebuilt on every call.
+            // below are released and rebuilt on every call.
             if (camera.m_acqDevice == null)
             {
                 int i, count = 0;
@@ -74,7 +74,10 @@ namespace AutoMachineDAL
             }
 
 
-            // allocate all
+            // allocate all, after releasing what an earlier call left, as CloseCamera does
+            if (camera.m_Xfer != null) camera.m_Xfer.Freeze();
+            DestroyObjects(camera);
+            DisposeObjects(camera);
             camera.m_Acquisition = null;
             camera.m_Buffers = null;
             camera.m_Xfer = null;
@@ -109,6 +112,7 @@ namespace AutoMachineDAL
             if (!CreateObjects(camera))
             {
                 DisposeObjects(camera);
+                return;
             }
 
             // A single Mono8 buffer with the same width and height as the acquisition buffers.
@@ -130,8 +134,9 @@ namespace AutoMachineDAL
             else
             {
                 Console.WriteLine("开始取流成功");
+                // Connected only with a device to trigger and a transfer that grabs.
+                camera.IsConnected = camera.m_acqDevice != null;
             }
-            camera.IsConnected = true;
         }
 
         /// <summary>
@@ -180,6 +185,8 @@ namespace AutoMachineDAL
             if (!camera.m_acqDevice.SetFeatureValue("TriggerSoftware", 1))
             {
                 Console.WriteLine("执行软触发失败\n");
+                // No frame comes, so the caller does not wait for one.
+                throw new InvalidOperationException("执行软触发失败");
             }
             else
             {

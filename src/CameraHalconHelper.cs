@@ -53,16 +53,15 @@ namespace AutoMachineDAL
                     {
                         camera.Image.Dispose();
                     }
-                    // Loops until a grab succeeds, so this call does not return while grabs keep
-                    // failing.
-                    while (true)
+                    // Tries up to three grabs; the third failure goes to the catch below.
+                    for (int i = 1; ; i++)
                     {
                         try
                         {
                             HOperatorSet.GrabImage(out camera.Image, camera.Hv_AcqHandle);
                             break;
                         }
-                        catch
+                        catch when (i < 3)
                         { }
                     }
                     camera.Grabing = false;
@@ -70,7 +69,9 @@ namespace AutoMachineDAL
             }
             catch
             {
+                // Waiters are released and the caller sees the failure.
                 camera.Grabing = false;
+                throw;
             }
         }
 

@@ -90,8 +90,12 @@ namespace AutoMachineDAL
         {
             if (!camera.IsConnected || camera.m_dev == null)
                 return;
-            // Tries the trigger up to three times, stopping at the first one that reports success.
-            for (int i = 0; i < 3; i++) // 执行3次，防止触发失败
+            // Set before the trigger, as the image callback may clear it before the trigger returns.
+            camera.Grabing = true;//置位Grabing标志位，判定是否触发成功
+            // Tries the trigger up to three times, stopping at the first one that reports success;
+            // when all three fail no image comes, and the failure goes to the caller.
+            int i;
+            for (i = 0; i < 3; i++) // 执行3次，防止触发失败
             {
                 try
                 {
@@ -102,9 +106,13 @@ namespace AutoMachineDAL
                 {
                 }
             }
+            if (i == 3)
+            {
+                camera.Grabing = false;
+                throw new System.InvalidOperationException("执行软触发失败");
+            }
             // Grabing is cleared elsewhere once the image is handled. Until then this call blocks,
             // polling every 10 ms.
-            camera.Grabing = true;//置位Grabing标志位，判定是否触发成功
             while (camera.Grabing)
             {
                 System.Threading.Thread.Sleep(10);

@@ -55,8 +55,7 @@
               con.GrapImageChangeEvent += GrapImage;
               con.ImgChangeEvent += Method;
               con1 = con;
-              // Cross-thread checks are turned off for every control in the process, because the
-              // Grap thread writes to the control and the window directly.
+              // Cross-thread checks are turned off for every control in the process.
               Control.CheckForIllegalCrossThreadCalls = false;
           }
 
@@ -126,6 +125,7 @@
               }
               else
               {
+                  m_bShowFlag = true;
                   hThread = new Thread(Grap);
                   hThread.Start();
               }
@@ -136,7 +136,10 @@
           private void Stopgrap()
           {
               if (hThread != null)
+              {
                   hThread.Abort();
+                  hThread.Join();
+              }
               m_bShowFlag = false;
           }
           /// <summary>
@@ -144,9 +147,9 @@
           /// </summary>
           private void Grap()
           {
-              // The flag is set inside the worker thread, so GrapImage only sees continuous mode
-              // as running once this thread has started. Stopgrap and StopCamera end the loop by
-              // aborting the thread and clearing the flag.
+              // GrapImage sets the flag before it starts this thread, so a second press stops it.
+              // Stopgrap and StopCamera end the loop by aborting the thread, waiting for its end
+              // and clearing the flag.
               m_bShowFlag = true;
               while (m_bShowFlag)
               {
@@ -165,8 +168,9 @@
                             }
                             outImage = Camera.Image;
                             Thread.Sleep(50);
-                            con.GrapImage_1 = "停止采集";
-                            hwim1.DispImage(outImage);
+                            // The control and the window are the UI thread's, and a frame queued
+                            // there shows only while the loop still runs.
+                            con.Invoke((Action)(() => { if (m_bShowFlag) { con.GrapImage_1 = "停止采集"; hwim1.DispImage(outImage); } }));
                         }
                   }
                   catch { }
@@ -197,7 +201,8 @@
                   // see a stale false and read the previous frame.
                   Camera.Grabing = true;
                   CameraHelper.GrabImage(Camera);
-                  if (outImage != null)
+                  // The camera's live image, which continuous mode left in outImage, is not disposed.
+                  if (outImage != null && !ReferenceEquals(outImage, Camera.Image))
                   {
                       outImage.Dispose();
                   }
@@ -216,7 +221,10 @@
                   hwim1.DispImage(Camera.Image);
                   con.GrapImage_1 = "连续采集";
               }
-              catch { }
+              catch
+              {
+                  IsSuccess = false;
+              }
           }
 
           /// <summary>
@@ -272,7 +280,9 @@
                             if (Camera.IsConnected == false)
                             {
                                 CameraHelper.OpenCamera(Camera);
-
+                                // A camera that did not open has no frame to wait for.
+                                if (!Camera.IsConnected)
+                                    throw new InvalidOperationException("相机打开失败");
                                 con.OpenCamera = "关闭相机";
                                 // This gives the camera that was just opened time to settle before
                                 // the first snap.
@@ -324,6 +334,7 @@
                   catch (Exception e)
                   {
                         LogHelper.WriteErrorLog(e);
+                        IsSuccess = false;
                   }
               }
               con.State(IsSuccess);
@@ -383,6 +394,7 @@
                   if (hThread != null)
                   {
                       hThread.Abort();
+                      hThread.Join();
                   }
                   m_bShowFlag = false;
 

@@ -82,8 +82,7 @@ namespace AutoMachineDAL
             // Overrides the empty HTuple from the field initializer so the null checks read "no
             // camera open".
             hv_AcqHandle = null;
-            // The grab thread draws into the window and sets control text directly, which would
-            // otherwise raise cross-thread exceptions.
+            // Cross-thread checks are turned off for every control in the process.
             Control.CheckForIllegalCrossThreadCalls = false;
         }
 
@@ -181,6 +180,8 @@ namespace AutoMachineDAL
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message);
+                // A grabber that opened but did not start is closed again.
+                StopCamera();
                 con.OpenCamera = "打开相机";
                 con.GrapImage_1 = "连续采集";
                 con.State(false);
@@ -204,6 +205,8 @@ namespace AutoMachineDAL
             {
                 if (hv_AcqHandle != null)
                 {
+                    // Set before the thread starts, so a second press stops it.
+                    m_bRun = true;
                     //采集线程
                     hThread = new Thread(Grap);
                     hThread.Start();
@@ -212,11 +215,12 @@ namespace AutoMachineDAL
         }
 
         /// <summary>
+        /// Waits for the aborted thread to end, so no grab of it runs on beside the caller's.
         /// Clearing both flags after Abort also matters when the thread is between loop passes.
         /// </summary>
         private void Stopgrap()
         {
-            if(hThread!=null) hThread.Abort();
+            if(hThread!=null) { hThread.Abort(); hThread.Join(); }
             m_bShowFlag = false;
             m_bRun = false;
         }
@@ -242,7 +246,7 @@ namespace AutoMachineDAL
             {
                 HOperatorSet.GrabImage(out outImage, hv_AcqHandle);
                 HOperatorSet.GetImageSize(outImage, out width, out height);
-                hwim1.DispImage(outImage);
+                con.Invoke((Action)(() => hwim1.DispImage(outImage)));
 
             }
             catch (Exception ex)
@@ -266,8 +270,9 @@ namespace AutoMachineDAL
                         HOperatorSet.GetImageSize(outImage, out width, out height);
                         // Throttles the loop to at most about 20 frames per second plus grab time.
                         Thread.Sleep(50);
-                        con.GrapImage_1 = "停止采集";
-                        hwim1.DispImage(outImage);                       
+                        // The control and the window are the UI thread's, and a frame queued
+                        // there shows only while the loop still runs.
+                        con.Invoke((Action)(() => { if (m_bRun) { con.GrapImage_1 = "停止采集"; hwim1.DispImage(outImage); } }));
                     }
                 }
 
@@ -308,7 +313,7 @@ namespace AutoMachineDAL
                     try
                     {
                         // One retry after 200 ms; a second failure reaches the outer catch, which
-                        // swallows it, so Method still reports success.
+                        // fails the run.
                         HOperatorSet.GrabImage(out outImage, hv_AcqHandle);
                         HOperatorSet.GetImageSize(outImage, out width, out height);
 
@@ -328,6 +333,7 @@ namespace AutoMachineDAL
             }
             catch (Exception)
             {
+                IsSuccess = false;
             }
         }
 
@@ -443,8 +449,7 @@ namespace AutoMachineDAL
                 {
                     LogHelper.WriteVisionLog(txtbox, "读取本地图片");
                     con.GetImagePath();
-                    // A null path makes the run fail; read errors below are swallowed and leave
-                    // IsSuccess true.
+                    // A null path or an image that cannot be read makes the run fail.
                     if ( con.ImgPath != null)
                     {
                         if (outImage != null)
@@ -464,6 +469,7 @@ namespace AutoMachineDAL
                 }
                 catch
                 {
+                    IsSuccess = false;
                 }
             }
             con.State(IsSuccess);
@@ -521,7 +527,7 @@ namespace AutoMachineDAL
         {
             try
             {
-                if (hThread != null) hThread.Abort();
+                if (hThread != null) { hThread.Abort(); hThread.Join(); }
                 m_bShowFlag = false;
                 m_bRun = false;
                 if (hv_AcqHandle != null)

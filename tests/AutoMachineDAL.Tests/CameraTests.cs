@@ -1,5 +1,5 @@
 using AutoMachineModel;
-using System.Drawing;
+using DALSA.SaperaLT.SapClassBasic;
 using System.IO;
 using System.Windows.Forms;
 using Xunit;
@@ -24,6 +24,10 @@ namespace AutoMachineDAL.Tests
                 Ui.Click(tool.con, "打开相机");
                 Assert.True(camera.IsConnected);
                 Assert.Equal("关闭相机", tool.con.OpenCamera);
+                // Opening again releases the transfer of the first open.
+                SapAcqToBuf first = camera.m_Xfer;
+                CameraDalsaHelper2.OpenCamera(camera);
+                Assert.False(first.Initialized);
                 Ui.Click(tool.con, "执行");
                 Assert.True(tool.IsSuccess);
                 Assert.Equal(0, FrameNumber(tool.outImage));
@@ -62,6 +66,10 @@ namespace AutoMachineDAL.Tests
                     Assert.Equal(k, FrameNumber(tool.outImage));
                     Assert.Equal(k, FrameNumber(host.Display.Image));
                 }
+                // An unplugged camera takes no trigger: the run fails and does not wait.
+                Directory.Delete(Path.Combine(Root, "opt1"), true);
+                host.RunJob();
+                Assert.False(tool.IsSuccess);
                 Ui.Click(tool.con, "关闭相机");
                 Assert.False(camera.IsConnected);
                 Assert.Equal("打开相机", tool.con.OpenCamera);
@@ -78,11 +86,9 @@ namespace AutoMachineDAL.Tests
                 host.AddCamera("NoOpt", CameraType.OPT, "", "");
                 var tool = (CtrlGrabTool)host.AddTool(typeof(CtrlGrabTool));
 
-                // The Sapera helper fails on the missing board and the tool shows the error.
+                // The Sapera helper fails on the missing board without an error of its own.
                 Ui.Pick(tool.con.CameraInterface, "NoDalsa");
-                Ui.AnswerMessageBox(DialogResult.OK);
-                Ui.Click(tool.con, "打开相机");
-                Assert.Equal(Color.Red, Ui.Named<Label>(tool.con, "Lable_ToolName").BackColor);
+                Assert.False(Ui.ShowsABox(() => Ui.Click(tool.con, "打开相机")));
                 Assert.False(ConfigCamera.GetCameraByName("NoDalsa").IsConnected);
                 Assert.Equal("打开相机", tool.con.OpenCamera);
 

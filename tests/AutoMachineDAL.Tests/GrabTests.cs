@@ -49,6 +49,13 @@ namespace AutoMachineDAL.Tests
             return folder;
         }
 
+        /// <summary>Deletes the folder's frames: the camera can no longer deliver them.</summary>
+        public static void DeleteFrames(string folder)
+        {
+            foreach (string file in Directory.GetFiles(folder))
+                File.Delete(file);
+        }
+
         /// <summary>The number k of the frame an image shows.</summary>
         public static int FrameNumber(HObject image)
         {
@@ -136,6 +143,12 @@ namespace AutoMachineDAL.Tests
                 Assert.Equal("连续采集", grab.Text);
                 AssertStopped(tool);
 
+                // Frames that can no longer be grabbed fail the run.
+                DeleteFrames(Path.Combine(Root, "dev1"));
+                Ui.Click(tool.con, "执行");
+                Assert.False(tool.IsSuccess);
+                Assert.Contains("抓图失败", host.Log.Text);
+
                 Ui.Click(tool.con, "关闭相机");
                 Assert.False(camera.IsConnected);
                 Assert.Null(camera.Hv_AcqHandle);
@@ -191,9 +204,13 @@ namespace AutoMachineDAL.Tests
                 Assert.Equal("关闭相机", tool.con.OpenCamera);
                 Assert.Equal(0, FrameNumber(tool.outImage));
                 Assert.Same(tool.outImage, host.Display.Image);
+                DeleteFrames(Path.Combine(Root, "Xtium-CL_MX4_1"));
+                host.RunJob();
+                Assert.False(tool.IsSuccess);
                 Ui.Click(tool.con, "关闭相机");
             }
 
+            WriteFrames(Path.Combine(Root, "Xtium-CL_MX4_1"), 2);
             var camera = new CameraDalsa { CameraName = "Dalsa", CameraType = CameraType.Dalsa };
             CameraDalsaHelper.OpenCamera(camera);
             Assert.True(camera.IsConnected);
@@ -201,6 +218,11 @@ namespace AutoMachineDAL.Tests
             Assert.Equal(0, FrameNumber(camera.Image));
             CameraDalsaHelper.GrabImage(camera);
             Assert.Equal(1, FrameNumber(camera.Image));
+            // A grab that keeps failing ends, releases waiters and tells the caller.
+            DeleteFrames(Path.Combine(Root, "Xtium-CL_MX4_1"));
+            camera.Grabing = true;
+            Assert.ThrowsAny<Exception>(() => CameraDalsaHelper.GrabImage(camera));
+            Assert.False(camera.Grabing);
             CameraDalsaHelper.CloseCamera(camera);
             Assert.False(camera.IsConnected);
             Assert.Null(camera.Hv_AcqHandle);
@@ -229,6 +251,11 @@ namespace AutoMachineDAL.Tests
                 host.RunJob();
                 Assert.False(tool.IsSuccess);
                 Assert.Contains("抓图失败", host.Log.Text);
+
+                // An image file that cannot be read fails the run too.
+                File.WriteAllText(Path.Combine(folder, "f2.png"), "not an image");
+                host.RunJob();
+                Assert.False(tool.IsSuccess);
             }
         }
 
@@ -268,6 +295,9 @@ namespace AutoMachineDAL.Tests
                 Ui.Click(grab.con, "打开相机");
                 Assert.False(ConfigCamera.GetCameraByName("MissingCam").IsConnected);
                 Assert.Equal("打开相机", grab.con.OpenCamera);
+                // A run opens the camera, which fails, and does not wait for a frame.
+                Ui.Click(grab.con, "执行");
+                Assert.False(grab.IsSuccess);
 
                 var halcon = (CtrlHalconGrabTool)host.AddTool(typeof(CtrlHalconGrabTool));
                 Ui.Pick(Ui.Named<ComboBox>(halcon.con, "Cmb_CameraInterface"), "GigEVision2");
