@@ -317,10 +317,10 @@ namespace AutoMachineDAL
         {
             con.Toollist.Items.Clear();
             // Reads the saved Joblist, so the tool list reflects the job chosen at the last
-            // Afterdraw.
+            // Afterdraw; with no such job the list stays empty.
             VisionJob vj = ConfigVision.GetVisionJobByName(Joblist);
 
-            foreach (VisionTool temptool in vj.ToolList)
+            foreach (VisionTool temptool in vj?.ToolList ?? new List<VisionTool>())
             {
                 con.Toollist.Items.Add(temptool.toolname);
             }

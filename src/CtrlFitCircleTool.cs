@@ -114,8 +114,8 @@ namespace AutoMachineDAL
             HOperatorSet.GenEmptyObj(out roi);
             roi.Dispose();
 
-            // Fixed settings of 30, 100 and 20 for the spoke drawing; hv_Direct is kept
-            // untransformed even when following a template.
+            // Fixed settings of 30, 100 and 20 for the spoke drawing; hv_Direct is "inner" or
+            // "outer", which a turn of the part leaves as it is.
             HOperatorSet_Ex.draw_spoke(hwim1.Image, out roi, hwim1.HalconID, int.Parse("30"), int.Parse("100"), int.Parse("20"), out hv_Rows, out hv_Cols, out hv_Direct);
             hwim1.DispObj(roi, Color.LimeGreen);
             this.hwim1.DrawModel = false;
@@ -155,6 +155,8 @@ namespace AutoMachineDAL
             HTuple Row1 = new HTuple();
             HTuple Col1 = new HTuple();
             HTuple Radius1 = new HTuple();
+            // A run that fails before fitting leaves no radius, so no earlier result is shown.
+            outRadius = new HTuple();
             IsSuccess = true;
             try
             {
@@ -172,14 +174,16 @@ namespace AutoMachineDAL
                     LogHelper.WriteVisionLog(txtbox, "跟随模板为空");
                 }
 
+                ho_spoke?.Dispose();
+                ho_circle?.Dispose();
                 // Unlike the line tool, a failed template run is not checked here; only a null
                 // outHomMat2D switches to the drawn spokes.
                 if (this.FollowTemplate && visionToolFollowTmp.outHomMat2D != null)//跟随角度转动
                 {
                     LogHelper.WriteVisionLog(txtbox, "仿射变换");
  
-                    // Only the positions are transformed; hv_Direct is passed unchanged, so the
-                    // search directions do not turn with the part.
+                    // Only the circle's points are transformed: spoke aims each caliper along the
+                    // radius of the circle through them, so the directions turn with the part.
                     HOperatorSet.AffineTransPixel(visionToolFollowTmp.outHomMat2D, hv_Rows, hv_Cols, out HTuple hv_DeformedRows, out HTuple hv_DeformedCols);            
                     HOperatorSet_Ex.spoke(visionToolImageInput.outImage, out ho_spoke,
                        MetrologyNumber, MetrologyHeight,
@@ -257,8 +261,7 @@ namespace AutoMachineDAL
                         hwim1.DispObj(ho_spoke, Color.Red);
                     }
                 }
-                // outRadius may keep a value from an earlier run if this one threw before fitting,
-                // so old results can be shown.
+                // outRadius is empty when this run threw before fitting, so zeros are shown.
                 if (outRadius > 0)
                 {
                     con.ResultRadius = outRadius.D.ToString("0.0000");

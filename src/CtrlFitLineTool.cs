@@ -274,13 +274,15 @@ namespace AutoMachineDAL
 
 
                 // When following a template whose run failed, the run stops before measuring; the
-                // results and display are not updated this time.
+                // panel shows the failure, the results and display are not updated this time.
                 if (this.FollowTemplate && !visionToolFollowTmp.IsSuccess)
                 {
                     IsSuccess = false;
+                    con.State(IsSuccess);
                     return;
                 }
 
+                ho_rake?.Dispose();
                 // With no outHomMat2D the drawn rake is used even when FollowTemplate is on.
                 if (this.FollowTemplate && visionToolFollowTmp.outHomMat2D != null)
                 {
@@ -318,13 +320,13 @@ namespace AutoMachineDAL
                 HOperatorSet.GenContourPolygonXld(out ho_Contour, GetMeasureNum2, GetMeasureNum1);//ho_Contour仅仅是要拟合的点组成的轮廓
                 // Fits a line with Tukey weights: -1 uses all points, 0 skips no end points, 5
                 // iterations with clipping factor 2. Fewer than two points throws and the run
-                // fails.
-                HOperatorSet.FitLineContourXld(ho_Contour, "tukey", -1, 0, 5, 2, out outRow, out outColumn, out outRow2, out outColumn2, out HTuple RowE,
-                    out HTuple ColumnE, out HTuple Nr);
+                // fails; the contour is freed either way.
+                using (ho_Contour)
+                    HOperatorSet.FitLineContourXld(ho_Contour, "tukey", -1, 0, 5, 2, out outRow, out outColumn, out outRow2, out outColumn2, out HTuple RowE,
+                        out HTuple ColumnE, out HTuple Nr);
                 // A two-point contour from the fitted ends; its area centre is where the name text
                 // is placed.
                 HOperatorSet.GenContourPolygonXld(out outLine, outRow.TupleConcat(outRow2), outColumn.TupleConcat(outColumn2));
-                if (ho_Contour != null) { ho_Contour.Dispose(); }
                 // Length in pixels; SizeMin and SizeMax are compared in the same unit.
                 HOperatorSet.DistancePp(outRow, outColumn, outRow2, outColumn2, out outLength);//成功时，拟合出的线段长度
                 HOperatorSet.AngleLx(outRow, outColumn, outRow2, outColumn2, out outAngle);//角度：弧度；

@@ -1,6 +1,7 @@
 using AutoMachineModel;
 using HalconDotNet;
 using System;
+using System.Collections.Generic;
 
 namespace AutoMachineDAL
 {
@@ -69,8 +70,9 @@ namespace AutoMachineDAL
 				if (visionToolByName == null)
 				{
 					LogHelper.WriteVisionLog(this.txtbox, "输入数据为空");
+					base.IsSuccess = false;
 				}
-				if (!visionToolByName.IsSuccess)
+				else if (!visionToolByName.IsSuccess)
 				{
 					LogHelper.WriteVisionLog(this.txtbox, "输入数据失败");
 					base.IsSuccess = false;
@@ -117,8 +119,8 @@ namespace AutoMachineDAL
 		{
 			this.con.Cmb_Toollist.Items.Clear();
 			// The list follows FromJobname, which changes only in Afterdraw, so a newly picked job
-			// must be applied before its steps can be listed.
-			foreach (VisionTool visionTool in ConfigVision.GetVisionJobByName(this.FromJobname).ToolList)
+			// must be applied before its steps can be listed; with no such job it stays empty.
+			foreach (VisionTool visionTool in ConfigVision.GetVisionJobByName(this.FromJobname)?.ToolList ?? new List<VisionTool>())
 			{
 				this.con.Cmb_Toollist.Items.Add(visionTool.toolname);
 			}

@@ -1,5 +1,6 @@
 using AutoMachineModel;
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace AutoMachineDAL
@@ -112,11 +113,11 @@ namespace AutoMachineDAL
                             get = result.outArea.D;
                             break;
                         default:
+                            // An empty or unknown Type reads no result, and NaN fails both bounds.
+                            get = double.NaN;
                             break;
                     }
                     // Both bounds are inclusive, so a value equal to ValueMin or ValueMax passes.
-                    // An unmatched Type leaves get at 0, which passes only when ValueMin <= 0 <=
-                    // ValueMax.
                     IsSuccess = get <= ValueMax && get >= ValueMin;
                 }
             }
@@ -148,9 +149,9 @@ namespace AutoMachineDAL
         public void CheckToolList()
         {
             con.Cmb_Toollist.Items.Clear();
-            // This uses the saved FromJobname, which Afterdraw sets, so a job picked in the list
-            // but not yet applied still shows the old job's tools.
-            foreach (var item in ConfigVision.GetVisionJobByName(FromJobname).ToolList)
+            // This uses the saved FromJobname, which Afterdraw sets when a job is picked; before
+            // that, or when no job has that name, the list stays empty.
+            foreach (var item in ConfigVision.GetVisionJobByName(FromJobname)?.ToolList ?? new List<VisionTool>())
             {
                 con.Cmb_Toollist.Items.Add(item.toolname);
             }

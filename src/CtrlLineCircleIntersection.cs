@@ -236,6 +236,8 @@ namespace AutoMachineDAL
             this.Lable_ToolName.BackColor = Color.White;
             IntersectingRow = "0";
             IntersectingCol = "0";
+            IntersectingRow2 = "0";
+            IntersectingCol2 = "0";
         }
         /// <summary>
         /// Loads stored settings into the panel without reporting them back to the host as user

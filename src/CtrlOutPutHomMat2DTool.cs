@@ -144,8 +144,7 @@ namespace AutoMachineDAL
                 {
                     IsSuccess = false;
                 }
-                // Without a stored base, the step can still count as a success while outHomMat2D
-                // keeps whatever value it held before.
+                // Without a stored base there is no matrix to output, so the step fails.
                 if (BaseOK == true)
                 {
                     // The transform maps the base pose (point from tool1, angle from tool2) onto
@@ -156,6 +155,7 @@ namespace AutoMachineDAL
                 else
                 {
                     LogHelper.WriteVisionLog(txtbox, "未设置基准");
+                    IsSuccess = false;
                 }
             }
             catch

@@ -118,6 +118,10 @@ namespace AutoMachineDAL
                 HOperatorSet.GenContourPolygonXld(out HObject LineLR, RowOut_L.TupleConcat(RowOut_R), ColOut_L.TupleConcat(ColOut_R));
                 HOperatorSet.AreaCenterPointsXld(LineU, out HTuple area9, out HTuple RowOut, out HTuple ColOut);
                 HOperatorSet.AreaCenterPointsXld(LineLR, out HTuple area10, out HTuple RowOut1, out HTuple ColOut1);
+                LineLU.Dispose();
+                LineRU.Dispose();
+                LineU.Dispose();
+                LineLR.Dispose();
                 // The row comes from the corner-line pair and the column from the side-line pair,
                 // e.g. corner midpoint (100,210) and side midpoint (105,200) give center
                 // (100,200).

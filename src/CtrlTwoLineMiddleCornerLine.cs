@@ -278,6 +278,8 @@ namespace AutoMachineDAL
             Angle = "0";
             IntersectingRow = "0";
             IntersectingCol = "0";
+            IntersectingRow2 = "0";
+            IntersectingCol2 = "0";
         }
 
         /// <summary>

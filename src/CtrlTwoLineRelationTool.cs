@@ -193,9 +193,8 @@ namespace AutoMachineDAL
             else
             {
                 con.Cmb_LineInput1Tool.Items.Clear();
-                // If the job name no longer matches any job, the lookup can return null, and then
-                // reading ToolList throws.
-                List<VisionTool> visonTool = ConfigVision.GetVisionJobByName(con.Cmb_LineInput1Job.Text).ToolList;
+                // If the job name no longer matches any job, the list stays empty.
+                List<VisionTool> visonTool = ConfigVision.GetVisionJobByName(con.Cmb_LineInput1Job.Text)?.ToolList ?? new List<VisionTool>();
 
                 foreach (VisionTool item in visonTool)
                 {
@@ -213,7 +212,7 @@ namespace AutoMachineDAL
             else
             {
                 con.Cmb_LineInput2Tool.Items.Clear();
-                List<VisionTool> visonTool = ConfigVision.GetVisionJobByName(con.Cmb_LineInput2Job.Text).ToolList;
+                List<VisionTool> visonTool = ConfigVision.GetVisionJobByName(con.Cmb_LineInput2Job.Text)?.ToolList ?? new List<VisionTool>();
 
                 foreach (VisionTool item in visonTool)
                 {

@@ -120,6 +120,8 @@ namespace AutoMachineDAL.Tests
                 Assert.Equal(calib, eye.con.CalibraionFile);
                 Assert.Equal(30, eye.XVC, 6);
                 Assert.Equal(20, eye.YVC, 6);
+                eye.CheckToolList();
+                Assert.Empty(eye.con.Toollist.Items);
                 Ui.Choose(eye.con.Joblist, "EH");
                 Ui.Choose(eye.con.Toollist, "Mark");
 

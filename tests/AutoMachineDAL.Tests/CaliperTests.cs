@@ -150,6 +150,7 @@ namespace AutoMachineDAL.Tests
                 template.IsSuccess = false;
                 Ui.Click(panel, "执行");
                 Assert.False(tool.IsSuccess);
+                Assert.Equal(Color.Red, Ui.Named<Label>(panel, "Lable_ToolName").BackColor);
             }
         }
 

@@ -48,6 +48,9 @@ namespace AutoMachineDAL.Tests
                 Ui.Pick(line.con.Cmb_ToollistImageInput, "Grab1");
                 line.con.ToolEnable = true;
                 var tool = (CtrlGetLineCenterTool)host.AddTool(typeof(CtrlGetLineCenterTool));
+                // The step list opened before a job is chosen is empty.
+                tool.CheckToolList();
+                Assert.Empty(tool.con.Cmb_Toollist.Items);
                 Ui.Pick(tool.con.Cmb_Joblist, "Center");
                 Ui.Pick(tool.con.Cmb_Toollist, "FitLine1");
                 tool.con.ToolEnable = true;
@@ -129,6 +132,13 @@ namespace AutoMachineDAL.Tests
                 panel.IntersectingActive = true;
                 Ui.Click(panel, "执行");
                 Assert.False(tool.IsSuccess);
+
+                // Job names no job has list no tools.
+                panel.Cmb_LineInput1Job.Text = panel.Cmb_LineInput2Job.Text = "Gone";
+                tool.CheckLine1Tool();
+                tool.CheckLine2Tool();
+                Assert.Empty(panel.Cmb_LineInput1Tool.Items);
+                Assert.Empty(panel.Cmb_LineInput2Tool.Items);
             }
         }
 
@@ -206,6 +216,8 @@ namespace AutoMachineDAL.Tests
                 CtrlRoiTool source = Source(host, 100, 0, angle: Math.PI / 2);
                 var tool = (CtrlJudgeOKNGTool)host.AddTool(typeof(CtrlJudgeOKNGTool));
                 CtrlJudgeOKNG panel = tool.con;
+                tool.CheckToolList();
+                Assert.Empty(panel.Cmb_Toollist.Items);
                 Ui.Pick(panel.Cmb_Joblist, "Judge");
                 Ui.Pick(panel.Cmb_Toollist, "Roi1");
                 Ui.Pick(panel.Cmb_Type, "outRow");
@@ -230,6 +242,13 @@ namespace AutoMachineDAL.Tests
                 source.IsSuccess = true;
                 Ui.Click(panel, "执行");
                 Assert.False(tool.IsSuccess);
+
+                // With no type nothing is read: the step fails even where the range holds 0.
+                Ui.Pick(panel.Cmb_Toollist, "Roi1");
+                panel.Cmb_Type.Text = "";
+                panel.ValueMin = 0;
+                Ui.Click(panel, "执行");
+                Assert.False(tool.IsSuccess);
             }
         }
 
@@ -248,6 +267,7 @@ namespace AutoMachineDAL.Tests
                 Ui.Pick(panel.Cmb_BaseAngletool, "Roi1");
                 Ui.Click(panel, "执行");
                 Assert.Contains("未设置基准", host.Log.Text);
+                Assert.False(tool.IsSuccess);
                 Assert.Null(tool.outHomMat2D);
 
                 Ui.AnswerMessageBox(DialogResult.OK);
