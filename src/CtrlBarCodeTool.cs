@@ -204,7 +204,7 @@ namespace AutoMachineDAL
                 }
                 LogHelper.WriteVisionLog(this.txtbox, "创建模板");
                 // A fresh model per run with default parameters. It is cleared at the end of the
-                // try, but not if an exception occurs first.
+                // try, or in the catch if an exception occurs first.
                 HOperatorSet.CreateBarCodeModel(new HTuple(), new HTuple(), out hTuple);
                 LogHelper.WriteVisionLog(this.txtbox, "设置参数");
                 // Timeout in milliseconds, passed without conversion.
@@ -244,6 +244,8 @@ namespace AutoMachineDAL
             {
                 LogHelper.WriteVisionLog(this.txtbox, "异常");
                 this.IsSuccess = false;
+                if (hTuple != null)
+                    HOperatorSet.ClearBarCodeModel(hTuple);
             }
             this.con.State(this.IsSuccess);
             if (this.IsSuccess)
@@ -307,11 +309,12 @@ namespace AutoMachineDAL
         }
 
         /// <summary>
-        /// Detaches the control from the panel and drops this tool from the base list.
+        /// Detaches the control from the panel, disposes it and drops this tool from the base list.
         /// </summary>
         private void Remove()
         {
             base.pannel.Controls.Remove(this.con);
+            this.con.Dispose();
             base.temp.Remove(this);
         }
     }

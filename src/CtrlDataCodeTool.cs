@@ -261,14 +261,16 @@ namespace AutoMachineDAL
                     this.IsSuccess = false;
                 }
                 LogHelper.WriteVisionLog(this.txtbox, "清除模板");
-                // Skipped when an exception is thrown earlier in the try, so the model created for
-                // that run is not cleared.
+                // Skipped when an exception is thrown earlier in the try; the catch then clears
+                // the model created for that run.
                 HOperatorSet.ClearDataCode2dModel(hTuple);
             }
             catch
             {
                 LogHelper.WriteVisionLog(this.txtbox, "异常");
                 this.IsSuccess = false;
+                if (hTuple != null)
+                    HOperatorSet.ClearDataCode2dModel(hTuple);
             }
             // The search rectangle is drawn green on pass and red on fail. If the exception came
             // before GenRectangle2, nothing visible is drawn.
@@ -337,12 +339,13 @@ namespace AutoMachineDAL
         }
 
         /// <summary>
-        /// Removes the control from the panel and the tool from the job's list. The event handlers
-        /// stay attached to con.
+        /// Removes the control from the panel, disposes it, and removes the tool from the job's
+        /// list. The event handlers stay attached to con.
         /// </summary>
         private void Remove()
         {
             base.pannel.Controls.Remove(this.con);
+            this.con.Dispose();
             base.temp.Remove(this);
         }
     }

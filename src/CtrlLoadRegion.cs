@@ -183,7 +183,7 @@ namespace AutoMachineDAL
                 // A file under the application folder is stored as a relative path. For example,
                 // with AppPath "C:\App" (6 characters), "C:\App\vision\a.hobj" loses its first 7
                 // characters and becomes "vision\a.hobj". Any other file keeps its full path.
-                if (strFileName.Contains(FolderHelper.AppPath))
+                if (strFileName.StartsWith(FolderHelper.AppPath + System.IO.Path.DirectorySeparatorChar))
                 {
                     this.TxtBox_RegionPath.Text = strFileName.Remove(0, FolderHelper.AppPath.Length + 1);
                 }

@@ -248,6 +248,7 @@ namespace AutoMachineDAL
         private void Remove()
         {
             pannel.Controls.Remove(con);
+            con.Dispose();
             temp.Remove(this);
         }
     }

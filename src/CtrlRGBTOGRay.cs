@@ -231,8 +231,8 @@ namespace AutoMachineDAL
             CheckBox_Enable.Checked = toolTnable;
             Cmb_JobList.Text = fromjobname;
             Cmb_ToolList.Text = fromftoolname;
-            // A changeType outside the seven codes leaves the current radio selection as it is.
-            // ChangeType itself is not assigned here.
+            // A changeType outside the seven codes leaves the current radio selection and
+            // ChangeType as they are; any other sets both.
             switch (changeType)
             {
                 case "Gray":
@@ -257,8 +257,10 @@ namespace AutoMachineDAL
                     Rbtn_V.Checked = true;
                     break;
                 default:
+                    changeType = ChangeType;
                     break;
             }
+            ChangeType = changeType;
 
             CheckBox_Enable.CheckedChanged += CheckBox_Enable_CheckedChanged;
             Cmb_JobList.SelectedIndexChanged += Cmb_JobList_SelectedIndexChanged;

@@ -53,7 +53,7 @@ namespace AutoMachineDAL
         }
         /// <summary>
         /// Setting this from code to one of the listed angles can raise SetChangeEvent, unlike
-        /// SetValue.
+        /// SetValue; with no subscriber yet nothing is raised.
         /// </summary>
         public string Rotate
         {
@@ -135,25 +135,25 @@ namespace AutoMachineDAL
         }
         private void CheckBox_Enable_CheckedChanged(object sender, EventArgs e)
         {
-            SetChangeEvent();
+            SetChangeEvent?.Invoke();
         }
         
         private void Cmb_Rotate_SelectedIndexChanged(object sender, EventArgs e)
         {
-            SetChangeEvent();
+            SetChangeEvent?.Invoke();
         }
         private void Cmb_Mirror_SelectedIndexChanged(object sender, EventArgs e)
         {
-            SetChangeEvent();
+            SetChangeEvent?.Invoke();
         }
         private void Cmb_JobList_SelectedIndexChanged(object sender, EventArgs e)
         {
-            SetChangeEvent();
+            SetChangeEvent?.Invoke();
         }
 
         private void Cmb_ToolList_SelectedIndexChanged(object sender, EventArgs e)
         {
-            SetChangeEvent();
+            SetChangeEvent?.Invoke();
         }
         #endregion
 

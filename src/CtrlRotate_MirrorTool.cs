@@ -51,6 +51,7 @@ namespace AutoMachineDAL
         private void Remove()
         {
             pannel.Controls.Remove(con);
+            con.Dispose();
             temp.Remove(this);
         }
 
@@ -84,7 +85,7 @@ namespace AutoMachineDAL
                 {
                     LogHelper.WriteVisionLog(txtbox, "输入图像为空");
                 }
-                if (!inputTool.IsSuccess)
+                if (inputTool == null || !inputTool.IsSuccess)
                 {
                     LogHelper.WriteVisionLog(txtbox, "输入图像失败");
                     IsSuccess = false;
@@ -117,6 +118,7 @@ namespace AutoMachineDAL
                             HOperatorSet.RotateImage(outImage, out outImage, 270, "constant");
                             break;
                     }
+                    HObject rotated = outImage;
                     switch (Mirror)
                     {
                         case "不镜像":
@@ -128,6 +130,9 @@ namespace AutoMachineDAL
                             HOperatorSet.MirrorImage(outImage, out outImage, "column");
                             break;
                     }
+                    // A rotated image that mirroring replaced is freed; the input image is not.
+                    if (rotated != outImage && rotated != inputTool.outImage)
+                        rotated.Dispose();
                     hwim1.DispImage(outImage);
                 }
             }

@@ -349,7 +349,7 @@ namespace AutoMachineDAL
             }
             set
             {
-                menuStrip1 = value;
+                contextMenuStrip1 = value;
             }
         }
         #endregion

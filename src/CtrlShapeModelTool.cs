@@ -28,7 +28,7 @@ namespace AutoMachineDAL
         public HObject CurrentXld;
         /// <summary>
         /// Holds a live handle only between ReadShapeModel or CreateAnisoShapeModelXld and the
-        /// matching ClearShapeModel.
+        /// matching ClearShapeModel, and is empty otherwise.
         /// </summary>
         [NonSerialized]
         private HTuple ModelID;
@@ -282,6 +282,11 @@ namespace AutoMachineDAL
                 }
            
                 LogHelper.WriteVisionLog(txtbox, "加载模板");
+                // A model that CreateShapeModel left live is freed before the file's model
+                // replaces it.
+                if (ModelID.Length != 0)
+                    HOperatorSet.ClearShapeModel(ModelID);
+                ModelID = new HTuple();
                 HOperatorSet.ReadShapeModel(ModelPath, out ModelID);
                 HObject Template;
                 // Contours from pyramid level 1, in model coordinates around the origin. A rigid
@@ -300,6 +305,7 @@ namespace AutoMachineDAL
                 // Frees the model as soon as the search is done. The result tuples do not depend
                 // on it.
                 HOperatorSet.ClearShapeModel(ModelID);
+                ModelID = new HTuple();
 
                 if (Hv_Score.Length != 0)
                 {
@@ -324,6 +330,7 @@ namespace AutoMachineDAL
                 {
                     LogHelper.WriteVisionLog(txtbox, "未找到模板");
                     hwim1.DispMessage("未找到模板", 300, 20, 16, Color.Red, false);
+                    Template.Dispose();
                     IsSuccess = false;
                 }
                 if (Hv_Score.Length>0)
@@ -343,8 +350,7 @@ namespace AutoMachineDAL
                 LogHelper.WriteVisionLog(txtbox, "异常");
                 IsSuccess = false;
                 con.State(IsSuccess);
-                // A zero length means ReadShapeModel never produced a handle, so there is nothing
-                // to clear.
+                // A zero length means there is no live handle, so there is nothing to clear.
                 if (ModelID.Length != 0)
                     HOperatorSet.ClearShapeModel(ModelID);
             }
@@ -412,8 +418,10 @@ namespace AutoMachineDAL
                     HObject gen_contour_region_xld = default(HalconDotNet.HObject);
                     HOperatorSet.GenRegionContourXld(Region_Temp, out gen_contour_region_xld, "filled");
                     hwim1.DispObj(Region_Temp, Color.Blue);
+                    Region_Temp.Dispose();
                     RegionsList.Add(gen_contour_region_xld);
                 }
+                hwim1.HMouseUp -= new HMouseEventHandler(HalconWind_HMouseUp);
                 hwim1.HMouseUp += new HMouseEventHandler(HalconWind_HMouseUp);
             }
         }
@@ -464,6 +472,8 @@ namespace AutoMachineDAL
                 if (Limit_Region != null)
                     HOperatorSet.ReduceDomain(ho_Image, Limit_Region, out ho_Image);
                 HOperatorSet.EdgesSubPix(ho_Image, out ho_XldContours, "canny", Smooth, low, high);
+                if (Limit_Region != null)
+                    ho_Image.Dispose();
                 // Keeps only contours whose area is between 5 and 500000.
                 HOperatorSet.SelectShapeXld(ho_XldContours, out ho_SelectedXLD, "area", "and", 5, 500000);
                 ho_XldContours.Dispose();
@@ -507,7 +517,7 @@ namespace AutoMachineDAL
             {
                 if (XLD_Template[i].Key == CurrentXld.Key)
                 {
-                    XLD_Template.RemoveAt(i);
+                    XLD_Template.RemoveAt(i--);
                 }
             }
             ShowXld();
@@ -536,6 +546,7 @@ namespace AutoMachineDAL
                     // Errors here, such as having no model yet to clear, are swallowed so that
                     // creation still proceeds.
                     HOperatorSet.ClearShapeModel(ModelID);
+                    ModelID = new HTuple();
 
                 }
                 catch
@@ -551,9 +562,9 @@ namespace AutoMachineDAL
                     HOperatorSet.CreateAnisoShapeModelXld(ho_Contours, "auto", AngleAtart.TupleRad(), (AngleExtent - AngleAtart).TupleRad(), "auto", ScaleMin_Y, ScaleMax_Y, "auto",
                     ScaleMin_X, ScaleMax_X, "auto", "auto", "ignore_local_polarity", 5, out ModelID);
                     XLD_Template.Clear();
-                    TRegion.Dispose();
 
                     GenXld();
+                    TRegion.Dispose();
 
                     HTuple hv_Scale, hv_Score;
                     // A search at scale 1 for one match in the creation image gives the reference

@@ -225,11 +225,13 @@ namespace AutoMachineDAL
             con.ClearState();
         }
         /// <summary>
-        /// Takes the panel off the screen and this tool out of the list that holds it.
+        /// Takes the panel off the screen, disposes it, and takes this tool out of the list that
+        /// holds it.
         /// </summary>
         private void Remove()
         {
             pannel.Controls.Remove(con);
+            con.Dispose();
             temp.Remove(this);
         }
     }

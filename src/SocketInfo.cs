@@ -16,6 +16,7 @@ namespace AutoMachineDAL
         }
         public void Dispose()
         {
+            socket?.Close();
             socket = null;
             buffer = null;
             GC.Collect();

@@ -157,6 +157,25 @@ namespace AutoMachineDAL.Tests
                 Ui.Click(turn.con, "执行");
                 Assert.False(turn.IsSuccess);
             }
+            // A panel with no subscriber yet takes settings without raising anything.
+            using (var panel = new CtrlRotate_Mirror())
+            {
+                panel.ToolEnable = true;
+                panel.Rotate = "90";
+            }
+        }
+
+        [Fact]
+        public void RgbToGrayPanelKeepsTheLoadedTypeWhenAnotherSettingChanges()
+        {
+            using (var panel = new CtrlRGBtoGray())
+            {
+                string reported = null;
+                panel.SetChangeEvent += () => reported = panel.ChangeType;
+                panel.SetValue(false, "RGB", "", "", "R");
+                panel.ToolEnable = true;
+                Assert.Equal("R", reported);
+            }
         }
 
         [Fact]

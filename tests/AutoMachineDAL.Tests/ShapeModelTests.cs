@@ -145,6 +145,12 @@ namespace AutoMachineDAL.Tests
                 Assert.InRange(Area(tool.XLD_Template.Single()), 14000, 16500);
                 Menu(host, "重新选择XLD");
                 Assert.Empty(tool.XLD_Template);
+
+                var menu = new ContextMenuStrip();
+                tool.con.MenuStrip1 = menu;
+                Assert.Same(menu, tool.con.MenuStrip1);
+                Ui.Mouse(host.Display, "OnMouseUp", 270, 260);
+                Assert.Same(menu, host.Display.ContextMenuStrip);
             }
         }
 
@@ -197,6 +203,12 @@ namespace AutoMachineDAL.Tests
                 InProgramFolder(() => Ui.Click(tool.con, "Find"));
                 Assert.False(tool.IsSuccess);
                 Assert.Contains("未找到模板", host.Log.Text);
+
+                // Outside the program folder the model file is missing: the run fails, nothing escapes.
+                host.Log.Clear();
+                Ui.Click(tool.con, "Find");
+                Assert.False(tool.IsSuccess);
+                Assert.Contains("异常", host.Log.Text);
             }
         }
 
