@@ -97,7 +97,7 @@ namespace AutoMachineDAL
         /// <summary>
         /// 连续采集按钮的文字：连续采集/停止采集
         /// </summary>
-        public string GrapImage_1
+        public string GrapImage
         {
             get { return Btn_GrapImage.Text; }
             set { Btn_GrapImage.Text = value; }

@@ -93,14 +93,14 @@
                         }
                         // Closing the camera also ends continuous mode, so the grab button label
                         // is reset here.
-                        con.GrapImage_1 = "连续采集";
+                        con.GrapImage = "连续采集";
                     }
               }
               catch (Exception msg)
               {
                   MessageBox.Show(msg.Message);
                   con.OpenCamera = "打开相机";
-                  con.GrapImage_1 = "连续采集";
+                  con.GrapImage = "连续采集";
                   con.State(false);
               }
           }
@@ -121,7 +121,7 @@
               if (m_bShowFlag)
               {
                   Stopgrap();
-                  con.GrapImage_1 = "连续采集";
+                  con.GrapImage = "连续采集";
               }
               else
               {
@@ -170,7 +170,7 @@
                             Thread.Sleep(50);
                             // The control and the window are the UI thread's, and a frame queued
                             // there shows only while the loop still runs.
-                            con.Invoke((Action)(() => { if (m_bShowFlag) { con.GrapImage_1 = "停止采集"; hwim1.DispImage(outImage); } }));
+                            con.Invoke((Action)(() => { if (m_bShowFlag) { con.GrapImage = "停止采集"; hwim1.DispImage(outImage); } }));
                         }
                   }
                   catch { }
@@ -219,7 +219,7 @@
                   // the next snap.
                   outImage = Camera.Image.Clone();
                   hwim1.DispImage(Camera.Image);
-                  con.GrapImage_1 = "连续采集";
+                  con.GrapImage = "连续采集";
               }
               catch
               {

@@ -174,7 +174,7 @@ namespace AutoMachineDAL
                 {
                     StopCamera();
                     con.OpenCamera = "打开相机";
-                    con.GrapImage_1 = "连续采集";
+                    con.GrapImage = "连续采集";
                 }
             }
             catch (Exception ex)
@@ -183,7 +183,7 @@ namespace AutoMachineDAL
                 // A grabber that opened but did not start is closed again.
                 StopCamera();
                 con.OpenCamera = "打开相机";
-                con.GrapImage_1 = "连续采集";
+                con.GrapImage = "连续采集";
                 con.State(false);
             }
         }
@@ -199,7 +199,7 @@ namespace AutoMachineDAL
             if (m_bRun)
             {
                 Stopgrap();
-                con.GrapImage_1 = "连续采集";
+                con.GrapImage = "连续采集";
             }
             else
             {
@@ -272,7 +272,7 @@ namespace AutoMachineDAL
                         Thread.Sleep(50);
                         // The control and the window are the UI thread's, and a frame queued
                         // there shows only while the loop still runs.
-                        con.Invoke((Action)(() => { if (m_bRun) { con.GrapImage_1 = "停止采集"; hwim1.DispImage(outImage); } }));
+                        con.Invoke((Action)(() => { if (m_bRun) { con.GrapImage = "停止采集"; hwim1.DispImage(outImage); } }));
                     }
                 }
 
@@ -328,7 +328,7 @@ namespace AutoMachineDAL
 
                     hwim1.DispImage(outImage);
 
-                    con.GrapImage_1 = "连续采集";
+                    con.GrapImage = "连续采集";
                 }
             }
             catch (Exception)
