@@ -113,7 +113,7 @@ namespace AutoMachineDAL
         /// <summary>
         /// 本地图片文件夹
         /// </summary>
-        public string ImgPath2
+        public string ImgFolder
         {
             get { return TxtBox_ImgPath.Text; }
             set { TxtBox_ImgPath.Text = value; }
@@ -170,14 +170,14 @@ namespace AutoMachineDAL
 
         #region 本地图片
         /// <summary>
-        /// Lists the image files of ImgPath2 (bmp, png, jpg, jpeg, tif, tiff) in name order. The
+        /// Lists the image files of ImgFolder (bmp, png, jpg, jpeg, tif, tiff) in name order. The
         /// index goes back to the first image only when the folder differs from the one listed
         /// last time (or a folder was picked with 浏览), so calling this before every read walks
         /// through the folder one image per call. A missing or empty folder gives an empty list.
         /// </summary>
         public void GetImagePath()
         {
-            string folder = ImgPath2;
+            string folder = ImgFolder;
             if (folder != imageFolder)
             {
                 imageFolder = folder;

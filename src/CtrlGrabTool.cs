@@ -254,7 +254,7 @@
           {
               toolenable = con.ToolEnable;
               check_mode = con.Check_mode;
-              ImagePath = con.ImgPath2;
+              ImagePath = con.ImgFolder;
               camerainterface = (con.CameraInterface.Text);
               SetExposureTime = con.SetExposureTime;
               ExposureTime = con.ExposureTime;

@@ -354,7 +354,7 @@ namespace AutoMachineDAL
         {
             toolenable = con.ToolEnable;
             check_mode = con.Check_mode;
-            ImagePath = con.ImgPath2;
+            ImagePath = con.ImgFolder;
             dalsaSdk = con.DalsaSdk;
             camerainterface = con.CameraInterface;
             cameraID = con.CameraID;

@@ -56,7 +56,7 @@ namespace AutoMachineDAL.Tests
         {
             var grab = (CtrlGrabTool)host.AddTool(typeof(CtrlGrabTool));
             grab.con.Check_mode = true;
-            grab.con.ImgPath2 = folder;
+            grab.con.ImgFolder = folder;
             grab.con.ToolEnable = enabled;
             if (runNow)
                 Ui.Click(grab.con, "执行");
