@@ -103,9 +103,9 @@ namespace AutoMachineDAL
         {
             try
             {
-                HTuple AAA,BBB;
-                HOperatorSet.InfoFramegrabber(con.CameraInterface, "device", out AAA,out BBB);
-                con.CameraIDlist = BBB;
+                HTuple information,deviceList;
+                HOperatorSet.InfoFramegrabber(con.CameraInterface, "device", out information,out deviceList);
+                con.CameraIDlist = deviceList;
                 camerainterface = con.CameraInterface;
                 cameraID = con.CameraID;
             }
