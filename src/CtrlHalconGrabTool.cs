@@ -76,7 +76,7 @@ namespace AutoMachineDAL
             con.ShiftDownEvent += ShiftDown;
             con.OpenCameraChangeEvent += OpenCamera;
             con.GrapImageChangeEvent += GrapImage;
-            con.CameraIDChangeEvent += CameraID;
+            con.CameraIDChangeEvent += GetCameraIDList;
             con.ImgChangeEvent += this.Method;//回调方法
             con1 = con;
             // Overrides the empty HTuple from the field initializer so the null checks read "no
@@ -99,7 +99,7 @@ namespace AutoMachineDAL
         /// Fills the control's device list for the chosen interface and copies the selection into
         /// the persisted fields.
         /// </summary>
-        private void CameraID()
+        private void GetCameraIDList()
         {
             try
             {
@@ -507,7 +507,7 @@ namespace AutoMachineDAL
             con.ShiftDownEvent += ShiftDown;
             con.OpenCameraChangeEvent += OpenCamera;
             con.GrapImageChangeEvent += GrapImage;
-            con.CameraIDChangeEvent += CameraID;
+            con.CameraIDChangeEvent += GetCameraIDList;
             con.ImgChangeEvent += this.Method;//回调方法
             con1 = con;
             Control.CheckForIllegalCrossThreadCalls = false;
