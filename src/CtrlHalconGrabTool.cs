@@ -487,8 +487,8 @@ namespace AutoMachineDAL
             LogHelper.WriteVisionLog(txtbox);//换行
             HOperatorSet.CountSeconds(out hv_Sec2);
             // CountSeconds returns seconds; e.g. 0.01234 s becomes "12.34ms".
-            string hv_String = ((hv_Sec2 - hv_Sec1) * 1000).TupleString("0.2f") + "ms";
-            Console.WriteLine(hv_String);           
+            string MatTime = ((hv_Sec2 - hv_Sec1) * 1000).TupleString("0.2f") + "ms";
+            Console.WriteLine(MatTime);           
         }
 
         /// <summary>
