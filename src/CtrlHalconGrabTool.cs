@@ -131,22 +131,22 @@ namespace AutoMachineDAL
                     if (dalsaSdk)
                     {
                         HOperatorSet.OpenFramegrabber(
-                        "SaperaLT", //AcqDevice
+                        "SaperaLT", //Name
                         1,//HorizontalResolution
                         1,//VerticalResolution
                         0,//ImageWidth
                         0,//ImageHeight
                         0,//StartRow
                         0,//StartColumn
-                        "default",//ColorSpace
-                        8,//Gain
-                        "default",//OnlineFile               
-                        -1,//NumBuffers
-                        "false",//FlipImage
+                        "default",//Field
+                        8,//BitsPerChannel
+                        "default",//ColorSpace               
+                        -1,//Generic
+                        "false",//ExternalTrigger
                         "C:/Program Files/Teledyne DALSA/Sapera/CamFiles/DALSA.ccf",//CameraType
                         "Xtium-CL_MX4_1",//Device
-                        -1,//DeviceNumber
-                        -1,//ColorFormat
+                        -1,//Port
+                        -1,//LineIn
                         out hv_AcqHandle);
                     }
                     else
@@ -391,22 +391,22 @@ namespace AutoMachineDAL
                             if (dalsaSdk)
                             {
                                 HOperatorSet.OpenFramegrabber(
-                                "SaperaLT", //AcqDevice
+                                "SaperaLT", //Name
                                 1,//HorizontalResolution
                                 1,//VerticalResolution
                                 0,//ImageWidth
                                 0,//ImageHeight
                                 0,//StartRow
                                 0,//StartColumn
-                                "default",//ColorSpace
-                                8,//Gain
-                                "default",//OnlineFile               
-                                -1,//NumBuffers
-                                "false",//FlipImage
+                                "default",//Field
+                                8,//BitsPerChannel
+                                "default",//ColorSpace               
+                                -1,//Generic
+                                "false",//ExternalTrigger
                                 "C:/Program Files/Teledyne DALSA/Sapera/CamFiles/DALSA.ccf",//CameraType
                                 "Xtium-CL_MX4_1",//Device
-                                -1,//DeviceNumber
-                                -1,//ColorFormat
+                                -1,//Port
+                                -1,//LineIn
                                 out hv_AcqHandle);
                             }
                             else
