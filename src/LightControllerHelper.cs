@@ -33,32 +33,32 @@ namespace AutoMachineDAL
         /// <returns></returns>
         public static byte Get_CheckXor(byte[] data)
         {
-            byte num = 0; // 初始化
+            byte checkXor = 0; // 初始化
             // Stops before the last byte, the checksum slot; an empty array returns 0.
             for (int i = 0, len = data.Length - 1; i < len; i++)
             {
-                num ^= data[i]; // 异或运算
+                checkXor ^= data[i]; // 异或运算
             }
 
-            return num;
+            return checkXor;
         }
 
-        public static string BufferToString(byte[] b)
+        public static string BufferToString(byte[] buffer)
         {
             string returnStr = string.Empty;
 
-            for (int i = 0; i < b.Length; i++)
+            for (int i = 0; i < buffer.Length; i++)
             {
                 // Uppercase hex padded to two digits, with single spaces between bytes and none
                 // trailing; an empty array gives an empty string.
-                string HerString = b[i].ToString("X");
-                if (HerString.Length == 1)
+                string hexString = buffer[i].ToString("X");
+                if (hexString.Length == 1)
                 {
-                    HerString = "0" + HerString;
+                    hexString = "0" + hexString;
                 }
-                returnStr = returnStr + HerString;
+                returnStr = returnStr + hexString;
 
-                if (i < b.Length - 1)
+                if (i < buffer.Length - 1)
                 {
                     returnStr = returnStr + " ";
                 }
