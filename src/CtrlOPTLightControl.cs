@@ -11,7 +11,7 @@ namespace AutoMachineDAL
             InitializeComponent();
         }
         #region 属性
-        public new string ToolName
+        public string ToolName
         {
             get { return Lable_ToolName.Text; }
             set { Lable_ToolName.Text = value; }
