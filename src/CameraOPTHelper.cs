@@ -17,9 +17,9 @@ namespace AutoMachineDAL
                 {
                     camera.m_dev = ThridLibray.Enumerator.GetDeviceByIndex(0);
 
-                    camera.m_dev.CameraOpened += OnCameraOpen; ;
-                    camera.m_dev.ConnectionLost += OnConnectLoss; ;
-                    camera.m_dev.CameraClosed += OnCameraClose; ;
+                    camera.m_dev.CameraOpened += OnCameraOpen;
+                    camera.m_dev.ConnectionLost += OnConnectLoss;
+                    camera.m_dev.CameraClosed += OnCameraClose;
 
                     // Open connection to device, must close it manually
                     if (false == camera.m_dev.Open())
