@@ -12,8 +12,8 @@ namespace AutoMachineDAL
                 
                 // Only the first enumerated device is used; with none found the method returns and
                 // IsConnected stays false.
-                System.Collections.Generic.List<ThridLibray.IDeviceInfo> list = ThridLibray.Enumerator.EnumerateDevices();
-                if (list.Count > 0)
+                System.Collections.Generic.List<ThridLibray.IDeviceInfo> deviceList = ThridLibray.Enumerator.EnumerateDevices();
+                if (deviceList.Count > 0)
                 {
                     camera.m_dev = ThridLibray.Enumerator.GetDeviceByIndex(0);
 
