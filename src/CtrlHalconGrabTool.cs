@@ -76,7 +76,7 @@ namespace AutoMachineDAL
             con.ShiftDownEvent += ShiftDown;
             con.OpenCameraChangeEvent += OpenCamera;
             con.GrapImageChangeEvent += GrapImage;
-            con.CameraIDChangeEvent += CameraID;
+            con.CameraIDChangeEvent += GetCameraIDList;
             con.ImgChangeEvent += this.Method;//回调方法
             con1 = con;
             // Overrides the empty HTuple from the field initializer so the null checks read "no
@@ -99,13 +99,13 @@ namespace AutoMachineDAL
         /// Fills the control's device list for the chosen interface and copies the selection into
         /// the persisted fields.
         /// </summary>
-        private void CameraID()
+        private void GetCameraIDList()
         {
             try
             {
-                HTuple AAA,BBB;
-                HOperatorSet.InfoFramegrabber(con.CameraInterface, "device", out AAA,out BBB);
-                con.CameraIDlist = BBB;
+                HTuple information,deviceList;
+                HOperatorSet.InfoFramegrabber(con.CameraInterface, "device", out information,out deviceList);
+                con.CameraIDlist = deviceList;
                 camerainterface = con.CameraInterface;
                 cameraID = con.CameraID;
             }
@@ -131,22 +131,22 @@ namespace AutoMachineDAL
                     if (dalsaSdk)
                     {
                         HOperatorSet.OpenFramegrabber(
-                        "SaperaLT", //AcqDevice
+                        "SaperaLT", //Name
                         1,//HorizontalResolution
                         1,//VerticalResolution
                         0,//ImageWidth
                         0,//ImageHeight
                         0,//StartRow
                         0,//StartColumn
-                        "default",//ColorSpace
-                        8,//Gain
-                        "default",//OnlineFile               
-                        -1,//NumBuffers
-                        "false",//FlipImage
+                        "default",//Field
+                        8,//BitsPerChannel
+                        "default",//ColorSpace               
+                        -1,//Generic
+                        "false",//ExternalTrigger
                         "C:/Program Files/Teledyne DALSA/Sapera/CamFiles/DALSA.ccf",//CameraType
                         "Xtium-CL_MX4_1",//Device
-                        -1,//DeviceNumber
-                        -1,//ColorFormat
+                        -1,//Port
+                        -1,//LineIn
                         out hv_AcqHandle);
                     }
                     else
@@ -174,7 +174,7 @@ namespace AutoMachineDAL
                 {
                     StopCamera();
                     con.OpenCamera = "打开相机";
-                    con.GrapImage_1 = "连续采集";
+                    con.GrapImage = "连续采集";
                 }
             }
             catch (Exception ex)
@@ -183,7 +183,7 @@ namespace AutoMachineDAL
                 // A grabber that opened but did not start is closed again.
                 StopCamera();
                 con.OpenCamera = "打开相机";
-                con.GrapImage_1 = "连续采集";
+                con.GrapImage = "连续采集";
                 con.State(false);
             }
         }
@@ -199,7 +199,7 @@ namespace AutoMachineDAL
             if (m_bRun)
             {
                 Stopgrap();
-                con.GrapImage_1 = "连续采集";
+                con.GrapImage = "连续采集";
             }
             else
             {
@@ -272,7 +272,7 @@ namespace AutoMachineDAL
                         Thread.Sleep(50);
                         // The control and the window are the UI thread's, and a frame queued
                         // there shows only while the loop still runs.
-                        con.Invoke((Action)(() => { if (m_bRun) { con.GrapImage_1 = "停止采集"; hwim1.DispImage(outImage); } }));
+                        con.Invoke((Action)(() => { if (m_bRun) { con.GrapImage = "停止采集"; hwim1.DispImage(outImage); } }));
                     }
                 }
 
@@ -328,7 +328,7 @@ namespace AutoMachineDAL
 
                     hwim1.DispImage(outImage);
 
-                    con.GrapImage_1 = "连续采集";
+                    con.GrapImage = "连续采集";
                 }
             }
             catch (Exception)
@@ -354,7 +354,7 @@ namespace AutoMachineDAL
         {
             toolenable = con.ToolEnable;
             check_mode = con.Check_mode;
-            ImagePath = con.ImgPath2;
+            ImagePath = con.ImgFolder;
             dalsaSdk = con.DalsaSdk;
             camerainterface = con.CameraInterface;
             cameraID = con.CameraID;
@@ -391,22 +391,22 @@ namespace AutoMachineDAL
                             if (dalsaSdk)
                             {
                                 HOperatorSet.OpenFramegrabber(
-                                "SaperaLT", //AcqDevice
+                                "SaperaLT", //Name
                                 1,//HorizontalResolution
                                 1,//VerticalResolution
                                 0,//ImageWidth
                                 0,//ImageHeight
                                 0,//StartRow
                                 0,//StartColumn
-                                "default",//ColorSpace
-                                8,//Gain
-                                "default",//OnlineFile               
-                                -1,//NumBuffers
-                                "false",//FlipImage
+                                "default",//Field
+                                8,//BitsPerChannel
+                                "default",//ColorSpace               
+                                -1,//Generic
+                                "false",//ExternalTrigger
                                 "C:/Program Files/Teledyne DALSA/Sapera/CamFiles/DALSA.ccf",//CameraType
                                 "Xtium-CL_MX4_1",//Device
-                                -1,//DeviceNumber
-                                -1,//ColorFormat
+                                -1,//Port
+                                -1,//LineIn
                                 out hv_AcqHandle);
                             }
                             else
@@ -487,9 +487,8 @@ namespace AutoMachineDAL
             LogHelper.WriteVisionLog(txtbox);//换行
             HOperatorSet.CountSeconds(out hv_Sec2);
             // CountSeconds returns seconds; e.g. 0.01234 s becomes "12.34ms".
-            HTuple hv_Tuple = (hv_Sec2 - hv_Sec1) * 1000;
-            string hv_String = hv_Tuple.TupleString("0.2f") + "ms";
-            Console.WriteLine(hv_String);           
+            string MatTime = ((hv_Sec2 - hv_Sec1) * 1000).TupleString("0.2f") + "ms";
+            Console.WriteLine(MatTime);           
         }
 
         /// <summary>
@@ -507,7 +506,7 @@ namespace AutoMachineDAL
             con.ShiftDownEvent += ShiftDown;
             con.OpenCameraChangeEvent += OpenCamera;
             con.GrapImageChangeEvent += GrapImage;
-            con.CameraIDChangeEvent += CameraID;
+            con.CameraIDChangeEvent += GetCameraIDList;
             con.ImgChangeEvent += this.Method;//回调方法
             con1 = con;
             Control.CheckForIllegalCrossThreadCalls = false;
