@@ -358,7 +358,7 @@ namespace AutoMachineDAL
             this.Controls.Add(this.Lable_ToolName);
             this.Name = "CtrlOPTLightControl";
             this.Size = new System.Drawing.Size(332, 242);
-            this.Load += new System.EventHandler(this.CtrlRotate_Mirror_Load);
+            this.Load += new System.EventHandler(this.CtrlOPTLightControl_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.ResumeLayout(false);

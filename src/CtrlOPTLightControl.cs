@@ -124,7 +124,7 @@ namespace AutoMachineDAL
         /// <summary>
         /// The designer size is 242 high for layout, but the panel always starts collapsed.
         /// </summary>
-        private void CtrlRotate_Mirror_Load(object sender, EventArgs e)
+        private void CtrlOPTLightControl_Load(object sender, EventArgs e)
         {
             this.Height = 34;
         }
