@@ -115,8 +115,8 @@ namespace AutoMachineDAL
         /// </summary>
         public override void Draw()
         {
-            HObject emptyObj = new HObject();
-            HOperatorSet.GenEmptyObj(out emptyObj);
+            HObject rectangle = new HObject();
+            HOperatorSet.GenEmptyObj(out rectangle);
             ContextMenuStrip contextMenuStrip = base.hwim1.ContextMenuStrip;
             base.hwim1.ContextMenuStrip = null;
             base.hwim1.DrawModel = true;
@@ -131,9 +131,9 @@ namespace AutoMachineDAL
             {
                 HOperatorSet.DrawRectangle2Mod(base.hwim1.HalconID, (HTuple)this.row1, (HTuple)this.col1, (HTuple)this.ph1, (HTuple)this.len1, (HTuple)this.len2, out this.hv_row1, out this.hv_col1, out this.hv_ph1, out this.hv_len1, out this.hv_len2);
             }
-            HOperatorSet.GenRectangle2(out emptyObj, this.hv_row1, this.hv_col1, this.hv_ph1, this.hv_len1, this.hv_len2);
-            base.hwim1.DispObj(emptyObj, System.Drawing.Color.LimeGreen);
-            emptyObj.Dispose();
+            HOperatorSet.GenRectangle2(out rectangle, this.hv_row1, this.hv_col1, this.hv_ph1, this.hv_len1, this.hv_len2);
+            base.hwim1.DispObj(rectangle, System.Drawing.Color.LimeGreen);
+            rectangle.Dispose();
             // Method reads these doubles, so they must be updated after each draw.
             this.row1 = this.hv_row1.D;
             this.col1 = this.hv_col1.D;
@@ -165,62 +165,62 @@ namespace AutoMachineDAL
         public override void Method()
         {
             LogHelper.WriteVisionLog(this.txtbox, "一维码");
-            HTuple hTuple = null;
-            HObject emptyObj = new HObject();
-            HObject emptyObj2 = new HObject();
-            HObject emptyObj3 = new HObject();
-            HOperatorSet.GenEmptyObj(out emptyObj);
-            HOperatorSet.GenEmptyObj(out emptyObj2);
-            HOperatorSet.GenEmptyObj(out emptyObj3);
+            HTuple barCodeHandle = null;
+            HObject rectangle = new HObject();
+            HObject imageReduced = new HObject();
+            HObject symbolRegions = new HObject();
+            HOperatorSet.GenEmptyObj(out rectangle);
+            HOperatorSet.GenEmptyObj(out imageReduced);
+            HOperatorSet.GenEmptyObj(out symbolRegions);
             this.IsSuccess = true;
             try
             {
-                VisionJob visionJobByName = ConfigVision.GetVisionJobByName(this.JobName);
-                VisionTool visionToolByName = ConfigVision.GetVisionToolByName(visionJobByName, this.FromToolImageInput);
-                VisionTool visionToolByName2 = ConfigVision.GetVisionToolByName(visionJobByName, this.FromToolFollowTmp);
-                if (visionToolByName == null)
+                VisionJob visionJob = ConfigVision.GetVisionJobByName(this.JobName);
+                VisionTool visionToolImageInput = ConfigVision.GetVisionToolByName(visionJob, this.FromToolImageInput);
+                VisionTool visionToolFollowTmp = ConfigVision.GetVisionToolByName(visionJob, this.FromToolFollowTmp);
+                if (visionToolImageInput == null)
                 {
                     LogHelper.WriteVisionLog(this.txtbox, "图片输入为空");
                 }
-                if (visionToolByName2 == null)
+                if (visionToolFollowTmp == null)
                 {
                     LogHelper.WriteVisionLog(this.txtbox, "跟随模板为空");
                 }
                 // The null checks above only log. A missing tool causes an exception here or at
                 // ReduceDomain, and the run then counts as failed.
-                if (this.FollowTemplate && visionToolByName2.outHomMat2D != null)
+                if (this.FollowTemplate && visionToolFollowTmp.outHomMat2D != null)
                 {
                     LogHelper.WriteVisionLog(this.txtbox, "仿射变换");
-                    HOperatorSet.AffineTransPixel(visionToolByName2.outHomMat2D, (HTuple)this.row1, (HTuple)this.col1, out HTuple x, out HTuple y);
+                    HOperatorSet.AffineTransPixel(visionToolFollowTmp.outHomMat2D, (HTuple)this.row1, (HTuple)this.col1, out HTuple rowTrans, out HTuple colTrans);
                     // The template's rotation is added to the drawn angle. Only the centre goes
                     // through the affine matrix.
-                    HOperatorSet.GenRectangle2(out emptyObj, x, y, (HTuple)(this.ph1 + visionToolByName2.outAngle.D), (HTuple)this.len1, (HTuple)this.len2);
-                    HOperatorSet.ReduceDomain(visionToolByName.outImage, emptyObj, out emptyObj2);
+                    HOperatorSet.GenRectangle2(out rectangle, rowTrans, colTrans, (HTuple)(this.ph1 + visionToolFollowTmp.outAngle.D), (HTuple)this.len1, (HTuple)this.len2);
+                    HOperatorSet.ReduceDomain(visionToolImageInput.outImage, rectangle, out imageReduced);
                 }
                 else
                 {
-                    HOperatorSet.GenRectangle2(out emptyObj, (HTuple)this.row1, (HTuple)this.col1, (HTuple)this.ph1, (HTuple)this.len1, (HTuple)this.len2);
-                    HOperatorSet.ReduceDomain(visionToolByName.outImage, emptyObj, out emptyObj2);
+                    HOperatorSet.GenRectangle2(out rectangle, (HTuple)this.row1, (HTuple)this.col1, (HTuple)this.ph1, (HTuple)this.len1, (HTuple)this.len2);
+                    HOperatorSet.ReduceDomain(visionToolImageInput.outImage, rectangle, out imageReduced);
                 }
                 LogHelper.WriteVisionLog(this.txtbox, "创建模板");
                 // A fresh model per run with default parameters. It is cleared at the end of the
                 // try, or in the catch if an exception occurs first.
-                HOperatorSet.CreateBarCodeModel(new HTuple(), new HTuple(), out hTuple);
+                HOperatorSet.CreateBarCodeModel(new HTuple(), new HTuple(), out barCodeHandle);
                 LogHelper.WriteVisionLog(this.txtbox, "设置参数");
                 // Timeout in milliseconds, passed without conversion.
-                HOperatorSet.SetBarCodeParam(hTuple, (HTuple)"timeout", (HTuple)this.ScanTime);
+                HOperatorSet.SetBarCodeParam(barCodeHandle, (HTuple)"timeout", (HTuple)this.ScanTime);
                 LogHelper.WriteVisionLog(this.txtbox, "搜索条码");
-                HOperatorSet.FindBarCode(emptyObj2, out emptyObj3, hTuple, (HTuple)this.CodeType, out this.DataStrings);
+                HOperatorSet.FindBarCode(imageReduced, out symbolRegions, barCodeHandle, (HTuple)this.CodeType, out this.DataStrings);
                 LogHelper.WriteVisionLog(this.txtbox, "显示结果");
                 // The decoded types are read but discarded. This call fails if the model has no
                 // results, which sends the run to the catch.
-                HOperatorSet.GetBarCodeResult(hTuple, (HTuple)"all", (HTuple)"decoded_types", out _);
-                HOperatorSet.CountObj(emptyObj3, out HTuple num);
-                if ((int)new HTuple(num.TupleGreater((HTuple)0)) != 0)
+                HOperatorSet.GetBarCodeResult(barCodeHandle, (HTuple)"all", (HTuple)"decoded_types", out _);
+                HOperatorSet.CountObj(symbolRegions, out HTuple symbolCount);
+                if ((int)new HTuple(symbolCount.TupleGreater((HTuple)0)) != 0)
                 {
                     // Shows the symbol regions found, unlike the data-code tool, which converts
                     // contours into filled regions and stores them in outRegion.
-                    base.hwim1.DispObj(emptyObj3, System.Drawing.Color.LimeGreen);
+                    base.hwim1.DispObj(symbolRegions, System.Drawing.Color.LimeGreen);
                     this.con.ListBoxResultList.Items.Clear();
                     for (int i = 0; i < this.DataStrings.Length; i++)
                     {
@@ -238,27 +238,27 @@ namespace AutoMachineDAL
                     this.IsSuccess = false;
                 }
                 LogHelper.WriteVisionLog(this.txtbox, "清除模板");
-                HOperatorSet.ClearBarCodeModel(hTuple);
+                HOperatorSet.ClearBarCodeModel(barCodeHandle);
             }
             catch
             {
                 LogHelper.WriteVisionLog(this.txtbox, "异常");
                 this.IsSuccess = false;
-                if (hTuple != null)
-                    HOperatorSet.ClearBarCodeModel(hTuple);
+                if (barCodeHandle != null)
+                    HOperatorSet.ClearBarCodeModel(barCodeHandle);
             }
             this.con.State(this.IsSuccess);
             if (this.IsSuccess)
             {
-                base.hwim1.DispObj(emptyObj, System.Drawing.Color.LimeGreen);
+                base.hwim1.DispObj(rectangle, System.Drawing.Color.LimeGreen);
             }
             else
             {
-                base.hwim1.DispObj(emptyObj, System.Drawing.Color.Red);
+                base.hwim1.DispObj(rectangle, System.Drawing.Color.Red);
             }
-            emptyObj.Dispose();
-            emptyObj3.Dispose();
-            emptyObj2.Dispose();
+            rectangle.Dispose();
+            symbolRegions.Dispose();
+            imageReduced.Dispose();
             // Extra log call at the end of each run. The data-code tool does not have it.
             LogHelper.WriteVisionLog(this.txtbox);
         }

@@ -127,8 +127,8 @@ namespace AutoMachineDAL
         /// </summary>
         public override void Draw()
         {
-            HObject emptyObj = new HObject();
-            HOperatorSet.GenEmptyObj(out emptyObj);
+            HObject rectangle = new HObject();
+            HOperatorSet.GenEmptyObj(out rectangle);
             ContextMenuStrip contextMenuStrip = base.hwim1.ContextMenuStrip;
             // The context menu is removed while drawing so a right click ends the HALCON draw, not
             // a menu. It is restored at the end.
@@ -145,9 +145,9 @@ namespace AutoMachineDAL
             {
                 HOperatorSet.DrawRectangle2Mod(base.hwim1.HalconID, (HTuple)this.row1, (HTuple)this.col1, (HTuple)this.ph1, (HTuple)this.len1, (HTuple)this.len2, out this.hv_row1, out this.hv_col1, out this.hv_ph1, out this.hv_len1, out this.hv_len2);
             }
-            HOperatorSet.GenRectangle2(out emptyObj, this.hv_row1, this.hv_col1, this.hv_ph1, this.hv_len1, this.hv_len2);
-            base.hwim1.DispObj(emptyObj, System.Drawing.Color.LimeGreen);
-            emptyObj.Dispose();
+            HOperatorSet.GenRectangle2(out rectangle, this.hv_row1, this.hv_col1, this.hv_ph1, this.hv_len1, this.hv_len2);
+            base.hwim1.DispObj(rectangle, System.Drawing.Color.LimeGreen);
+            rectangle.Dispose();
             // Copy back to doubles only after drawing returns. Method reads these fields, not the
             // HTuple ones.
             this.row1 = this.hv_row1.D;
@@ -181,67 +181,67 @@ namespace AutoMachineDAL
         public override void Method()
         {
             LogHelper.WriteVisionLog(this.txtbox, "二维码");
-            HTuple hTuple = null;
-            HObject emptyObj = new HObject();
-            HObject emptyObj2 = new HObject();
-            HObject emptyObj3 = new HObject();
-            HOperatorSet.GenEmptyObj(out emptyObj);
-            HOperatorSet.GenEmptyObj(out emptyObj2);
-            HOperatorSet.GenEmptyObj(out emptyObj3);
+            HTuple dataCodeHandle = null;
+            HObject rectangle = new HObject();
+            HObject imageReduced = new HObject();
+            HObject symbolXLDs = new HObject();
+            HOperatorSet.GenEmptyObj(out rectangle);
+            HOperatorSet.GenEmptyObj(out imageReduced);
+            HOperatorSet.GenEmptyObj(out symbolXLDs);
             this.IsSuccess = true;
             try
             {
-                VisionJob visionJobByName = ConfigVision.GetVisionJobByName(this.JobName);
-                VisionTool visionToolByName = ConfigVision.GetVisionToolByName(visionJobByName, this.FromToolImageInput);
-                VisionTool visionToolByName2 = ConfigVision.GetVisionToolByName(visionJobByName, this.FromToolFollowTmp);
-                if (visionToolByName == null)
+                VisionJob visionJob = ConfigVision.GetVisionJobByName(this.JobName);
+                VisionTool visionToolImageInput = ConfigVision.GetVisionToolByName(visionJob, this.FromToolImageInput);
+                VisionTool visionToolFollowTmp = ConfigVision.GetVisionToolByName(visionJob, this.FromToolFollowTmp);
+                if (visionToolImageInput == null)
                 {
                     LogHelper.WriteVisionLog(this.txtbox, "图片输入为空");
                 }
-                if (visionToolByName2 == null)
+                if (visionToolFollowTmp == null)
                 {
                     LogHelper.WriteVisionLog(this.txtbox, "跟随模板为空");
                 }
                 // Both lookups above only log when null. They do not stop, so a missing image tool
                 // or template tool throws here or at ReduceDomain. The catch then reports failure.
-                if (this.FollowTemplate && visionToolByName2.outHomMat2D != null)
+                if (this.FollowTemplate && visionToolFollowTmp.outHomMat2D != null)
                 {
                     LogHelper.WriteVisionLog(this.txtbox, "仿射变换");
                     // Only the centre point goes through the matrix. The rotation comes separately
                     // from outAngle, and the half-lengths are unchanged, so any scale in the
                     // matrix is ignored.
-                    HOperatorSet.AffineTransPixel(visionToolByName2.outHomMat2D, (HTuple)this.row1, (HTuple)this.col1, out HTuple x, out HTuple y);
-                    HOperatorSet.GenRectangle2(out emptyObj, x, y, (HTuple)(this.ph1 + visionToolByName2.outAngle.D), (HTuple)this.len1, (HTuple)this.len2);
-                    HOperatorSet.ReduceDomain(visionToolByName.outImage, emptyObj, out emptyObj2);
+                    HOperatorSet.AffineTransPixel(visionToolFollowTmp.outHomMat2D, (HTuple)this.row1, (HTuple)this.col1, out HTuple rowTrans, out HTuple colTrans);
+                    HOperatorSet.GenRectangle2(out rectangle, rowTrans, colTrans, (HTuple)(this.ph1 + visionToolFollowTmp.outAngle.D), (HTuple)this.len1, (HTuple)this.len2);
+                    HOperatorSet.ReduceDomain(visionToolImageInput.outImage, rectangle, out imageReduced);
                 }
                 else
                 {
-                    HOperatorSet.GenRectangle2(out emptyObj, (HTuple)this.row1, (HTuple)this.col1, (HTuple)this.ph1, (HTuple)this.len1, (HTuple)this.len2);
-                    HOperatorSet.ReduceDomain(visionToolByName.outImage, emptyObj, out emptyObj2);
+                    HOperatorSet.GenRectangle2(out rectangle, (HTuple)this.row1, (HTuple)this.col1, (HTuple)this.ph1, (HTuple)this.len1, (HTuple)this.len2);
+                    HOperatorSet.ReduceDomain(visionToolImageInput.outImage, rectangle, out imageReduced);
                 }
                 LogHelper.WriteVisionLog(this.txtbox, "创建模板");
                 // A new model is created and cleared on each run, so CodeType or ScanTime changes
                 // take effect without extra state. "maximum_recognition" favours decoding rate
                 // over speed.
-                HOperatorSet.CreateDataCode2dModel((HTuple)this.CodeType, (HTuple)"default_parameters", (HTuple)"maximum_recognition", out hTuple);
+                HOperatorSet.CreateDataCode2dModel((HTuple)this.CodeType, (HTuple)"default_parameters", (HTuple)"maximum_recognition", out dataCodeHandle);
                 LogHelper.WriteVisionLog(this.txtbox, "设置参数");
                 // The timeout is in milliseconds. A value of 0 or less may be refused, and the
                 // catch then marks the run as failed.
-                HOperatorSet.SetDataCode2dParam(hTuple, (HTuple)"timeout", (HTuple)Convert.ToInt32(this.ScanTime));
+                HOperatorSet.SetDataCode2dParam(dataCodeHandle, (HTuple)"timeout", (HTuple)Convert.ToInt32(this.ScanTime));
                 LogHelper.WriteVisionLog(this.txtbox, "搜索二维码");
-                HOperatorSet.FindDataCode2d(emptyObj2, out emptyObj3, hTuple, new HTuple(), new HTuple(), out _, out this.DataStrings);
+                HOperatorSet.FindDataCode2d(imageReduced, out symbolXLDs, dataCodeHandle, new HTuple(), new HTuple(), out _, out this.DataStrings);
                 LogHelper.WriteVisionLog(this.txtbox, "显示结果");
-                HOperatorSet.CountObj(emptyObj3, out HTuple num);
+                HOperatorSet.CountObj(symbolXLDs, out HTuple symbolCount);
                 // The previous result region is released before being overwritten, so repeated
                 // runs do not leak HALCON objects.
                 if (outRegion != null)
                 {
                     outRegion.Dispose();
                 }
-                HOperatorSet.GenRegionContourXld(emptyObj3, out outRegion, (HTuple)"filled");
+                HOperatorSet.GenRegionContourXld(symbolXLDs, out outRegion, (HTuple)"filled");
                 // A run passes when at least one symbol is found. The result list is only
                 // refreshed on success, so after a failure it still shows the last good strings.
-                if ((int)new HTuple(num.TupleGreater((HTuple)0)) != 0)
+                if ((int)new HTuple(symbolCount.TupleGreater((HTuple)0)) != 0)
                 {
                     base.hwim1.DispObj(outRegion, System.Drawing.Color.LimeGreen);
                     this.con.ListBoxResultList.Items.Clear();
@@ -263,29 +263,29 @@ namespace AutoMachineDAL
                 LogHelper.WriteVisionLog(this.txtbox, "清除模板");
                 // Skipped when an exception is thrown earlier in the try; the catch then clears
                 // the model created for that run.
-                HOperatorSet.ClearDataCode2dModel(hTuple);
+                HOperatorSet.ClearDataCode2dModel(dataCodeHandle);
             }
             catch
             {
                 LogHelper.WriteVisionLog(this.txtbox, "异常");
                 this.IsSuccess = false;
-                if (hTuple != null)
-                    HOperatorSet.ClearDataCode2dModel(hTuple);
+                if (dataCodeHandle != null)
+                    HOperatorSet.ClearDataCode2dModel(dataCodeHandle);
             }
             // The search rectangle is drawn green on pass and red on fail. If the exception came
             // before GenRectangle2, nothing visible is drawn.
             this.con.State(this.IsSuccess);
             if (this.IsSuccess)
             {
-                base.hwim1.DispObj(emptyObj, System.Drawing.Color.LimeGreen);
+                base.hwim1.DispObj(rectangle, System.Drawing.Color.LimeGreen);
             }
             else
             {
-                base.hwim1.DispObj(emptyObj, System.Drawing.Color.Red);
+                base.hwim1.DispObj(rectangle, System.Drawing.Color.Red);
             }
-            emptyObj.Dispose();
-            emptyObj3.Dispose();
-            emptyObj2.Dispose();
+            rectangle.Dispose();
+            symbolXLDs.Dispose();
+            imageReduced.Dispose();
         }
 
         /// <summary>
