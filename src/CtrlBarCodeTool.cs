@@ -125,11 +125,11 @@ namespace AutoMachineDAL
             // editing the old one.
             if (this.len1 == 0.0)
             {
-                HOperatorSet.DrawRectangle2((HTuple)base.hwim1.HalconID, out this.hv_row1, out this.hv_col1, out this.hv_ph1, out this.hv_len1, out this.hv_len2);
+                HOperatorSet.DrawRectangle2(base.hwim1.HalconID, out this.hv_row1, out this.hv_col1, out this.hv_ph1, out this.hv_len1, out this.hv_len2);
             }
             else
             {
-                HOperatorSet.DrawRectangle2Mod(base.hwim1.HalconID, (HTuple)this.row1, (HTuple)this.col1, (HTuple)this.ph1, (HTuple)this.len1, (HTuple)this.len2, out this.hv_row1, out this.hv_col1, out this.hv_ph1, out this.hv_len1, out this.hv_len2);
+                HOperatorSet.DrawRectangle2Mod(base.hwim1.HalconID, this.row1, this.col1, this.ph1, this.len1, this.len2, out this.hv_row1, out this.hv_col1, out this.hv_ph1, out this.hv_len1, out this.hv_len2);
             }
             HOperatorSet.GenRectangle2(out rectangle, this.hv_row1, this.hv_col1, this.hv_ph1, this.hv_len1, this.hv_len2);
             base.hwim1.DispObj(rectangle, System.Drawing.Color.LimeGreen);
@@ -191,15 +191,15 @@ namespace AutoMachineDAL
                 if (this.FollowTemplate && visionToolFollowTmp.outHomMat2D != null)
                 {
                     LogHelper.WriteVisionLog(this.txtbox, "仿射变换");
-                    HOperatorSet.AffineTransPixel(visionToolFollowTmp.outHomMat2D, (HTuple)this.row1, (HTuple)this.col1, out HTuple rowTrans, out HTuple colTrans);
+                    HOperatorSet.AffineTransPixel(visionToolFollowTmp.outHomMat2D, this.row1, this.col1, out HTuple rowTrans, out HTuple colTrans);
                     // The template's rotation is added to the drawn angle. Only the centre goes
                     // through the affine matrix.
-                    HOperatorSet.GenRectangle2(out rectangle, rowTrans, colTrans, (HTuple)(this.ph1 + visionToolFollowTmp.outAngle.D), (HTuple)this.len1, (HTuple)this.len2);
+                    HOperatorSet.GenRectangle2(out rectangle, rowTrans, colTrans, this.ph1 + visionToolFollowTmp.outAngle.D, this.len1, this.len2);
                     HOperatorSet.ReduceDomain(visionToolImageInput.outImage, rectangle, out imageReduced);
                 }
                 else
                 {
-                    HOperatorSet.GenRectangle2(out rectangle, (HTuple)this.row1, (HTuple)this.col1, (HTuple)this.ph1, (HTuple)this.len1, (HTuple)this.len2);
+                    HOperatorSet.GenRectangle2(out rectangle, this.row1, this.col1, this.ph1, this.len1, this.len2);
                     HOperatorSet.ReduceDomain(visionToolImageInput.outImage, rectangle, out imageReduced);
                 }
                 LogHelper.WriteVisionLog(this.txtbox, "创建模板");
@@ -208,15 +208,15 @@ namespace AutoMachineDAL
                 HOperatorSet.CreateBarCodeModel(new HTuple(), new HTuple(), out barCodeHandle);
                 LogHelper.WriteVisionLog(this.txtbox, "设置参数");
                 // Timeout in milliseconds, passed without conversion.
-                HOperatorSet.SetBarCodeParam(barCodeHandle, (HTuple)"timeout", (HTuple)this.ScanTime);
+                HOperatorSet.SetBarCodeParam(barCodeHandle, "timeout", this.ScanTime);
                 LogHelper.WriteVisionLog(this.txtbox, "搜索条码");
-                HOperatorSet.FindBarCode(imageReduced, out symbolRegions, barCodeHandle, (HTuple)this.CodeType, out this.DataStrings);
+                HOperatorSet.FindBarCode(imageReduced, out symbolRegions, barCodeHandle, this.CodeType, out this.DataStrings);
                 LogHelper.WriteVisionLog(this.txtbox, "显示结果");
                 // The decoded types are read but discarded. This call fails if the model has no
                 // results, which sends the run to the catch.
-                HOperatorSet.GetBarCodeResult(barCodeHandle, (HTuple)"all", (HTuple)"decoded_types", out _);
+                HOperatorSet.GetBarCodeResult(barCodeHandle, "all", "decoded_types", out _);
                 HOperatorSet.CountObj(symbolRegions, out HTuple symbolCount);
-                if ((int)new HTuple(symbolCount.TupleGreater((HTuple)0)) != 0)
+                if ((int)new HTuple(symbolCount.TupleGreater(0)) != 0)
                 {
                     // Shows the symbol regions found, unlike the data-code tool, which converts
                     // contours into filled regions and stores them in outRegion.
@@ -234,7 +234,7 @@ namespace AutoMachineDAL
                     LogHelper.WriteVisionLog(this.txtbox, "没有搜索到条码");
                     // On failure DataStrings becomes the one-element string "0". Existing list
                     // entries stay.
-                    this.DataStrings = (HTuple)"0";
+                    this.DataStrings = "0";
                     this.IsSuccess = false;
                 }
                 LogHelper.WriteVisionLog(this.txtbox, "清除模板");

@@ -139,11 +139,11 @@ namespace AutoMachineDAL
             // offered for editing.
             if (this.len1 == 0.0)
             {
-                HOperatorSet.DrawRectangle2((HTuple)base.hwim1.HalconID, out this.hv_row1, out this.hv_col1, out this.hv_ph1, out this.hv_len1, out this.hv_len2);
+                HOperatorSet.DrawRectangle2(base.hwim1.HalconID, out this.hv_row1, out this.hv_col1, out this.hv_ph1, out this.hv_len1, out this.hv_len2);
             }
             else
             {
-                HOperatorSet.DrawRectangle2Mod(base.hwim1.HalconID, (HTuple)this.row1, (HTuple)this.col1, (HTuple)this.ph1, (HTuple)this.len1, (HTuple)this.len2, out this.hv_row1, out this.hv_col1, out this.hv_ph1, out this.hv_len1, out this.hv_len2);
+                HOperatorSet.DrawRectangle2Mod(base.hwim1.HalconID, this.row1, this.col1, this.ph1, this.len1, this.len2, out this.hv_row1, out this.hv_col1, out this.hv_ph1, out this.hv_len1, out this.hv_len2);
             }
             HOperatorSet.GenRectangle2(out rectangle, this.hv_row1, this.hv_col1, this.hv_ph1, this.hv_len1, this.hv_len2);
             base.hwim1.DispObj(rectangle, System.Drawing.Color.LimeGreen);
@@ -210,24 +210,24 @@ namespace AutoMachineDAL
                     // Only the centre point goes through the matrix. The rotation comes separately
                     // from outAngle, and the half-lengths are unchanged, so any scale in the
                     // matrix is ignored.
-                    HOperatorSet.AffineTransPixel(visionToolFollowTmp.outHomMat2D, (HTuple)this.row1, (HTuple)this.col1, out HTuple rowTrans, out HTuple colTrans);
-                    HOperatorSet.GenRectangle2(out rectangle, rowTrans, colTrans, (HTuple)(this.ph1 + visionToolFollowTmp.outAngle.D), (HTuple)this.len1, (HTuple)this.len2);
+                    HOperatorSet.AffineTransPixel(visionToolFollowTmp.outHomMat2D, this.row1, this.col1, out HTuple rowTrans, out HTuple colTrans);
+                    HOperatorSet.GenRectangle2(out rectangle, rowTrans, colTrans, this.ph1 + visionToolFollowTmp.outAngle.D, this.len1, this.len2);
                     HOperatorSet.ReduceDomain(visionToolImageInput.outImage, rectangle, out imageReduced);
                 }
                 else
                 {
-                    HOperatorSet.GenRectangle2(out rectangle, (HTuple)this.row1, (HTuple)this.col1, (HTuple)this.ph1, (HTuple)this.len1, (HTuple)this.len2);
+                    HOperatorSet.GenRectangle2(out rectangle, this.row1, this.col1, this.ph1, this.len1, this.len2);
                     HOperatorSet.ReduceDomain(visionToolImageInput.outImage, rectangle, out imageReduced);
                 }
                 LogHelper.WriteVisionLog(this.txtbox, "创建模板");
                 // A new model is created and cleared on each run, so CodeType or ScanTime changes
                 // take effect without extra state. "maximum_recognition" favours decoding rate
                 // over speed.
-                HOperatorSet.CreateDataCode2dModel((HTuple)this.CodeType, (HTuple)"default_parameters", (HTuple)"maximum_recognition", out dataCodeHandle);
+                HOperatorSet.CreateDataCode2dModel(this.CodeType, "default_parameters", "maximum_recognition", out dataCodeHandle);
                 LogHelper.WriteVisionLog(this.txtbox, "设置参数");
                 // The timeout is in milliseconds. A value of 0 or less may be refused, and the
                 // catch then marks the run as failed.
-                HOperatorSet.SetDataCode2dParam(dataCodeHandle, (HTuple)"timeout", (HTuple)Convert.ToInt32(this.ScanTime));
+                HOperatorSet.SetDataCode2dParam(dataCodeHandle, "timeout", this.ScanTime);
                 LogHelper.WriteVisionLog(this.txtbox, "搜索二维码");
                 HOperatorSet.FindDataCode2d(imageReduced, out symbolXLDs, dataCodeHandle, new HTuple(), new HTuple(), out _, out this.DataStrings);
                 LogHelper.WriteVisionLog(this.txtbox, "显示结果");
@@ -238,10 +238,10 @@ namespace AutoMachineDAL
                 {
                     outRegion.Dispose();
                 }
-                HOperatorSet.GenRegionContourXld(symbolXLDs, out outRegion, (HTuple)"filled");
+                HOperatorSet.GenRegionContourXld(symbolXLDs, out outRegion, "filled");
                 // A run passes when at least one symbol is found. The result list is only
                 // refreshed on success, so after a failure it still shows the last good strings.
-                if ((int)new HTuple(symbolCount.TupleGreater((HTuple)0)) != 0)
+                if ((int)new HTuple(symbolCount.TupleGreater(0)) != 0)
                 {
                     base.hwim1.DispObj(outRegion, System.Drawing.Color.LimeGreen);
                     this.con.ListBoxResultList.Items.Clear();
@@ -257,7 +257,7 @@ namespace AutoMachineDAL
                     LogHelper.WriteVisionLog(this.txtbox, "没有搜索到二维码");
                     // On failure the result is the string "0", not empty, so anything reading
                     // DataStrings always gets one element.
-                    this.DataStrings = (HTuple)"0";
+                    this.DataStrings = "0";
                     this.IsSuccess = false;
                 }
                 LogHelper.WriteVisionLog(this.txtbox, "清除模板");
