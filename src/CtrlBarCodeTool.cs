@@ -115,7 +115,7 @@ namespace AutoMachineDAL
         /// </summary>
         public override void Draw()
         {
-            HObject rectangle = new HObject();
+            HObject rectangle;
             HOperatorSet.GenEmptyObj(out rectangle);
             ContextMenuStrip contextMenuStrip = base.hwim1.ContextMenuStrip;
             base.hwim1.ContextMenuStrip = null;
@@ -166,9 +166,9 @@ namespace AutoMachineDAL
         {
             LogHelper.WriteVisionLog(this.txtbox, "一维码");
             HTuple barCodeHandle = null;
-            HObject rectangle = new HObject();
-            HObject imageReduced = new HObject();
-            HObject symbolRegions = new HObject();
+            HObject rectangle;
+            HObject imageReduced;
+            HObject symbolRegions;
             HOperatorSet.GenEmptyObj(out rectangle);
             HOperatorSet.GenEmptyObj(out imageReduced);
             HOperatorSet.GenEmptyObj(out symbolRegions);

@@ -127,7 +127,7 @@ namespace AutoMachineDAL
         /// </summary>
         public override void Draw()
         {
-            HObject rectangle = new HObject();
+            HObject rectangle;
             HOperatorSet.GenEmptyObj(out rectangle);
             ContextMenuStrip contextMenuStrip = base.hwim1.ContextMenuStrip;
             // The context menu is removed while drawing so a right click ends the HALCON draw, not
@@ -182,9 +182,9 @@ namespace AutoMachineDAL
         {
             LogHelper.WriteVisionLog(this.txtbox, "二维码");
             HTuple dataCodeHandle = null;
-            HObject rectangle = new HObject();
-            HObject imageReduced = new HObject();
-            HObject symbolXLDs = new HObject();
+            HObject rectangle;
+            HObject imageReduced;
+            HObject symbolXLDs;
             HOperatorSet.GenEmptyObj(out rectangle);
             HOperatorSet.GenEmptyObj(out imageReduced);
             HOperatorSet.GenEmptyObj(out symbolXLDs);
