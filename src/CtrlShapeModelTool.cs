@@ -404,7 +404,7 @@ namespace AutoMachineDAL
                 ho.Dispose();
             }
             this.RegionsList.Clear();
-            hwim1.DispImage((HalconDotNet.HObject)hwim1.Image);
+            hwim1.DispImage(hwim1.Image);
             Xld = GetxldFromEdgesSubPix(hwim1.Image, TRegion, XldSmooth, XldLow, XldHigh);
             if (Xld != null)
             {
@@ -445,7 +445,7 @@ namespace AutoMachineDAL
                             // and Remove act on CurrentXld.
                             hwim1.ContextMenuStrip = con.MenuStrip1;
                             HOperatorSet.SelectObj(Xld, out CurrentXld, i + 1);
-                            hwim1.DispImage((HalconDotNet.HObject)hwim1.Image);
+                            hwim1.DispImage(hwim1.Image);
                             hwim1.DispObj(Xld, Color.Yellow);
                             foreach (HObject ho in XLD_Template)
                             {
@@ -489,7 +489,7 @@ namespace AutoMachineDAL
 
         public void ShowXld()
         {
-            hwim1.DispImage((HalconDotNet.HObject)hwim1.Image);
+            hwim1.DispImage(hwim1.Image);
             hwim1.DispObj(Xld, Color.Yellow);
             hwim1.DispObj(CurrentXld, Color.Red);
             foreach (HObject ho in XLD_Template)
@@ -569,7 +569,7 @@ namespace AutoMachineDAL
                     HTuple hv_Scale, hv_Score;
                     // A search at scale 1 for one match in the creation image gives the reference
                     // pose hv_Row1, hv_Column1 and hv_Angle1.
-                    HOperatorSet.FindAnisoShapeModel((HObject)hwim1.Image, ModelID, AngleAtart.TupleRad(), (AngleExtent - AngleAtart).TupleRad(),
+                    HOperatorSet.FindAnisoShapeModel(hwim1.Image, ModelID, AngleAtart.TupleRad(), (AngleExtent - AngleAtart).TupleRad(),
                         1, 1, 1, 1, 0.5, 1, 0.5, "least_squares", 0, 0.9, out hv_Row1, out hv_Column1, out hv_Angle1,
                         out hv_Scale,out hv_Scale, out hv_Score);
 
@@ -579,7 +579,7 @@ namespace AutoMachineDAL
                     string ModelPath = FolderHelper.AppPath + "\\Vision\\" + JobName + "\\" + toolname + ".shm";
                     string ImagePath = FolderHelper.AppPath + "\\Vision\\" + JobName + "\\" + toolname + ".bmp";
                     HOperatorSet.WriteShapeModel(ModelID, new HTuple(ModelPath));
-                    HOperatorSet.WriteImage((HObject)hwim1.Image, "bmp", 0, ImagePath);
+                    HOperatorSet.WriteImage(hwim1.Image, "bmp", 0, ImagePath);
                     // Removes AppPath plus one separator. For example, "D:\App\Vision\J1\T1.shm"
                     // becomes "Vision\J1\T1.shm". This reaches the ModelPath field only when
                     // Afterdraw next copies it from the control.
