@@ -415,7 +415,7 @@ namespace AutoMachineDAL
                 {
                     HObject Region_Temp;
                     HOperatorSet.SelectObj(Xld, out Region_Temp, i);
-                    HObject gen_contour_region_xld = default(HalconDotNet.HObject);
+                    HObject gen_contour_region_xld;
                     HOperatorSet.GenRegionContourXld(Region_Temp, out gen_contour_region_xld, "filled");
                     hwim1.DispObj(Region_Temp, Color.Blue);
                     Region_Temp.Dispose();
@@ -433,7 +433,7 @@ namespace AutoMachineDAL
                 {
                     for (int i = 0; i < RegionsList.Count; i++)
                     {
-                        HTuple hv_ISR = new HTuple();
+                        HTuple hv_ISR;
 
                         // Hit test at row e.Y, column e.X. A non-empty index tuple means the click
                         // lies inside region i. The loop stops at the first hit, so where regions
