@@ -318,10 +318,10 @@ namespace AutoMachineDAL
                         // transform of the last match only.
                         HOperatorSet.VectorAngleToRigid(hv_Row1, hv_Column1, hv_Angle1, outRow[i], outColumn[i],
                             outAngle[i], out outHomMat2D);
-                        HObject ho;
-                        HOperatorSet.AffineTransContourXld(Template, out ho, homMat2D);
-                        hwim1.DispObj(ho, Color.LimeGreen);
-                        ho.Dispose();
+                        HObject ho_ContoursAffineTrans;
+                        HOperatorSet.AffineTransContourXld(Template, out ho_ContoursAffineTrans, homMat2D);
+                        hwim1.DispObj(ho_ContoursAffineTrans, Color.LimeGreen);
+                        ho_ContoursAffineTrans.Dispose();
                     }
                     Template.Dispose();
                     IsSuccess = true;
@@ -413,13 +413,13 @@ namespace AutoMachineDAL
                 HOperatorSet.CountObj(Xld, out End);
                 for (int i = 1; i <= End.I; i += 1)
                 {
-                    HObject Region_Temp;
-                    HOperatorSet.SelectObj(Xld, out Region_Temp, i);
-                    HObject gen_contour_region_xld;
-                    HOperatorSet.GenRegionContourXld(Region_Temp, out gen_contour_region_xld, "filled");
-                    hwim1.DispObj(Region_Temp, Color.Blue);
-                    Region_Temp.Dispose();
-                    RegionsList.Add(gen_contour_region_xld);
+                    HObject Xld_Temp;
+                    HOperatorSet.SelectObj(Xld, out Xld_Temp, i);
+                    HObject Region_Filled;
+                    HOperatorSet.GenRegionContourXld(Xld_Temp, out Region_Filled, "filled");
+                    hwim1.DispObj(Xld_Temp, Color.Blue);
+                    Xld_Temp.Dispose();
+                    RegionsList.Add(Region_Filled);
                 }
                 hwim1.HMouseUp -= new HMouseEventHandler(HalconWind_HMouseUp);
                 hwim1.HMouseUp += new HMouseEventHandler(HalconWind_HMouseUp);
@@ -433,13 +433,13 @@ namespace AutoMachineDAL
                 {
                     for (int i = 0; i < RegionsList.Count; i++)
                     {
-                        HTuple hv_ISR;
+                        HTuple hv_Index;
 
                         // Hit test at row e.Y, column e.X. A non-empty index tuple means the click
                         // lies inside region i. The loop stops at the first hit, so where regions
                         // overlap the lowest index wins.
-                        HOperatorSet.GetRegionIndex(RegionsList[i], (int)e.Y, (int)e.X, out hv_ISR);
-                        if ((int)(new HTuple(hv_ISR.TupleNotEqual(new HTuple()))) != 0)
+                        HOperatorSet.GetRegionIndex(RegionsList[i], (int)e.Y, (int)e.X, out hv_Index);
+                        if ((int)(new HTuple(hv_Index.TupleNotEqual(new HTuple()))) != 0)
                         {
                             // The menu becomes available only once a contour is selected, so Add
                             // and Remove act on CurrentXld.
@@ -576,14 +576,14 @@ namespace AutoMachineDAL
                     HObject Template;
                     HOperatorSet.GetShapeModelContours(out Template, ModelID, new HTuple(1));
 
-                    string ModelPath = FolderHelper.AppPath + "\\Vision\\" + JobName + "\\" + toolname + ".shm";
+                    string FullModelPath = FolderHelper.AppPath + "\\Vision\\" + JobName + "\\" + toolname + ".shm";
                     string ImagePath = FolderHelper.AppPath + "\\Vision\\" + JobName + "\\" + toolname + ".bmp";
-                    HOperatorSet.WriteShapeModel(ModelID, new HTuple(ModelPath));
+                    HOperatorSet.WriteShapeModel(ModelID, new HTuple(FullModelPath));
                     HOperatorSet.WriteImage(hwim1.Image, "bmp", 0, ImagePath);
                     // Removes AppPath plus one separator. For example, "D:\App\Vision\J1\T1.shm"
                     // becomes "Vision\J1\T1.shm". This reaches the ModelPath field only when
                     // Afterdraw next copies it from the control.
-                    con.ModelPath = ModelPath.Remove(0, FolderHelper.AppPath.Length+1);
+                    con.ModelPath = FullModelPath.Remove(0, FolderHelper.AppPath.Length+1);
                     hwim1.DispMessage("模板创建成功！", "image", 100, 100, "green", "false");
                     if (menuStrip != null)
                         hwim1.ContextMenuStrip = menuStrip;
