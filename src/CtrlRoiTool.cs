@@ -118,7 +118,7 @@ namespace AutoMachineDAL
         public override void Method()
         {
             LogHelper.WriteVisionLog(txtbox, "Roi");
-            HTuple hV_Row_2, hV_Column_2;
+            HTuple hv_RowTrans, hv_ColumnTrans;
             IsSuccess = true;
             try
             {
@@ -126,22 +126,22 @@ namespace AutoMachineDAL
                 // tool that picks any job.
                 VisionJob ToolFromJob = ConfigVision.GetVisionJobByName(JobName);
                 VisionTool ToolImageInput = ConfigVision.GetVisionToolByName(ToolFromJob, FromToolImageInput);
-                VisionTool ToolFT = ConfigVision.GetVisionToolByName(ToolFromJob, FromToolFollowTmp);
+                VisionTool ToolFollowTmp = ConfigVision.GetVisionToolByName(ToolFromJob, FromToolFollowTmp);
                 if (ToolImageInput == null)
                     LogHelper.WriteVisionLog(txtbox, "图片输入为空");
-                if (ToolFT == null)
+                if (ToolFollowTmp == null)
                     LogHelper.WriteVisionLog(txtbox, "跟随模板为空");
 
                 outRegion?.Dispose();
                 // Template following needs a pose from the chosen tool; without one the rectangle
                 // stays where it was drawn. A missing follow tool throws here and fails the run.
-                if (FollowTemplate && ToolFT.outHomMat2D != null)
+                if (FollowTemplate && ToolFollowTmp.outHomMat2D != null)
                 {
                     LogHelper.WriteVisionLog(txtbox, "仿射变换");
-                    HOperatorSet.AffineTransPixel(ToolFT.outHomMat2D, row1, col1, out hV_Row_2, out hV_Column_2);
+                    HOperatorSet.AffineTransPixel(ToolFollowTmp.outHomMat2D, row1, col1, out hv_RowTrans, out hv_ColumnTrans);
                     // The template angle is added to the drawn angle so the ROI turns with the
                     // part, e.g. ph1 0.1 plus a found angle of 0.2 gives 0.3 rad.
-                    HOperatorSet.GenRectangle2(out outRegion, hV_Row_2, hV_Column_2, ph1 + ToolFT.outAngle.D, len1, len2);
+                    HOperatorSet.GenRectangle2(out outRegion, hv_RowTrans, hv_ColumnTrans, ph1 + ToolFollowTmp.outAngle.D, len1, len2);
                     // outImage may still be the input tool's image; disposing that shared object
                     // would break the other tool, so it is freed only when it is a separate one.
                     if (outImage != null && outImage != ToolImageInput.outImage)    //如果是合法的引用
