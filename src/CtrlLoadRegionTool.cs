@@ -107,12 +107,12 @@ namespace AutoMachineDAL
             IsSuccess = true;
             try
             {
-                VisionTool cmbTool = ConfigVision.GetVisionToolByName(ConfigVision.GetVisionJobByName(JobName), FromToolFollowTmp);
-                VisionTool cmbToolAngle = ConfigVision.GetVisionToolByName(ConfigVision.GetVisionJobByName(JobName), FromToolFollowAngle);
+                VisionTool toolFollowTmp = ConfigVision.GetVisionToolByName(ConfigVision.GetVisionJobByName(JobName), FromToolFollowTmp);
+                VisionTool toolFollowAngle = ConfigVision.GetVisionToolByName(ConfigVision.GetVisionJobByName(JobName), FromToolFollowAngle);
 
                 // Only a following run needs the base tools; a plain load reads the region
                 // without them.
-                if (FollowTemplate && (cmbTool == null || cmbToolAngle == null))
+                if (FollowTemplate && (toolFollowTmp == null || toolFollowAngle == null))
                 {
                     LogHelper.WriteVisionLog(txtbox, "基准点或基准角度为空");
                     IsSuccess = false;
@@ -136,7 +136,7 @@ namespace AutoMachineDAL
                     // ColBase, AngleBase) onto the pose the chosen tools found in this run. The
                     // reference must first be captured with CheckBaseBtn. If it is unset or a
                     // source tool is missing, the call throws, the catch runs and the step fails.
-                    HOperatorSet.VectorAngleToRigid(RowBase, ColBase, AngleBase, cmbTool.outRow, cmbTool.outColumn, cmbToolAngle.outAngle, out outHomMat2D);
+                    HOperatorSet.VectorAngleToRigid(RowBase, ColBase, AngleBase, toolFollowTmp.outRow, toolFollowTmp.outColumn, toolFollowAngle.outAngle, out outHomMat2D);
                     HOperatorSet.AffineTransRegion(outRegion, out outRegion, outHomMat2D, "nearest_neighbor");
                     if (Ckb_Show)
                     {
@@ -185,18 +185,18 @@ namespace AutoMachineDAL
         public void CheckBaseBtn()
         {
 
-            VisionTool cmbTool = ConfigVision.GetVisionToolByName(ConfigVision.GetVisionJobByName(JobName), FromToolFollowTmp);
-            VisionTool cmbToolAngle = ConfigVision.GetVisionToolByName(ConfigVision.GetVisionJobByName(JobName), FromToolFollowAngle);
+            VisionTool toolFollowTmp = ConfigVision.GetVisionToolByName(ConfigVision.GetVisionJobByName(JobName), FromToolFollowTmp);
+            VisionTool toolFollowAngle = ConfigVision.GetVisionToolByName(ConfigVision.GetVisionJobByName(JobName), FromToolFollowAngle);
 
-            if (cmbTool == null || cmbToolAngle == null)
+            if (toolFollowTmp == null || toolFollowAngle == null)
             {
                 MessageBox.Show("基准点或基准角度为空");
             }
             else
             {
-                RowBase = cmbTool.outRow;
-                ColBase = cmbTool.outColumn;
-                AngleBase = cmbToolAngle.outAngle;
+                RowBase = toolFollowTmp.outRow;
+                ColBase = toolFollowTmp.outColumn;
+                AngleBase = toolFollowAngle.outAngle;
                 MessageBox.Show("设置基准成功");
             }
 
