@@ -44,8 +44,7 @@ namespace AutoMachineDAL
             try
             {
 
-                ConfigCamera cn = (ConfigCamera)Serializition.LoadFromFile(ConfigName);
-                return cn;
+                return (ConfigCamera)Serializition.LoadFromFile(ConfigName);
             }
             catch(Exception ex)
             {

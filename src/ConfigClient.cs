@@ -44,8 +44,7 @@ namespace AutoMachineDAL
             try
             {
 
-                ConfigClient cn = (ConfigClient)Serializition.LoadFromFile(typeof(ConfigClient), ConfigName);
-                return cn;
+                return (ConfigClient)Serializition.LoadFromFile(typeof(ConfigClient), ConfigName);
             }
             catch (Exception ex)
             {

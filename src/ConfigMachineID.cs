@@ -46,8 +46,7 @@ namespace AutoMachineDAL
             try
             {
 
-                ConfigMachineID cn = (ConfigMachineID)Serializition.LoadFromFile(typeof(ConfigMachineID), ConfigName);
-                return cn;
+                return (ConfigMachineID)Serializition.LoadFromFile(typeof(ConfigMachineID), ConfigName);
             }
             catch (Exception ex)
             {

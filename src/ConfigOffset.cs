@@ -48,8 +48,7 @@ namespace AutoMachineDAL
             try
             {
 
-                ConfigOffset cn = JsonSerialezeClass.FileToObject<ConfigOffset>(JsonName);
-                return cn;
+                return JsonSerialezeClass.FileToObject<ConfigOffset>(JsonName);
             }
             catch (Exception ex)
             {

@@ -41,8 +41,7 @@ namespace AutoMachineDAL
             try
             {
 
-                ConfigRFID cn = (ConfigRFID)Serializition.LoadFromFile(typeof(ConfigRFID), ConfigName);
-                return cn;
+                return (ConfigRFID)Serializition.LoadFromFile(typeof(ConfigRFID), ConfigName);
             }
             catch (Exception ex)
             {

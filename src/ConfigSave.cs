@@ -136,8 +136,7 @@ namespace AutoMachineDAL
             try
             {
 
-                ConfigSave cn = (ConfigSave)Serializition.LoadFromFile(typeof(ConfigSave), ConfigName);
-                return cn;
+                return (ConfigSave)Serializition.LoadFromFile(typeof(ConfigSave), ConfigName);
             }
             catch (Exception ex)
             {

@@ -40,8 +40,7 @@ namespace AutoMachineDAL
         {
             try
             {
-                ConfigSerial cn = (ConfigSerial)Serializition.LoadFromFile(typeof(ConfigSerial), ConfigName);
-                return cn;
+                return (ConfigSerial)Serializition.LoadFromFile(typeof(ConfigSerial), ConfigName);
             }
             catch (Exception ex)
             {

@@ -51,8 +51,7 @@ namespace AutoMachineDAL
             try
             {
 
-                ConfigServer cn = (ConfigServer)Serializition.LoadFromFile(typeof(ConfigServer), ConfigName);
-                return cn;
+                return (ConfigServer)Serializition.LoadFromFile(typeof(ConfigServer), ConfigName);
             }
             catch (Exception ex)
             {
