@@ -37,8 +37,7 @@ namespace AutoMachineDAL
         /// <param name="Str"></param>
         public void WriteAlarmLog(string Str)
         {
-            string Loginfo = DateTime.Now.ToString() + Str;
-            Log(Loginfo);
+            Log(DateTime.Now.ToString() + Str);
         }
 
         void Log(string strTxet)
