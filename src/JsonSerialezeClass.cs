@@ -68,10 +68,10 @@ namespace AutoMachineDAL
             // contents.
             using (FileStream Stream = File.Create(JsonPath))
             {
-                string strKeyParam = JsonConvert.SerializeObject(obj);
+                string json = JsonConvert.SerializeObject(obj);
                 // Encoding.Default is the system ANSI code page, matching what FileToObject reads
                 // with.
-                byte[] bytes = Encoding.Default.GetBytes(strKeyParam);
+                byte[] bytes = Encoding.Default.GetBytes(json);
                 Stream.Write(bytes, 0, bytes.Length);
             }
         }
