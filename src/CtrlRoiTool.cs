@@ -75,7 +75,7 @@ namespace AutoMachineDAL
             #region 确保画图时候右键不会弹出菜单
             // The context menu is taken off while drawing so a right click ends the HALCON draw
             // instead of opening the menu; it is put back at the end.
-            ContextMenuStrip ctr = hwim1.ContextMenuStrip;
+            ContextMenuStrip contextMenuStrip = hwim1.ContextMenuStrip;
             hwim1.ContextMenuStrip = null;
             #endregion
             hwim1.DrawModel = true;
@@ -97,7 +97,7 @@ namespace AutoMachineDAL
             len1 = hv_len1.D;
             len2 = hv_len2.D;
             hwim1.DrawModel = false;
-            hwim1.ContextMenuStrip = ctr;   //恢复
+            hwim1.ContextMenuStrip = contextMenuStrip;   //恢复
         }
 
         /// <summary>
