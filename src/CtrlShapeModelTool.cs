@@ -318,10 +318,10 @@ namespace AutoMachineDAL
                         // transform of the last match only.
                         HOperatorSet.VectorAngleToRigid(hv_Row1, hv_Column1, hv_Angle1, outRow[i], outColumn[i],
                             outAngle[i], out outHomMat2D);
-                        HObject ho;
-                        HOperatorSet.AffineTransContourXld(Template, out ho, homMat2D);
-                        hwim1.DispObj(ho, Color.LimeGreen);
-                        ho.Dispose();
+                        HObject ho_ContoursAffineTrans;
+                        HOperatorSet.AffineTransContourXld(Template, out ho_ContoursAffineTrans, homMat2D);
+                        hwim1.DispObj(ho_ContoursAffineTrans, Color.LimeGreen);
+                        ho_ContoursAffineTrans.Dispose();
                     }
                     Template.Dispose();
                     IsSuccess = true;
@@ -404,7 +404,7 @@ namespace AutoMachineDAL
                 ho.Dispose();
             }
             this.RegionsList.Clear();
-            hwim1.DispImage((HalconDotNet.HObject)hwim1.Image);
+            hwim1.DispImage(hwim1.Image);
             Xld = GetxldFromEdgesSubPix(hwim1.Image, TRegion, XldSmooth, XldLow, XldHigh);
             if (Xld != null)
             {
@@ -413,13 +413,13 @@ namespace AutoMachineDAL
                 HOperatorSet.CountObj(Xld, out End);
                 for (int i = 1; i <= End.I; i += 1)
                 {
-                    HObject Region_Temp;
-                    HOperatorSet.SelectObj(Xld, out Region_Temp, i);
-                    HObject gen_contour_region_xld = default(HalconDotNet.HObject);
-                    HOperatorSet.GenRegionContourXld(Region_Temp, out gen_contour_region_xld, "filled");
-                    hwim1.DispObj(Region_Temp, Color.Blue);
-                    Region_Temp.Dispose();
-                    RegionsList.Add(gen_contour_region_xld);
+                    HObject Xld_Temp;
+                    HOperatorSet.SelectObj(Xld, out Xld_Temp, i);
+                    HObject Region_Filled;
+                    HOperatorSet.GenRegionContourXld(Xld_Temp, out Region_Filled, "filled");
+                    hwim1.DispObj(Xld_Temp, Color.Blue);
+                    Xld_Temp.Dispose();
+                    RegionsList.Add(Region_Filled);
                 }
                 hwim1.HMouseUp -= new HMouseEventHandler(HalconWind_HMouseUp);
                 hwim1.HMouseUp += new HMouseEventHandler(HalconWind_HMouseUp);
@@ -433,19 +433,19 @@ namespace AutoMachineDAL
                 {
                     for (int i = 0; i < RegionsList.Count; i++)
                     {
-                        HTuple hv_ISR = new HTuple();
+                        HTuple hv_Index;
 
                         // Hit test at row e.Y, column e.X. A non-empty index tuple means the click
                         // lies inside region i. The loop stops at the first hit, so where regions
                         // overlap the lowest index wins.
-                        HOperatorSet.GetRegionIndex(RegionsList[i], (int)e.Y, (int)e.X, out hv_ISR);
-                        if ((int)(new HTuple(hv_ISR.TupleNotEqual(new HTuple()))) != 0)
+                        HOperatorSet.GetRegionIndex(RegionsList[i], (int)e.Y, (int)e.X, out hv_Index);
+                        if ((int)(new HTuple(hv_Index.TupleNotEqual(new HTuple()))) != 0)
                         {
                             // The menu becomes available only once a contour is selected, so Add
                             // and Remove act on CurrentXld.
                             hwim1.ContextMenuStrip = con.MenuStrip1;
                             HOperatorSet.SelectObj(Xld, out CurrentXld, i + 1);
-                            hwim1.DispImage((HalconDotNet.HObject)hwim1.Image);
+                            hwim1.DispImage(hwim1.Image);
                             hwim1.DispObj(Xld, Color.Yellow);
                             foreach (HObject ho in XLD_Template)
                             {
@@ -489,7 +489,7 @@ namespace AutoMachineDAL
 
         public void ShowXld()
         {
-            hwim1.DispImage((HalconDotNet.HObject)hwim1.Image);
+            hwim1.DispImage(hwim1.Image);
             hwim1.DispObj(Xld, Color.Yellow);
             hwim1.DispObj(CurrentXld, Color.Red);
             foreach (HObject ho in XLD_Template)
@@ -569,21 +569,21 @@ namespace AutoMachineDAL
                     HTuple hv_Scale, hv_Score;
                     // A search at scale 1 for one match in the creation image gives the reference
                     // pose hv_Row1, hv_Column1 and hv_Angle1.
-                    HOperatorSet.FindAnisoShapeModel((HObject)hwim1.Image, ModelID, AngleAtart.TupleRad(), (AngleExtent - AngleAtart).TupleRad(),
+                    HOperatorSet.FindAnisoShapeModel(hwim1.Image, ModelID, AngleAtart.TupleRad(), (AngleExtent - AngleAtart).TupleRad(),
                         1, 1, 1, 1, 0.5, 1, 0.5, "least_squares", 0, 0.9, out hv_Row1, out hv_Column1, out hv_Angle1,
                         out hv_Scale,out hv_Scale, out hv_Score);
 
                     HObject Template;
                     HOperatorSet.GetShapeModelContours(out Template, ModelID, new HTuple(1));
 
-                    string ModelPath = FolderHelper.AppPath + "\\Vision\\" + JobName + "\\" + toolname + ".shm";
+                    string FullModelPath = FolderHelper.AppPath + "\\Vision\\" + JobName + "\\" + toolname + ".shm";
                     string ImagePath = FolderHelper.AppPath + "\\Vision\\" + JobName + "\\" + toolname + ".bmp";
-                    HOperatorSet.WriteShapeModel(ModelID, new HTuple(ModelPath));
-                    HOperatorSet.WriteImage((HObject)hwim1.Image, "bmp", 0, ImagePath);
+                    HOperatorSet.WriteShapeModel(ModelID, new HTuple(FullModelPath));
+                    HOperatorSet.WriteImage(hwim1.Image, "bmp", 0, ImagePath);
                     // Removes AppPath plus one separator. For example, "D:\App\Vision\J1\T1.shm"
                     // becomes "Vision\J1\T1.shm". This reaches the ModelPath field only when
                     // Afterdraw next copies it from the control.
-                    con.ModelPath = ModelPath.Remove(0, FolderHelper.AppPath.Length+1);
+                    con.ModelPath = FullModelPath.Remove(0, FolderHelper.AppPath.Length+1);
                     hwim1.DispMessage("模板创建成功！", "image", 100, 100, "green", "false");
                     if (menuStrip != null)
                         hwim1.ContextMenuStrip = menuStrip;
