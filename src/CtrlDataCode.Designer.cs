@@ -363,7 +363,7 @@ namespace AutoMachineDAL
             this.Controls.Add(this.Lable_ToolName);
             this.Name = "CtrlDataCode";
             this.Size = new System.Drawing.Size(332, 218);
-            this.Load += new System.EventHandler(this.CtrlHalconGrab_Load);
+            this.Load += new System.EventHandler(this.CtrlDataCode_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.ResumeLayout(false);
@@ -520,7 +520,7 @@ namespace AutoMachineDAL
             }
         }
 
-        private void CtrlHalconGrab_Load(object sender, EventArgs e)
+        private void CtrlDataCode_Load(object sender, EventArgs e)
         {
             this.Height = 34;
         }

@@ -278,7 +278,7 @@ namespace AutoMachineDAL
             this.Controls.Add(this.Lable_ToolName);
             this.Name = "CtrlLoadRegion";
             this.Size = new System.Drawing.Size(332, 165);
-            this.Load += new System.EventHandler(this.CtrlHalconGrab_Load);
+            this.Load += new System.EventHandler(this.CtrlLoadRegion_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.ResumeLayout(false);

@@ -116,7 +116,7 @@ namespace AutoMachineDAL
         /// <summary>
         /// Starts collapsed. The settings group begins at y=33, so a height of 34 hides it.
         /// </summary>
-        private void CtrlHalconGrab_Load(object sender, EventArgs e)
+        private void CtrlLoadRegion_Load(object sender, EventArgs e)
         {
             this.Height = 34;
         }

@@ -71,7 +71,7 @@ namespace AutoMachineDAL
         /// <summary>
         /// Starts collapsed to the header row, although the designer size is 170.
         /// </summary>
-        private void CtrlRotate_Mirror_Load(object sender, EventArgs e)
+        private void CtrlRGBTOGRay_Load(object sender, EventArgs e)
         {
             this.Height = 34;
         }

@@ -75,7 +75,7 @@ namespace AutoMachineDAL
         /// <summary>
         /// The designer size is 128, so the panel starts collapsed to the header row here.
         /// </summary>
-        private void CtrlHalconGrab_Load(object sender, EventArgs e)
+        private void CtrlRoi_Load(object sender, EventArgs e)
         { this.Height = 34; }
         #region 输入配置事件
         //设定工具与模板工具的连接

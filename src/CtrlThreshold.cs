@@ -79,7 +79,7 @@ namespace AutoMachineDAL
 
         #region 控件设置
         //控件加载事件
-        private void CtrlHalconGrab_Load(object sender, EventArgs e)
+        private void CtrlThreshold_Load(object sender, EventArgs e)
         {
             // A height of 34 shows only the header row (name, enable box and buttons at y=3, 25
             // high). The group box starts at y=32 and stays hidden.
