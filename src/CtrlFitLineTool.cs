@@ -248,10 +248,10 @@ namespace AutoMachineDAL
             // outLine is freed here and again before fitting; when fitting fails it is left empty.
             HOperatorSet.GenEmptyObj(out outLine);
             outLine.Dispose();
-            HTuple GetMeasureNum1 = new HTuple();
-            HTuple GetMeasureNum2 = new HTuple();
+            HTuple edgeColumns = new HTuple();
+            HTuple edgeRows = new HTuple();
             HTuple outLength = new HTuple();
-            HTuple outAngle2 = new HTuple();
+            HTuple outAngleDeg = new HTuple();
             // Starts true; the template check, an exception or the size limits can set it false.
             IsSuccess = true;
             try
@@ -296,7 +296,7 @@ namespace AutoMachineDAL
                         MetrologyWidth, Sigma,
                         Threshold, Polarity2,
                         SelectLine, outRow1, outColumn1,
-                        outRow2, outColumn2, out GetMeasureNum2, out GetMeasureNum1);
+                        outRow2, outColumn2, out edgeRows, out edgeColumns);
                 }
                 else
                 {  
@@ -311,13 +311,13 @@ namespace AutoMachineDAL
                         MetrologyWidth, Sigma,
                         Threshold, Polarity2,
                         SelectLine, hv_Row1, hv_Col1,
-                        hv_Row2, hv_Col2, out GetMeasureNum2, out GetMeasureNum1);
+                        hv_Row2, hv_Col2, out edgeRows, out edgeColumns);
                 }
                 LogHelper.WriteVisionLog(txtbox, "拟合直线");
                 //用得到的轮廓做拟合
                 if (outLine != null) { outLine.Dispose(); }
                 HObject ho_Contour;
-                HOperatorSet.GenContourPolygonXld(out ho_Contour, GetMeasureNum2, GetMeasureNum1);//ho_Contour仅仅是要拟合的点组成的轮廓
+                HOperatorSet.GenContourPolygonXld(out ho_Contour, edgeRows, edgeColumns);//ho_Contour仅仅是要拟合的点组成的轮廓
                 // Fits a line with Tukey weights: -1 uses all points, 0 skips no end points, 5
                 // iterations with clipping factor 2. Fewer than two points throws and the run
                 // fails; the contour is freed either way.
@@ -330,7 +330,7 @@ namespace AutoMachineDAL
                 // Length in pixels; SizeMin and SizeMax are compared in the same unit.
                 HOperatorSet.DistancePp(outRow, outColumn, outRow2, outColumn2, out outLength);//成功时，拟合出的线段长度
                 HOperatorSet.AngleLx(outRow, outColumn, outRow2, outColumn2, out outAngle);//角度：弧度；
-                HOperatorSet.TupleDeg(outAngle, out outAngle2);//角度：度
+                HOperatorSet.TupleDeg(outAngle, out outAngleDeg);//角度：度
 
                 HOperatorSet.AreaCenterPointsXld(outLine, out HTuple outArea,out  outCenterRow, out  outCenterColumn);
                
@@ -367,7 +367,7 @@ namespace AutoMachineDAL
                     {
                         // Points go in as rows, then columns, matching the order rake returned
                         // them; cross size is MetrologyWidth.
-                        Disp_Coss(GetMeasureNum2, GetMeasureNum1, this.MetrologyWidth, 0);
+                        Disp_Coss(edgeRows, edgeColumns, this.MetrologyWidth, 0);
                     }
                     // outLine ctrlpt
                     if (this.ShowLine)
@@ -391,7 +391,7 @@ namespace AutoMachineDAL
                 }
                 // Compares the first tuple element; after a failure before fitting, the tuple is
                 // empty and the comparison can throw, which the catch only logs.
-                if (GetMeasureNum2 > 0)
+                if (edgeRows > 0)
                 {
                     // The rows come from the last good fit and are shown even when the length is
                     // outside the limits.
@@ -400,7 +400,7 @@ namespace AutoMachineDAL
                     con.ResultRow2 = outRow2.D.ToString("0.0000");
                     con.ResultCol2 = outColumn2.D.ToString("0.0000");
                     con.ResultSize = outLength.D.ToString("0.0000");
-                    con.ResultAngle = outAngle2.D.ToString("0.0000");
+                    con.ResultAngle = outAngleDeg.D.ToString("0.0000");
                 }
                 else
                 {
