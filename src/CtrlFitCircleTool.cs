@@ -152,9 +152,9 @@ namespace AutoMachineDAL
         public override void Method()
         {
             LogHelper.WriteVisionLog(txtbox, "圆形卡尺");
-            HTuple Row1 = new HTuple();
-            HTuple Col1 = new HTuple();
-            HTuple Radius1 = new HTuple();
+            HTuple edgeRows = new HTuple();
+            HTuple edgeColumns = new HTuple();
+            HTuple arcType = new HTuple();
             // A run that fails before fitting leaves no radius, so no earlier result is shown.
             outRadius = new HTuple();
             IsSuccess = true;
@@ -189,7 +189,7 @@ namespace AutoMachineDAL
                        MetrologyNumber, MetrologyHeight,
                          MetrologyWidth, Sigma,
                          Threshold,Polarity2,
-                         SelectCircle2, hv_DeformedRows, hv_DeformedCols, hv_Direct, out Row1, out Col1, out Radius1);                   
+                         SelectCircle2, hv_DeformedRows, hv_DeformedCols, hv_Direct, out edgeRows, out edgeColumns, out arcType);                   
                 }
                 else
                 {
@@ -197,14 +197,14 @@ namespace AutoMachineDAL
                     MetrologyNumber, MetrologyHeight,
                      MetrologyWidth, Sigma,
                     Threshold, Polarity2,
-                    SelectCircle2, hv_Rows, hv_Cols, hv_Direct, out Row1, out Col1, out Radius1);
+                    SelectCircle2, hv_Rows, hv_Cols, hv_Direct, out edgeRows, out edgeColumns, out arcType);
                 }
 
                 //拟合--过析得到的点拟合出圆
                 LogHelper.WriteVisionLog(txtbox, "拟合");
-                // Fits a circle to the edge points with 10 as a fitting parameter and Radius1 as
-                // the radius estimate; too few points throws and the run fails.
-                HOperatorSet_Ex.pts_to_best_circle(out ho_circle,Row1,Col1,10,Radius1,out outRow,out outColumn,out outRadius);
+                // Fits a circle to the edge points, which must number at least 10, with the arc
+                // type spoke gave; too few points throws and the run fails.
+                HOperatorSet_Ex.pts_to_best_circle(out ho_circle,edgeRows,edgeColumns,10,arcType,out outRow,out outColumn,out outRadius);
 
 
                 // Exclusive limits in pixels: a radius equal to RadiusMin or RadiusMax fails.
@@ -240,7 +240,7 @@ namespace AutoMachineDAL
                     //搜索方向上的点
                     if (this.ShowDot)
                     {
-                        Disp_Coss(Row1, Col1, this.MetrologyWidth, 0);
+                        Disp_Coss(edgeRows, edgeColumns, this.MetrologyWidth, 0);
                     }
                    
                     // Always shown when the run succeeds, whatever the display flags: a cross at
