@@ -116,7 +116,7 @@ namespace AutoMachineDAL
 
             // Fixed settings of 30, 100 and 20 for the spoke drawing; hv_Direct is "inner" or
             // "outer", which a turn of the part leaves as it is.
-            HOperatorSet_Ex.draw_spoke(hwim1.Image, out roi, hwim1.HalconID, int.Parse("30"), int.Parse("100"), int.Parse("20"), out hv_Rows, out hv_Cols, out hv_Direct);
+            HOperatorSet_Ex.draw_spoke(hwim1.Image, out roi, hwim1.HalconID, 30, 100, 20, out hv_Rows, out hv_Cols, out hv_Direct);
             hwim1.DispObj(roi, Color.LimeGreen);
             this.hwim1.DrawModel = false;
             hwim1.ContextMenuStrip = contextm;

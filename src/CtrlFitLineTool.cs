@@ -148,7 +148,7 @@ namespace AutoMachineDAL
 
             // Draws the rake with fixed settings of 30, 50 and 20 and stores the two endpoints
             // used by later runs.
-            HOperatorSet_Ex.draw_rake(out roi, hwim1.HalconID, int.Parse("30"), int.Parse("50"), int.Parse("20"), out hv_Row1, out hv_Col1, out hv_Row2, out hv_Col2);           
+            HOperatorSet_Ex.draw_rake(out roi, hwim1.HalconID, 30, 50, 20, out hv_Row1, out hv_Col1, out hv_Row2, out hv_Col2);           
 
             hwim1.DispObj(roi, Color.LimeGreen);
             this.hwim1.DrawModel = false;
