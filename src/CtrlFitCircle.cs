@@ -431,7 +431,7 @@ namespace AutoMachineDAL
         /// </summary>
         public void SetValue(bool toolenable, string toolname, double sigma, double threshold,
             bool followTmp, string followTmpfromtool, string imageInputfromtool, string polarity, string selectCircle,
-            int metrologyNumber, int metrologyHeight, int metrologyWidth, double RadiusMin, double radiusMax,
+            int metrologyNumber, int metrologyHeight, int metrologyWidth, double radiusMin, double radiusMax,
             bool showMeasure , bool showDot , bool showCircle)
         {
             //停止属性改变事件激活
@@ -471,7 +471,7 @@ namespace AutoMachineDAL
             TrackBar_MetrologyNumber.Value = metrologyNumber;
             TrackBar_MetrologyHeight.Value = metrologyHeight;
             TrackBar_MetrologyWidth.Value = metrologyWidth;
-            Txtbox_RadiusMin.Text = RadiusMin.ToString();
+            Txtbox_RadiusMin.Text = radiusMin.ToString();
             Txtbox_RadiusMax.Text = radiusMax.ToString();
             Ckb_ShowMeasure.Checked = showMeasure;
             Ckb_ShowDot.Checked = showDot;
