@@ -124,11 +124,10 @@ public class CtrlPixelToWorldTool : VisionTool
                 {
                     VisionTool FromTool2 = ConfigVision.GetVisionToolByName(ConfigVision.GetVisionJobByName(FromJobname), FromToolname2);
 
-                    // Despite its name, this holds camera parameters read by ReadCamPar, not a 3D
-                    // matrix.
-                    HTuple HomMat3D = new HTuple();
+                    // The camera parameters read by ReadCamPar.
+                    HTuple CameraParam = new HTuple();
 
-                    HOperatorSet.ReadCamPar(CaltabPath, out HomMat3D);
+                    HOperatorSet.ReadCamPar(CaltabPath, out CameraParam);
                     HTuple CameraPose = new HTuple();
 
                     HOperatorSet.ReadPose(CaltabPosePath, out CameraPose);
@@ -146,10 +145,10 @@ public class CtrlPixelToWorldTool : VisionTool
 
                     // This call only sets this tool's own outRow/outColumn to the world position
                     // of the first point. The distance uses Qx/Qy below.
-                    HOperatorSet.ImagePointsToWorldPlane(HomMat3D, CameraPose, FromTool.outRow, FromTool.outColumn, "mm", out outRow, out outColumn);
+                    HOperatorSet.ImagePointsToWorldPlane(CameraParam, CameraPose, FromTool.outRow, FromTool.outColumn, "mm", out outRow, out outColumn);
                     HTuple Qx, Qy;
 
-                    HOperatorSet.ImagePointsToWorldPlane(HomMat3D, CameraPose, Row1, Col1, "mm", out Qx, out Qy);
+                    HOperatorSet.ImagePointsToWorldPlane(CameraParam, CameraPose, Row1, Col1, "mm", out Qx, out Qy);
 
                     // DistancePp takes row, column pairs, so Qy is passed where a row is expected
                     // and Qx where a column is expected. The result is in mm because of the unit
@@ -164,16 +163,16 @@ public class CtrlPixelToWorldTool : VisionTool
                 {
                     VisionTool FromTool2 = ConfigVision.GetVisionToolByName(ConfigVision.GetVisionJobByName(FromJobname), FromToolname2);
 
-                    HTuple HomMat3D = new HTuple();
+                    HTuple CameraParam = new HTuple();
 
-                    HOperatorSet.ReadCamPar(CaltabPath, out HomMat3D);
+                    HOperatorSet.ReadCamPar(CaltabPath, out CameraParam);
                     HTuple CameraPose = new HTuple();
 
                     HOperatorSet.ReadPose(CaltabPosePath, out CameraPose);
 
                     // Only the contour of the second source tool is converted, and this branch
                     // logs no size.
-                    HOperatorSet.ContourToWorldPlaneXld(FromTool2.outLine, out outLine, HomMat3D, CameraPose, "mm");
+                    HOperatorSet.ContourToWorldPlaneXld(FromTool2.outLine, out outLine, CameraParam, CameraPose, "mm");
 
 
                 }
