@@ -100,7 +100,7 @@ namespace AutoMachineDAL
                             get = result.outRadius.D;
                             break;
                         case "outAngle":
-                            HalconDotNet.HTuple tmp = new HalconDotNet.HTuple();
+                            HalconDotNet.HTuple tmp;
                             // outAngle is converted with TupleDeg so the limits are compared in
                             // degrees; for example, 1.5708 becomes about 90.
                             HalconDotNet.HOperatorSet.TupleDeg(result.outAngle, out tmp);

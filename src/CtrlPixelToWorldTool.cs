@@ -125,10 +125,10 @@ public class CtrlPixelToWorldTool : VisionTool
                     VisionTool FromTool2 = ConfigVision.GetVisionToolByName(ConfigVision.GetVisionJobByName(FromJobname), FromToolname2);
 
                     // The camera parameters read by ReadCamPar.
-                    HTuple CameraParam = new HTuple();
+                    HTuple CameraParam;
 
                     HOperatorSet.ReadCamPar(CaltabPath, out CameraParam);
-                    HTuple CameraPose = new HTuple();
+                    HTuple CameraPose;
 
                     HOperatorSet.ReadPose(CaltabPosePath, out CameraPose);
 
@@ -163,10 +163,10 @@ public class CtrlPixelToWorldTool : VisionTool
                 {
                     VisionTool FromTool2 = ConfigVision.GetVisionToolByName(ConfigVision.GetVisionJobByName(FromJobname), FromToolname2);
 
-                    HTuple CameraParam = new HTuple();
+                    HTuple CameraParam;
 
                     HOperatorSet.ReadCamPar(CaltabPath, out CameraParam);
-                    HTuple CameraPose = new HTuple();
+                    HTuple CameraPose;
 
                     HOperatorSet.ReadPose(CaltabPosePath, out CameraPose);
 
@@ -179,7 +179,7 @@ public class CtrlPixelToWorldTool : VisionTool
             }
             else
             {
-                HTuple homoMat2d = new HTuple();
+                HTuple homoMat2d;
 
                 // The file is read as a plain tuple, which must hold the 6 values of a HALCON 2D
                 // homogeneous matrix.
