@@ -135,20 +135,20 @@ public class CtrlPixelToWorldTool : VisionTool
 
                     // Two-element tuples hold the first point from FromTool and the second from
                     // FromTool2, so one call maps both points.
-                    HTuple Row1 = new HTuple();
-                    Row1[0] = FromTool.outRow;
-                    Row1[1] = FromTool2.outRow;
+                    HTuple Rows = new HTuple();
+                    Rows[0] = FromTool.outRow;
+                    Rows[1] = FromTool2.outRow;
 
-                    HTuple Col1 = new HTuple();
-                    Col1[0] = FromTool.outColumn;
-                    Col1[1] = FromTool2.outColumn;
+                    HTuple Cols = new HTuple();
+                    Cols[0] = FromTool.outColumn;
+                    Cols[1] = FromTool2.outColumn;
 
                     // This call only sets this tool's own outRow/outColumn to the world position
                     // of the first point. The distance uses Qx/Qy below.
                     HOperatorSet.ImagePointsToWorldPlane(CameraParam, CameraPose, FromTool.outRow, FromTool.outColumn, "mm", out outRow, out outColumn);
                     HTuple Qx, Qy;
 
-                    HOperatorSet.ImagePointsToWorldPlane(CameraParam, CameraPose, Row1, Col1, "mm", out Qx, out Qy);
+                    HOperatorSet.ImagePointsToWorldPlane(CameraParam, CameraPose, Rows, Cols, "mm", out Qx, out Qy);
 
                     // DistancePp takes row, column pairs, so Qy is passed where a row is expected
                     // and Qx where a column is expected. The result is in mm because of the unit
