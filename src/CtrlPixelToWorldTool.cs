@@ -64,7 +64,7 @@ public class CtrlPixelToWorldTool : VisionTool
         Control.CheckForIllegalCrossThreadCalls = false;
     }
 
-    private new void Remove()
+    private void Remove()
     {
         pannel.Controls.Remove(con);
         temp.Remove(this);
