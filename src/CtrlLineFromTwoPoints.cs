@@ -43,7 +43,7 @@ namespace AutoMachineDAL
         }
 
         /// <summary>
-        /// Setting this, or Show, outside SetValue raises SetChangeEvent whenever the checked state
+        /// Setting this, or ShowResult, outside SetValue raises SetChangeEvent whenever the checked state
         /// actually changes.
         /// </summary>
         public bool ToolEnable
@@ -115,7 +115,7 @@ namespace AutoMachineDAL
             set { Cmb_JobLineInput2 = value; }
         }
 
-        public bool Show
+        public bool ShowResult
         {
             get { return Ckb_Show.Checked; }
             set { Ckb_Show.Checked = value; }
@@ -287,7 +287,7 @@ namespace AutoMachineDAL
             Cmb_JobLineInput2.Text = Cmb_LineInput2Job;
             Cmb_ToolLineInput1.Text = Cmb_LineInput1Tool;
             Cmb_ToolLineInput2.Text = Cmb_LineInput2Tool;
-            Show = show;
+            ShowResult = show;
             this.CheckBox_Enable.CheckedChanged += CheckBox_Enable_CheckedChanged;
             this.Cmb_JobLineInput2.SelectedIndexChanged += Cmb_JobLineInput2_SelectedIndexChanged;
             this.Cmb_ToolLineInput2.SelectedIndexChanged += Cmb_ToolLineInput2_SelectedIndexChanged;

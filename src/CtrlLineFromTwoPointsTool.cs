@@ -62,7 +62,7 @@ namespace AutoMachineDAL
             Cmb_LineInput2Job = con.Cmb_LineInput2Job.Text;
             Cmb_LineInput1Tool = con.Cmb_LineInput1Tool.Text;
             Cmb_LineInput2Tool = con.Cmb_LineInput2Tool.Text;
-            Show = con.Show;
+            Show = con.ShowResult;
         }
 
         /// <summary>
