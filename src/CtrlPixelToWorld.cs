@@ -115,21 +115,21 @@ namespace AutoMachineDAL
             set
             {
                 // Shown with four decimals. For example, 0.123456 shows as "0.1235".
-                Label_Size.Text = Convert.ToString(value.ToString("0.0000"));
+                Label_Size.Text = value.ToString("0.0000");
             }
         }
         public double OutQx
         {
             set
             {
-                Label_Qx.Text = Convert.ToString(value.ToString("0.0000"));
+                Label_Qx.Text = value.ToString("0.0000");
             }
         }
         public double OutQy
         {
             set
             {
-                Label_Qy.Text = Convert.ToString(value.ToString("0.0000"));
+                Label_Qy.Text = value.ToString("0.0000");
             }
         }
         public CtrlPixelToWorld()
