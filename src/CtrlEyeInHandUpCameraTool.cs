@@ -101,7 +101,7 @@ namespace AutoMachineDAL
         void Remove()
         {
             pannel.Controls.Remove(con);
-            temp.Remove((VisionTool)this);
+            temp.Remove(this);
         }
 
         public override void Init()

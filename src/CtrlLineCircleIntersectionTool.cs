@@ -244,8 +244,8 @@ namespace AutoMachineDAL
             double DCXProj;
 
             // 计算直线长度
-            LineLength = (double)(Math.Sqrt((ptEndX - ptStartX) * (ptEndX - ptStartX) +
-               (ptEndY - ptStartY) * (ptEndY - ptStartY)));
+            LineLength = Math.Sqrt((ptEndX - ptStartX) * (ptEndX - ptStartX) +
+               (ptEndY - ptStartY) * (ptEndY - ptStartY));
 
             // 计算单位方向向量
             nx = (ptEndX - ptStartX) / LineLength;
@@ -267,7 +267,7 @@ namespace AutoMachineDAL
 
             double DistTocenter;
             // 计算交点到垂足的距离
-            DistTocenter = (double)(Math.Sqrt(Radius2 - DCXProj + ACLength));
+            DistTocenter = Math.Sqrt(Radius2 - DCXProj + ACLength);
             // 计算与圆的第一个交点
             double rProj;
 
