@@ -84,19 +84,19 @@ namespace AutoMachineDAL
             IsSuccess = true;
             try
             {
-                VisionJob visionJob1 = ConfigVision.GetVisionJobByName(Cmb_JobLineInput);
-                VisionJob visionJob2 = ConfigVision.GetVisionJobByName(Cmb_JobCircleInput);
-                VisionTool visionTool1 = ConfigVision.GetVisionToolByName(visionJob1, Cmb_LineInput1Tool);
-                VisionTool visionTool2 = ConfigVision.GetVisionToolByName(visionJob2, Cmb_CircleInputTool);
+                VisionJob lineJob = ConfigVision.GetVisionJobByName(Cmb_JobLineInput);
+                VisionJob circleJob = ConfigVision.GetVisionJobByName(Cmb_JobCircleInput);
+                VisionTool lineTool = ConfigVision.GetVisionToolByName(lineJob, Cmb_LineInput1Tool);
+                VisionTool circleTool = ConfigVision.GetVisionToolByName(circleJob, Cmb_CircleInputTool);
 
 
                 // These checks only log. A null tool reaches the call below, where the exception
                 // is caught and IsSuccess is set to false.
-                if (visionTool1 == null)
+                if (lineTool == null)
                 {
                     LogHelper.WriteVisionLog(txtbox, "第一条线输入为空");
                 }
-                if (visionTool2 == null)
+                if (circleTool == null)
                 {
                     LogHelper.WriteVisionLog(txtbox, "第二条线输入为空");
                 }
@@ -105,7 +105,7 @@ namespace AutoMachineDAL
                 // The X arguments are HALCON rows and the Y arguments are columns, so ptInter*X
                 // are rows and ptInter*Y are columns. A miss still leaves both points at 0,0, and
                 // they are sorted, displayed and shown anyway.
-                IsSuccess=LineInterCircle(visionTool1.outRow.D, visionTool1.outColumn.D, visionTool1.outRow2.D, visionTool1.outColumn2.D, visionTool2.outRow.D, visionTool2.outColumn.D,visionTool2.outRadius, out ptInter1X, out ptInter1Y, out ptInter2X, out ptInter2Y);
+                IsSuccess=LineInterCircle(lineTool.outRow.D, lineTool.outColumn.D, lineTool.outRow2.D, lineTool.outColumn2.D, circleTool.outRow.D, circleTool.outColumn.D,circleTool.outRadius, out ptInter1X, out ptInter1Y, out ptInter2X, out ptInter2Y);
                 // The sort direction decides which crossing becomes outRow/outColumn and which
                 // becomes outRow2/outColumn2. Left/right compares columns and up/down compares
                 // rows. Any other text, including empty, sorts left to right.
