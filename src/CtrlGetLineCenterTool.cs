@@ -66,13 +66,13 @@ namespace AutoMachineDAL
 			base.IsSuccess = true;
 			try
 			{
-				VisionTool visionToolByName = ConfigVision.GetVisionToolByName(ConfigVision.GetVisionJobByName(this.FromJobname), this.FromToolname);
-				if (visionToolByName == null)
+				VisionTool fromTool = ConfigVision.GetVisionToolByName(ConfigVision.GetVisionJobByName(this.FromJobname), this.FromToolname);
+				if (fromTool == null)
 				{
 					LogHelper.WriteVisionLog(this.txtbox, "输入数据为空");
 					base.IsSuccess = false;
 				}
-				else if (!visionToolByName.IsSuccess)
+				else if (!fromTool.IsSuccess)
 				{
 					LogHelper.WriteVisionLog(this.txtbox, "输入数据失败");
 					base.IsSuccess = false;
@@ -82,8 +82,8 @@ namespace AutoMachineDAL
 				{
 					// The source step's centre becomes this step's own output, so later steps read
 					// it from here.
-					base.outRow = visionToolByName.outCenterRow;
-					base.outColumn = visionToolByName.outCenterColumn;
+					base.outRow = fromTool.outCenterRow;
+					base.outColumn = fromTool.outCenterColumn;
 					// Shown with four decimals, so 123.45678 displays as "123.4568".
 					this.con.Row = base.outRow.D.ToString("0.0000");
 					this.con.Col = base.outColumn.D.ToString("0.0000");
