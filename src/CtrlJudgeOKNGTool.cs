@@ -68,12 +68,12 @@ namespace AutoMachineDAL
             IsSuccess = true;
             try
             {
-                VisionTool result = ConfigVision.GetVisionToolByName(ConfigVision.GetVisionJobByName(FromJobname), FromToolname);
-                if (result == null)
+                VisionTool fromTool = ConfigVision.GetVisionToolByName(ConfigVision.GetVisionJobByName(FromJobname), FromToolname);
+                if (fromTool == null)
                     LogHelper.WriteVisionLog(txtbox, "输入数据为空");
                 // The null check above only logs, so a null result falls through here and throws;
                 // the catch then fails the step.
-                if (result.IsSuccess == false)
+                if (fromTool.IsSuccess == false)
                 {
                     LogHelper.WriteVisionLog(txtbox, "输入数据失败");
                     IsSuccess = false;
@@ -81,44 +81,44 @@ namespace AutoMachineDAL
                 }
                 else
                 {
-                    double get = 0;
+                    double value = 0;
                     switch (Type)
                     {
                         case "outRow":
-                            get = result.outRow.D;
+                            value = fromTool.outRow.D;
                             break;
                         case "outColumn":
-                            get = result.outColumn.D;
+                            value = fromTool.outColumn.D;
                             break;
                         case "outRow2":
-                            get = result.outRow2.D;
+                            value = fromTool.outRow2.D;
                             break;
                         case "outColumn2":
-                            get = result.outColumn2.D;
+                            value = fromTool.outColumn2.D;
                             break;
                         case "outRadius":
-                            get = result.outRadius.D;
+                            value = fromTool.outRadius.D;
                             break;
                         case "outAngle":
                             HalconDotNet.HTuple tmp;
                             // outAngle is converted with TupleDeg so the limits are compared in
                             // degrees; for example, 1.5708 becomes about 90.
-                            HalconDotNet.HOperatorSet.TupleDeg(result.outAngle, out tmp);
-                            get = tmp.D;
+                            HalconDotNet.HOperatorSet.TupleDeg(fromTool.outAngle, out tmp);
+                            value = tmp.D;
                             break;
                         case "outSize":
-                            get = result.outSize.D;
+                            value = fromTool.outSize.D;
                             break;
                         case "outArea":
-                            get = result.outArea.D;
+                            value = fromTool.outArea.D;
                             break;
                         default:
                             // An empty or unknown Type reads no result, and NaN fails both bounds.
-                            get = double.NaN;
+                            value = double.NaN;
                             break;
                     }
                     // Both bounds are inclusive, so a value equal to ValueMin or ValueMax passes.
-                    IsSuccess = get <= ValueMax && get >= ValueMin;
+                    IsSuccess = value <= ValueMax && value >= ValueMin;
                 }
             }
             catch
