@@ -130,27 +130,27 @@ namespace AutoMachineDAL
             try
             {
                
-                VisionTool tool1 = ConfigVision.GetVisionToolByName(ConfigVision.GetVisionJobByName(Cmb_BasePointjob), Cmb_BasePointtool);
-                VisionTool tool2 = ConfigVision.GetVisionToolByName(ConfigVision.GetVisionJobByName(Cmb_BaseAnglejob), Cmb_BaseAngletool);
+                VisionTool pointTool = ConfigVision.GetVisionToolByName(ConfigVision.GetVisionJobByName(Cmb_BasePointjob), Cmb_BasePointtool);
+                VisionTool angleTool = ConfigVision.GetVisionToolByName(ConfigVision.GetVisionJobByName(Cmb_BaseAnglejob), Cmb_BaseAngletool);
                 // If a tool is missing, execution carries on to the next check, where reading
-                // tool1 or tool2 throws. The catch then logs the exception and marks the step
+                // pointTool or angleTool throws. The catch then logs the exception and marks the step
                 // failed.
-                if (tool1 == null || tool2 == null)
+                if (pointTool == null || angleTool == null)
                 {
                     LogHelper.WriteVisionLog(txtbox, "基准点或基准角度为空");
                     IsSuccess = false;
                 }
-                if (!tool1.IsSuccess|| !tool2.IsSuccess)
+                if (!pointTool.IsSuccess|| !angleTool.IsSuccess)
                 {
                     IsSuccess = false;
                 }
                 // Without a stored base there is no matrix to output, so the step fails.
                 if (BaseOK == true)
                 {
-                    // The transform maps the base pose (point from tool1, angle from tool2) onto
+                    // The transform maps the base pose (point from pointTool, angle from angleTool) onto
                     // their current outputs. If the current pose equals the base, the result is
                     // the identity matrix.
-                    HOperatorSet.VectorAngleToRigid(RowBase, ColBase, AngleBase, tool1.outRow, tool1.outColumn, tool2.outAngle, out this.outHomMat2D);
+                    HOperatorSet.VectorAngleToRigid(RowBase, ColBase, AngleBase, pointTool.outRow, pointTool.outColumn, angleTool.outAngle, out this.outHomMat2D);
                 }
                 else
                 {
@@ -232,17 +232,17 @@ namespace AutoMachineDAL
             {
                // The base takes whatever the two tools output most recently, so they must have run
                // on the reference part before this is pressed.
-               VisionTool tool1 = ConfigVision.GetVisionToolByName(ConfigVision.GetVisionJobByName(Cmb_BasePointjob), Cmb_BasePointtool);
-               VisionTool tool2 = ConfigVision.GetVisionToolByName(ConfigVision.GetVisionJobByName(Cmb_BaseAnglejob), Cmb_BaseAngletool);
-               if (tool1 == null || tool2 == null)
+               VisionTool pointTool = ConfigVision.GetVisionToolByName(ConfigVision.GetVisionJobByName(Cmb_BasePointjob), Cmb_BasePointtool);
+               VisionTool angleTool = ConfigVision.GetVisionToolByName(ConfigVision.GetVisionJobByName(Cmb_BaseAnglejob), Cmb_BaseAngletool);
+               if (pointTool == null || angleTool == null)
                 {
                     MessageBox.Show("基准点或基准角度为空");
                 }
                 else
                 {
-                    this.RowBase = tool1.outRow;
-                    this.ColBase = tool1.outColumn;
-                    this.AngleBase = tool2.outAngle;
+                    this.RowBase = pointTool.outRow;
+                    this.ColBase = pointTool.outColumn;
+                    this.AngleBase = angleTool.outAngle;
 
                     // BaseOK is saved with the tool, so a base set once stays in use after reload
                     // until it is set again.
