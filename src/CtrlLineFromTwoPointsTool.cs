@@ -143,17 +143,17 @@ namespace AutoMachineDAL
         public void CheckLine1Job()
         {
             con.Cmb_LineInput1Job.Items.Clear();
-            foreach (var _res in ConfigManager.Instance.ConfigVision.VisionJobs)
+            foreach (var job in ConfigManager.Instance.ConfigVision.VisionJobs)
             {
-                con.Cmb_LineInput1Job.Items.Add(_res.JobName);
+                con.Cmb_LineInput1Job.Items.Add(job.JobName);
             }
         }
         public void CheckLine2Job()
         {
             con.Cmb_LineInput2Job.Items.Clear();
-            foreach (var _res in ConfigManager.Instance.ConfigVision.VisionJobs)
+            foreach (var job in ConfigManager.Instance.ConfigVision.VisionJobs)
             {
-                con.Cmb_LineInput2Job.Items.Add(_res.JobName);
+                con.Cmb_LineInput2Job.Items.Add(job.JobName);
             }
         }
         /// <summary>
@@ -165,9 +165,9 @@ namespace AutoMachineDAL
             if (con.Cmb_LineInput1Job.Text == string.Empty)
                 return;
             con.Cmb_LineInput1Tool.Items.Clear();
-            foreach (var _res in ConfigVision.GetVisionJobByName(con.Cmb_LineInput1Job.Text).ToolList)
+            foreach (var tool in ConfigVision.GetVisionJobByName(con.Cmb_LineInput1Job.Text).ToolList)
             {
-                con.Cmb_LineInput1Tool.Items.Add(_res.toolname);
+                con.Cmb_LineInput1Tool.Items.Add(tool.toolname);
             }
         }
         public void CheckLine2Tool()
@@ -175,9 +175,9 @@ namespace AutoMachineDAL
             if (con.Cmb_LineInput2Job.Text == string.Empty)
                 return;
             con.Cmb_LineInput2Tool.Items.Clear();
-            foreach (var _res in ConfigVision.GetVisionJobByName(con.Cmb_LineInput2Job.Text).ToolList)
+            foreach (var tool in ConfigVision.GetVisionJobByName(con.Cmb_LineInput2Job.Text).ToolList)
             {
-                con.Cmb_LineInput2Tool.Items.Add(_res.toolname);
+                con.Cmb_LineInput2Tool.Items.Add(tool.toolname);
             }
         }
 

@@ -159,14 +159,14 @@ namespace AutoMachineDAL
             con.Cmb_jobLineRightDown.Items.Clear();
             con.Cmb_jobLineLeft.Items.Clear();
             con.Cmb_jobLineRight.Items.Clear();
-            foreach (var _res in ConfigManager.Instance.ConfigVision.VisionJobs)
+            foreach (var job in ConfigManager.Instance.ConfigVision.VisionJobs)
             {
-                con.Cmb_jobLineLeftUp.Items.Add(_res.JobName);
-                con.Cmb_jobLineRightUp.Items.Add(_res.JobName);
-                con.Cmb_jobLineLeftDown.Items.Add(_res.JobName);
-                con.Cmb_jobLineRightDown.Items.Add(_res.JobName);
-                con.Cmb_jobLineLeft.Items.Add(_res.JobName);
-                con.Cmb_jobLineRight.Items.Add(_res.JobName);
+                con.Cmb_jobLineLeftUp.Items.Add(job.JobName);
+                con.Cmb_jobLineRightUp.Items.Add(job.JobName);
+                con.Cmb_jobLineLeftDown.Items.Add(job.JobName);
+                con.Cmb_jobLineRightDown.Items.Add(job.JobName);
+                con.Cmb_jobLineLeft.Items.Add(job.JobName);
+                con.Cmb_jobLineRight.Items.Add(job.JobName);
             }
         }
         public void CheckToolList()
@@ -177,14 +177,14 @@ namespace AutoMachineDAL
             con.Cmb_toolLineRightDown.Items.Clear();
             con.Cmb_toolLineLeft.Items.Clear();
             con.Cmb_toolLineRight.Items.Clear();
-            foreach (var _res in ConfigManager.Instance.ConfigVision.CurrentVisionJob.ToolList)
+            foreach (var tool in ConfigManager.Instance.ConfigVision.CurrentVisionJob.ToolList)
             {
-                con.Cmb_toolLineLeftUp.Items.Add(_res.toolname);
-                con.Cmb_toolLineRightUp.Items.Add(_res.toolname);
-                con.Cmb_toolLineLeftDown.Items.Add(_res.toolname);
-                con.Cmb_toolLineRightDown.Items.Add(_res.toolname);
-                con.Cmb_toolLineLeft.Items.Add(_res.toolname);
-                con.Cmb_toolLineRight.Items.Add(_res.toolname);
+                con.Cmb_toolLineLeftUp.Items.Add(tool.toolname);
+                con.Cmb_toolLineRightUp.Items.Add(tool.toolname);
+                con.Cmb_toolLineLeftDown.Items.Add(tool.toolname);
+                con.Cmb_toolLineRightDown.Items.Add(tool.toolname);
+                con.Cmb_toolLineLeft.Items.Add(tool.toolname);
+                con.Cmb_toolLineRight.Items.Add(tool.toolname);
             }
         }
         public override void Recon()
