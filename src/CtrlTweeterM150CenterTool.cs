@@ -109,12 +109,12 @@ namespace AutoMachineDAL
                 HOperatorSet.GenContourPolygonXld(out HObject LineLU, RowOut_LT.TupleConcat(RowOut_LD), ColOut_LT.TupleConcat(ColOut_LD));
                 HOperatorSet.GenContourPolygonXld(out HObject LineRU, RowOut_RT.TupleConcat(RowOut_RD), ColOut_RT.TupleConcat(ColOut_RD));
 
-                HOperatorSet.AreaCenterPointsXld(LineLU, out HTuple area7, out HTuple RowU, out HTuple ColU);
-                HOperatorSet.AreaCenterPointsXld(LineRU, out HTuple area8, out HTuple RowD, out HTuple colD);
+                HOperatorSet.AreaCenterPointsXld(LineLU, out HTuple area7, out HTuple RowLU, out HTuple ColLU);
+                HOperatorSet.AreaCenterPointsXld(LineRU, out HTuple area8, out HTuple RowRU, out HTuple ColRU);
 
                 // LineU runs between the left and right corner midpoints; LineLR joins the left
                 // and right side midpoints.
-                HOperatorSet.GenContourPolygonXld(out HObject LineU, RowU.TupleConcat(RowD), ColU.TupleConcat(colD));
+                HOperatorSet.GenContourPolygonXld(out HObject LineU, RowLU.TupleConcat(RowRU), ColLU.TupleConcat(ColRU));
                 HOperatorSet.GenContourPolygonXld(out HObject LineLR, RowOut_L.TupleConcat(RowOut_R), ColOut_L.TupleConcat(ColOut_R));
                 HOperatorSet.AreaCenterPointsXld(LineU, out HTuple area9, out HTuple RowOut, out HTuple ColOut);
                 HOperatorSet.AreaCenterPointsXld(LineLR, out HTuple area10, out HTuple RowOut1, out HTuple ColOut1);
@@ -130,7 +130,7 @@ namespace AutoMachineDAL
             
                 // The part angle is the direction of the line between the two corner-pair
                 // midpoints, in radians against the horizontal axis.
-                HOperatorSet.AngleLx(RowU, ColU, RowD, colD, out outAngle);
+                HOperatorSet.AngleLx(RowLU, ColLU, RowRU, ColRU, out outAngle);
                 HOperatorSet.TupleDeg(outAngle, out HTuple angle);
                 con.Row = outRow.D.ToString("0.0000");
                 con.Col = outColumn.D.ToString("0.0000");
