@@ -141,13 +141,13 @@ namespace AutoMachineDAL
                 if (DistanceActive == true)
                 {
                     LogHelper.WriteVisionLog(txtbox, "计算距离");
-                    HTuple GetOutDistance;
+                    HTuple DistanceMax;
                     // This step measures contour-to-contour distance on each tool's outLine, and
                     // the stored result is the first value, the minimum, from point_to_point
                     // comparison. It does not use the end points that the other two calculations
                     // use.
                     HOperatorSet.DistanceCc(visionTool1.outLine, visionTool2.outLine, "point_to_point",
-                                            out outSize, out GetOutDistance);
+                                            out outSize, out DistanceMax);
                     con.ResultDistance = (outSize.D).ToString("0.000");
                 }
             }
