@@ -388,14 +388,12 @@ namespace AutoMachineDAL
 
                 // Rotates (xo, yo) about the shifted second mark by 90° minus half the angle. The
                 // result is stored as the rotation centre XVC, YVC.
-                double xsin = Cos(90 - UCDistence / 2) * (xo - XVM3Virtual) - Sin(90 - UCDistence / 2) * (yo - YVM3Virtual) + XVM3Virtual;
-                double ysin = Cos(90 - UCDistence / 2) * (yo - YVM3Virtual) + Sin(90 - UCDistence / 2) * (xo - XVM3Virtual) + YVM3Virtual;
+                XVC = Cos(90 - UCDistence / 2) * (xo - XVM3Virtual) - Sin(90 - UCDistence / 2) * (yo - YVM3Virtual) + XVM3Virtual;
+                YVC = Cos(90 - UCDistence / 2) * (yo - YVM3Virtual) + Sin(90 - UCDistence / 2) * (xo - XVM3Virtual) + YVM3Virtual;
 
 
 
                 //赋值
-                XVC = xsin;
-                YVC = ysin;
 
                 con.XVM1 = XVM1;
                 con.YVM1 = YVM1;
