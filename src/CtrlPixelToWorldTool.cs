@@ -64,7 +64,7 @@ public class CtrlPixelToWorldTool : VisionTool
         Control.CheckForIllegalCrossThreadCalls = false;
     }
 
-    private new void Remove()
+    private void Remove()
     {
         pannel.Controls.Remove(con);
         temp.Remove(this);
@@ -124,32 +124,31 @@ public class CtrlPixelToWorldTool : VisionTool
                 {
                     VisionTool FromTool2 = ConfigVision.GetVisionToolByName(ConfigVision.GetVisionJobByName(FromJobname), FromToolname2);
 
-                    // Despite its name, this holds camera parameters read by ReadCamPar, not a 3D
-                    // matrix.
-                    HTuple HomMat3D = new HTuple();
+                    // The camera parameters read by ReadCamPar.
+                    HTuple CameraParam;
 
-                    HOperatorSet.ReadCamPar(CaltabPath, out HomMat3D);
-                    HTuple CameraPose = new HTuple();
+                    HOperatorSet.ReadCamPar(CaltabPath, out CameraParam);
+                    HTuple CameraPose;
 
                     HOperatorSet.ReadPose(CaltabPosePath, out CameraPose);
 
 
                     // Two-element tuples hold the first point from FromTool and the second from
                     // FromTool2, so one call maps both points.
-                    HTuple Row1 = new HTuple();
-                    Row1[0] = FromTool.outRow;
-                    Row1[1] = FromTool2.outRow;
+                    HTuple Rows = new HTuple();
+                    Rows[0] = FromTool.outRow;
+                    Rows[1] = FromTool2.outRow;
 
-                    HTuple Col1 = new HTuple();
-                    Col1[0] = FromTool.outColumn;
-                    Col1[1] = FromTool2.outColumn;
+                    HTuple Cols = new HTuple();
+                    Cols[0] = FromTool.outColumn;
+                    Cols[1] = FromTool2.outColumn;
 
                     // This call only sets this tool's own outRow/outColumn to the world position
                     // of the first point. The distance uses Qx/Qy below.
-                    HOperatorSet.ImagePointsToWorldPlane(HomMat3D, CameraPose, FromTool.outRow, FromTool.outColumn, "mm", out outRow, out outColumn);
+                    HOperatorSet.ImagePointsToWorldPlane(CameraParam, CameraPose, FromTool.outRow, FromTool.outColumn, "mm", out outRow, out outColumn);
                     HTuple Qx, Qy;
 
-                    HOperatorSet.ImagePointsToWorldPlane(HomMat3D, CameraPose, Row1, Col1, "mm", out Qx, out Qy);
+                    HOperatorSet.ImagePointsToWorldPlane(CameraParam, CameraPose, Rows, Cols, "mm", out Qx, out Qy);
 
                     // DistancePp takes row, column pairs, so Qy is passed where a row is expected
                     // and Qx where a column is expected. The result is in mm because of the unit
@@ -164,23 +163,23 @@ public class CtrlPixelToWorldTool : VisionTool
                 {
                     VisionTool FromTool2 = ConfigVision.GetVisionToolByName(ConfigVision.GetVisionJobByName(FromJobname), FromToolname2);
 
-                    HTuple HomMat3D = new HTuple();
+                    HTuple CameraParam;
 
-                    HOperatorSet.ReadCamPar(CaltabPath, out HomMat3D);
-                    HTuple CameraPose = new HTuple();
+                    HOperatorSet.ReadCamPar(CaltabPath, out CameraParam);
+                    HTuple CameraPose;
 
                     HOperatorSet.ReadPose(CaltabPosePath, out CameraPose);
 
                     // Only the contour of the second source tool is converted, and this branch
                     // logs no size.
-                    HOperatorSet.ContourToWorldPlaneXld(FromTool2.outLine, out outLine, HomMat3D, CameraPose, "mm");
+                    HOperatorSet.ContourToWorldPlaneXld(FromTool2.outLine, out outLine, CameraParam, CameraPose, "mm");
 
 
                 }
             }
             else
             {
-                HTuple homoMat2d = new HTuple();
+                HTuple homoMat2d;
 
                 // The file is read as a plain tuple, which must hold the 6 values of a HALCON 2D
                 // homogeneous matrix.

@@ -109,12 +109,12 @@ namespace AutoMachineDAL
                 HOperatorSet.GenContourPolygonXld(out HObject LineLU, RowOut_LT.TupleConcat(RowOut_LD), ColOut_LT.TupleConcat(ColOut_LD));
                 HOperatorSet.GenContourPolygonXld(out HObject LineRU, RowOut_RT.TupleConcat(RowOut_RD), ColOut_RT.TupleConcat(ColOut_RD));
 
-                HOperatorSet.AreaCenterPointsXld(LineLU, out HTuple area7, out HTuple RowU, out HTuple ColU);
-                HOperatorSet.AreaCenterPointsXld(LineRU, out HTuple area8, out HTuple RowD, out HTuple colD);
+                HOperatorSet.AreaCenterPointsXld(LineLU, out HTuple area7, out HTuple RowLU, out HTuple ColLU);
+                HOperatorSet.AreaCenterPointsXld(LineRU, out HTuple area8, out HTuple RowRU, out HTuple ColRU);
 
                 // LineU runs between the left and right corner midpoints; LineLR joins the left
                 // and right side midpoints.
-                HOperatorSet.GenContourPolygonXld(out HObject LineU, RowU.TupleConcat(RowD), ColU.TupleConcat(colD));
+                HOperatorSet.GenContourPolygonXld(out HObject LineU, RowLU.TupleConcat(RowRU), ColLU.TupleConcat(ColRU));
                 HOperatorSet.GenContourPolygonXld(out HObject LineLR, RowOut_L.TupleConcat(RowOut_R), ColOut_L.TupleConcat(ColOut_R));
                 HOperatorSet.AreaCenterPointsXld(LineU, out HTuple area9, out HTuple RowOut, out HTuple ColOut);
                 HOperatorSet.AreaCenterPointsXld(LineLR, out HTuple area10, out HTuple RowOut1, out HTuple ColOut1);
@@ -130,7 +130,7 @@ namespace AutoMachineDAL
             
                 // The part angle is the direction of the line between the two corner-pair
                 // midpoints, in radians against the horizontal axis.
-                HOperatorSet.AngleLx(RowU, ColU, RowD, colD, out outAngle);
+                HOperatorSet.AngleLx(RowLU, ColLU, RowRU, ColRU, out outAngle);
                 HOperatorSet.TupleDeg(outAngle, out HTuple angle);
                 con.Row = outRow.D.ToString("0.0000");
                 con.Col = outColumn.D.ToString("0.0000");
@@ -159,14 +159,14 @@ namespace AutoMachineDAL
             con.Cmb_jobLineRightDown.Items.Clear();
             con.Cmb_jobLineLeft.Items.Clear();
             con.Cmb_jobLineRight.Items.Clear();
-            foreach (var _res in ConfigManager.Instance.ConfigVision.VisionJobs)
+            foreach (var job in ConfigManager.Instance.ConfigVision.VisionJobs)
             {
-                con.Cmb_jobLineLeftUp.Items.Add(_res.JobName);
-                con.Cmb_jobLineRightUp.Items.Add(_res.JobName);
-                con.Cmb_jobLineLeftDown.Items.Add(_res.JobName);
-                con.Cmb_jobLineRightDown.Items.Add(_res.JobName);
-                con.Cmb_jobLineLeft.Items.Add(_res.JobName);
-                con.Cmb_jobLineRight.Items.Add(_res.JobName);
+                con.Cmb_jobLineLeftUp.Items.Add(job.JobName);
+                con.Cmb_jobLineRightUp.Items.Add(job.JobName);
+                con.Cmb_jobLineLeftDown.Items.Add(job.JobName);
+                con.Cmb_jobLineRightDown.Items.Add(job.JobName);
+                con.Cmb_jobLineLeft.Items.Add(job.JobName);
+                con.Cmb_jobLineRight.Items.Add(job.JobName);
             }
         }
         public void CheckToolList()
@@ -177,14 +177,14 @@ namespace AutoMachineDAL
             con.Cmb_toolLineRightDown.Items.Clear();
             con.Cmb_toolLineLeft.Items.Clear();
             con.Cmb_toolLineRight.Items.Clear();
-            foreach (var _res in ConfigManager.Instance.ConfigVision.CurrentVisionJob.ToolList)
+            foreach (var tool in ConfigManager.Instance.ConfigVision.CurrentVisionJob.ToolList)
             {
-                con.Cmb_toolLineLeftUp.Items.Add(_res.toolname);
-                con.Cmb_toolLineRightUp.Items.Add(_res.toolname);
-                con.Cmb_toolLineLeftDown.Items.Add(_res.toolname);
-                con.Cmb_toolLineRightDown.Items.Add(_res.toolname);
-                con.Cmb_toolLineLeft.Items.Add(_res.toolname);
-                con.Cmb_toolLineRight.Items.Add(_res.toolname);
+                con.Cmb_toolLineLeftUp.Items.Add(tool.toolname);
+                con.Cmb_toolLineRightUp.Items.Add(tool.toolname);
+                con.Cmb_toolLineLeftDown.Items.Add(tool.toolname);
+                con.Cmb_toolLineRightDown.Items.Add(tool.toolname);
+                con.Cmb_toolLineLeft.Items.Add(tool.toolname);
+                con.Cmb_toolLineRight.Items.Add(tool.toolname);
             }
         }
         public override void Recon()
