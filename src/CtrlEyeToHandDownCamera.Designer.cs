@@ -763,7 +763,7 @@ namespace AutoMachineDAL
             this.Controls.Add(this.Lable_ToolName);
             this.Name = "CtrlEyeToHandDownCamera";
             this.Size = new System.Drawing.Size(330, 487);
-            this.Load += new System.EventHandler(this.CtrlRotate_Mirror_Load);
+            this.Load += new System.EventHandler(this.CtrlEyeToHandDownCamera_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.groupBox2.ResumeLayout(false);

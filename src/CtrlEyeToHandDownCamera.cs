@@ -364,7 +364,7 @@ namespace AutoMachineDAL
         /// Starts collapsed to the 34-pixel header row, which holds buttons at y 4 that are 25
         /// high. The designer height of 487 is the expanded size.
         /// </summary>
-        private void CtrlRotate_Mirror_Load(object sender, EventArgs e)
+        private void CtrlEyeToHandDownCamera_Load(object sender, EventArgs e)
         {
             this.Height = 34;
         }

@@ -500,7 +500,7 @@ namespace AutoMachineDAL
             this.Controls.Add(this.Lable_ToolName);
             this.Name = "CtrlFitCircle";
             this.Size = new System.Drawing.Size(332, 390);
-            this.Load += new System.EventHandler(this.CtrlHalconGrab_Load);
+            this.Load += new System.EventHandler(this.CtrlFitCircle_Load);
             this.groupBox10.ResumeLayout(false);
             this.groupBox11.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.TrackBar_MetrologyNumber)).EndInit();

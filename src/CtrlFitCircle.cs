@@ -271,7 +271,7 @@ namespace AutoMachineDAL
             InitializeComponent();
         }
 
-        private void CtrlHalconGrab_Load(object sender, EventArgs e)
+        private void CtrlFitCircle_Load(object sender, EventArgs e)
         {
             // 34 px keeps only the header row (buttons span y 3..28) and hides groupBox1, which
             // starts at y 32.

@@ -241,7 +241,7 @@ namespace AutoMachineDAL
             this.Controls.Add(this.Lable_ToolName);
             this.Name = "CtrlGetLineCenter";
             this.Size = new System.Drawing.Size(330, 159);
-            this.Load += new System.EventHandler(this.CtrlRotate_Mirror_Load);
+            this.Load += new System.EventHandler(this.CtrlGetLineCenter_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.ResumeLayout(false);

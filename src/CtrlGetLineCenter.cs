@@ -108,7 +108,7 @@ namespace AutoMachineDAL
         /// <summary>
         /// Starts collapsed, showing only the header row.
         /// </summary>
-        private void CtrlRotate_Mirror_Load(object sender, EventArgs e)
+        private void CtrlGetLineCenter_Load(object sender, EventArgs e)
         {
             Height = 34;
         }

@@ -274,7 +274,7 @@ namespace AutoMachineDAL
             this.Controls.Add(this.Lable_ToolName);
             this.Name = "CtrlJudgeOKNG";
             this.Size = new System.Drawing.Size(332, 227);
-            this.Load += new System.EventHandler(this.CtrlRotate_Mirror_Load);
+            this.Load += new System.EventHandler(this.CtrlJudgeOKNG_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.ResumeLayout(false);

@@ -16,7 +16,7 @@ namespace AutoMachineDAL
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void CtrlRotate_Mirror_Load(object sender, EventArgs e)
+        private void CtrlJudgeOKNG_Load(object sender, EventArgs e)
         {
             // The panel starts collapsed to the header row holding the name, enable box and
             // buttons.

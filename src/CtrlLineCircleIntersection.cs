@@ -96,7 +96,7 @@ namespace AutoMachineDAL
         /// Collapse to the 34 px header row so only the name, enable box and buttons show until the
         /// user presses 设定. The designer size is the expanded one.
         /// </summary>
-        private void CtrlHalconGrab_Load(object sender, EventArgs e)
+        private void CtrlLineCircleIntersection_Load(object sender, EventArgs e)
         {
             this.Height = 34;
         }

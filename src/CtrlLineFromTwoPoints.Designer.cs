@@ -421,7 +421,7 @@ namespace AutoMachineDAL
             this.Controls.Add(this.Lable_ToolName);
             this.Name = "CtrlLineFromTwoPoints";
             this.Size = new System.Drawing.Size(332, 219);
-            this.Load += new System.EventHandler(this.CtrlHalconGrab_Load);
+            this.Load += new System.EventHandler(this.CtrlLineFromTwoPoints_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.ResumeLayout(false);

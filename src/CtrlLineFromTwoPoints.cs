@@ -130,7 +130,7 @@ namespace AutoMachineDAL
         /// Collapsed height: the header buttons end at 3 + 25 = 28 px, so 34 shows only the header
         /// row and hides the group box, which starts at 32.
         /// </summary>
-        private void CtrlHalconGrab_Load(object sender, EventArgs e)
+        private void CtrlLineFromTwoPoints_Load(object sender, EventArgs e)
         {
             this.Height = 34;
         }

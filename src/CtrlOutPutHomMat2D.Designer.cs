@@ -234,7 +234,7 @@ namespace AutoMachineDAL
             this.Controls.Add(this.Lable_ToolName);
             this.Name = "CtrlOutPutHomMat2D";
             this.Size = new System.Drawing.Size(332, 237);
-            this.Load += new System.EventHandler(this.CtrlHalconGrab_Load);
+            this.Load += new System.EventHandler(this.CtrlOutPutHomMat2D_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.ResumeLayout(false);

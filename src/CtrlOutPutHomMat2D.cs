@@ -51,7 +51,7 @@ namespace AutoMachineDAL
 
 
 
-        private void CtrlHalconGrab_Load(object sender, EventArgs e)
+        private void CtrlOutPutHomMat2D_Load(object sender, EventArgs e)
         {
             // Start collapsed to the header row. The group box begins at y=33, so it is hidden.
             this.Height = 34;

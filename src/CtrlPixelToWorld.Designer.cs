@@ -538,7 +538,7 @@ namespace AutoMachineDAL
             this.Controls.Add(this.Lable_ToolName);
             this.Name = "CtrlPixelToWorld";
             this.Size = new System.Drawing.Size(332, 450);
-            this.Load += new System.EventHandler(this.CtrlRotate_Mirror_Load);
+            this.Load += new System.EventHandler(this.CtrlPixelToWorld_Load);
             this.groupBox2.ResumeLayout(false);
             this.groupBox2.PerformLayout();
             this.groupBox3.ResumeLayout(false);

@@ -141,7 +141,7 @@ namespace AutoMachineDAL
         /// The designer size of 450 is the expanded size. The panel starts collapsed to the
         /// 34-pixel header row.
         /// </summary>
-        private void CtrlRotate_Mirror_Load(object sender, EventArgs e)
+        private void CtrlPixelToWorld_Load(object sender, EventArgs e)
         {
             this.Height = 34;
         }

@@ -228,7 +228,7 @@ namespace AutoMachineDAL
             }
         }
         #endregion
-        private void CtrlHalconGrab_Load(object sender, EventArgs e)
+        private void CtrlTweeterM150Center_Load(object sender, EventArgs e)
         {
             // Starts collapsed to the header row whatever height the designer sets.
             this.Height = 34;

@@ -138,7 +138,7 @@ namespace AutoMachineDAL
         {
             get => Label_Size.Text; set => Label_Size.Text = value;
         }
-        private void CtrlHalconGrab_Load(object sender, EventArgs e)
+        private void CtrlTwoLineMiddleCornerLine_Load(object sender, EventArgs e)
         {
             // Starts collapsed to the header row. The header buttons reach y 28 (3 + 25), so 34
             // leaves a small margin.
@@ -697,7 +697,7 @@ namespace AutoMachineDAL
 			this.Controls.Add(this.Lable_ToolName);
 			this.Name = "CtrlTwoLineMiddleCornerLine";
 			this.Size = new System.Drawing.Size(332, 206);
-			this.Load += new System.EventHandler(this.CtrlHalconGrab_Load);
+			this.Load += new System.EventHandler(this.CtrlTwoLineMiddleCornerLine_Load);
 			this.groupBox1.ResumeLayout(false);
 			this.groupBox1.PerformLayout();
 			this.ResumeLayout(false);

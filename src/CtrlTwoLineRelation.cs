@@ -169,7 +169,7 @@ namespace AutoMachineDAL
         #endregion
 
         #region 控件事件
-        private void CtrlHalconGrab_Load(object sender, EventArgs e)
+        private void CtrlTwoLineRelation_Load(object sender, EventArgs e)
         {
             // The panel always starts collapsed, showing just the name, enable box and buttons.
             this.Height = 34;

@@ -128,7 +128,7 @@ namespace AutoMachineDAL
 
         #endregion
 
-        private void CtrlHalconGrab_Load(object sender, EventArgs e)
+        private void CtrlTwoLineUnion_Load(object sender, EventArgs e)
         {
             // At 34 px only the header row shows: the buttons sit at y 3 and are 25 high, ending
             // at 28. groupBox1 starts at y 32, so it is hidden.
