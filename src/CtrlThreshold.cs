@@ -67,7 +67,7 @@ namespace AutoMachineDAL
         //对比区域最大二值化
         public int Max { get { try { int intMax = Convert.ToInt32(TxtBox_Max.Text); return intMax < 255 ? intMax : 255; } catch { TxtBox_Max.Text = "255"; return 255; } } set { TxtBox_Max.Text = value.ToString(); } }
         //显示标志
-        public bool Show { get { return CheckBox_Show.Checked; } set { CheckBox_Show.Checked = value; } }
+        public bool ShowResult { get { return CheckBox_Show.Checked; } set { CheckBox_Show.Checked = value; } }
         //输出结果 
         public string ResultArea { get { return Label_Area.Text; } set { Label_Area.Text = value; } }
         /// <summary>
@@ -282,7 +282,7 @@ namespace AutoMachineDAL
             // and Max is not raised to 0.
             this.Min = min;
             this.Max = max;
-            this.Show = show;
+            this.ShowResult = show;
 
             // Handlers are reattached only after every field is set, so later user edits raise
             // SetChangeEvent again.

@@ -77,7 +77,7 @@ namespace AutoMachineDAL
             Min = con.Min;
             Max = con.Max;
 
-            Show = con.Show;
+            Show = con.ShowResult;
 
             con.Setting = true;
         }
